@@ -1,0 +1,9 @@
+using System;
+
+namespace Core.BL
+{
+    public class SyncUpdateNotificationEventArgs : EventArgs
+    {
+        public string UpdateMessage;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Core.BL
+{
+    public class TableUpdateNotificationEvenArgs:EventArgs
+    {
+        public string TableName;
+        public int RowsInserted;
+    }
+}

@@ -1,0 +1,8 @@
+using Core.DL.Network;
+
+namespace Core.BL
+{
+	public class WebServiceSearch
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Core.BL.WebServiceManagers
+{
+    public class UnitConversionsManager
+    {
+        public UnitConversionsManager()
+        {
+        }
+
+    }
+}

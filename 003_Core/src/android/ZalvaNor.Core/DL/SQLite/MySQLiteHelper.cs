@@ -1,0 +1,12 @@
+namespace Core.BL
+{
+    class MySQLiteHelper
+    {
+        public MySQLiteHelper() {
+
+            
+        }
+
+
+    }
+}

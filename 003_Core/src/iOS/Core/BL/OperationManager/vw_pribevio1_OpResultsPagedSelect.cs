@@ -1,0 +1,45 @@
+using System;
+using Newtonsoft.Json;
+using QuanoMex.IC;
+using Core.DAL;
+using ParentChild;
+using Core;
+using Core.DL;
+using Core.BL;
+
+namespace Core.BL
+{
+	internal class vw_pribevio1_OpResultsPagedSelect: ITableDefinitions
+	{
+		#region constructor and interface members
+
+		public tableDefinitionType_enum tableDefinitionType {get{return tableDefinitionType_enum.Table;}}
+
+		public string[] Fields 
+		{
+			get
+			{
+				return Convert.ToString("OperationID,ItemUID,ClientUID,CompletedDate,OperationType,OperationDescription,Image1Filename,Attachment1Filename,Attachment2Filename,EmployeeID,Name,ItemDescription,InspectedOwnerClientUID,OwnerClientUID,OwnerClientName,AssetNumber,SerialNum,OpResultsGUID,LocationID,LocationDescription,CategoryID,CategoryDescription,WorkOrderID,WorkOrderIsCompleted,LocationValuePath,RefNum,CustRefNum,OperationResult,InspectionInstruction,GenerateWorkOrder,Comment,Status").Split(Convert.ToChar(","));
+			}
+		}
+
+		public string[] Parameters {get{ return null;}}
+
+		public string[] PrimaryKeys
+		{
+			get
+			{
+				return Convert.ToString("OperationID").Split(Convert.ToChar(","));
+			}
+		}
+
+		public string Table {get{return "vw_pribevio1_OpResultsPagedSelect";}}
+
+		public bool UseIdentity {get{return false;}}
+
+		// default constructor
+		public vw_pribevio1_OpResultsPagedSelect()
+		{}
+		#endregion
+	}
+}
