@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Task = Core.BL.Task;
+using Task = Core.BL.TaskEntity;
 
 namespace Core.DAL
 {

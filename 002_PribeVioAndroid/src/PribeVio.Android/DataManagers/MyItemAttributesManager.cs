@@ -1,4 +1,3 @@
-using Core.BL.Transactions;
 using Core.DAL;
 using Core.DL;
 using Core.DL.SQLite;

@@ -1,5 +1,4 @@
 using System;
-using Core.BL.Transactions;
 using Core.DAL;
 using Core.DL;
 using Core.DL.SQLite;

@@ -60,7 +60,7 @@ namespace Core.DAL
             db.ClearTable<PrefillsFiles>();
             db.ClearTable<ReOrderEmail>();
             db.ClearTable<SyncResultHistory>();
-            db.ClearTable<Task>();
+            db.ClearTable<TaskEntity>();
             db.ClearTable<TaskDropDown>();
             db.ClearTable<UnitConversion>();
             db.ClearTable<Units>();

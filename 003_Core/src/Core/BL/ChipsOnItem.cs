@@ -29,6 +29,11 @@ namespace Core.BL
 
         public int SyncErrorCode { get; set; }
 
+        public enum Error
+        {
+            InUse = -1
+        }
+
         public ChipsOnItem()
         {
             RequiresUpload = true;

@@ -460,10 +460,10 @@ namespace Core.BL
 
         public static void WriteErrorLogHtml(IFileContract fileContract)
         {
-            var errors = new SyncError[0];
+            var errors = new SL.SyncError[0];
             var errorLogPath = fileContract.PathCombine(fileContract.StorageDirectory, "ErrorLog.json");
             var errorLogText = fileContract.ReadFileText(errorLogPath);
-            errors = JsonConvert.DeserializeObject<SyncError[]>(errorLogText);
+            errors = JsonConvert.DeserializeObject<SL.SyncError[]>(errorLogText);
             if(errors != null)
             {
                 errors = errors.OrderByDescending(e => e.SyncErrorID).ToArray();

@@ -72,7 +72,7 @@ namespace Core.BL
 
             if (tag == TagType.Task)
             {
-                Task task = _db.GetTaskByTaskID(ID);
+                TaskEntity task = _db.GetTaskByTaskID(ID);
 
 				if (task != null)
 				{

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Core.DL;
-using IC_Lib;
 
 namespace Core.BL
 {

@@ -4,33 +4,33 @@ namespace Core.BL
 	{
 		#region Public Properties
 
-		[DL.SQLite.PrimaryKey]
+		[PrimaryKey]
         [System.Xml.Serialization.XmlElementAttribute("AttributeID")]
         public int AttributeID { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("ClientUID")]
         public int ClientUID { get; set; }
 
-        [DL.SQLite.MaxLength(50)]
+        [MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("ValidationType")]
 		public string ValidationType { get; set; }
 
-		[DL.SQLite.MaxLength(50)]
+		[MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("Description")]
 		public string Description { get; set; }
 
-		[DL.SQLite.MaxLength(50)]
+		[MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("AttributeAlias")]
 		public string AttributeAlias { get; set; }
 
-		[DL.SQLite.MaxLength(250)]
+		[MaxLength(250)]
 		[System.Xml.Serialization.XmlElementAttribute("Permissions")]
 		public string Permissions { get; set; }
 
 		[System.Xml.Serialization.XmlElementAttribute("ModifiedDate")]
 		public System.DateTime ModifiedDate { get; set; }
 
-		[DL.SQLite.MaxLength(1)]
+		[MaxLength(1)]
 		[System.Xml.Serialization.XmlElementAttribute("Status")]
 		public string Status { get; set; }
 

@@ -4,7 +4,7 @@ namespace Core.BL
 	{
 		#region Public Properties
 
-        [DL.SQLite.PrimaryKey]
+        [PrimaryKey]
         [System.Xml.Serialization.XmlElementAttribute("AttributesDropDownsID")]
         public int AttributesDropDownsID { get; set; }
 
@@ -14,7 +14,7 @@ namespace Core.BL
 		[System.Xml.Serialization.XmlElementAttribute("ClientUID")]
 		public int ClientUID { get; set; }
 
-		[DL.SQLite.MaxLength(50)]
+		[MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("Value")]
 		public string Value { get; set; }
 
@@ -27,7 +27,7 @@ namespace Core.BL
 		[System.Xml.Serialization.XmlElementAttribute("ModifiedDate")]
 		public System.DateTime ModifiedDate { get; set; }
 
-		[DL.SQLite.MaxLength(1)]
+		[MaxLength(1)]
 		[System.Xml.Serialization.XmlElementAttribute("Status")]
 		public string Status { get; set; }
 		

@@ -3,7 +3,7 @@ namespace Core.BL
 	public class CategoriesAttributes
 	{
 		#region Public Properties
-		[DL.SQLite.PrimaryKey]
+		[PrimaryKey]
         [System.Xml.Serialization.XmlElementAttribute("CategoriesAttributesID")]
         public int CategoriesAttributesID { get; set; }
 
@@ -22,7 +22,7 @@ namespace Core.BL
 		[System.Xml.Serialization.XmlElementAttribute("ModifiedDate")]
 		public System.DateTime ModifiedDate { get; set; }
 
-		[DL.SQLite.MaxLength(1)]
+		[MaxLength(1)]
         [System.Xml.Serialization.XmlElementAttribute("Status")]
         public string Status { get; set; }
 

@@ -10,27 +10,27 @@ namespace Core.BL
         [System.Xml.Serialization.XmlElementAttribute("itemUID")]
 		public int? ItemUID { get; set; }
 
-		[DL.SQLite.MaxLength(19)]
+		[MaxLength(19)]
 		[System.Xml.Serialization.XmlElementAttribute("date")]
 		public string Date { get; set; }
 
-		[DL.SQLite.MaxLength(50)]
+		[MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("result")]
 		public string Result { get; set; }
 
-		[DL.SQLite.MaxLength(50)]
+		[MaxLength(50)]
 		[System.Xml.Serialization.XmlElementAttribute("description")]
 		public string Description { get; set; }
 
-		[DL.SQLite.MaxLength(100)]
+		[MaxLength(100)]
 		[System.Xml.Serialization.XmlElementAttribute("performedby")]
 		public string PerformedBy { get; set; }
 
-		[DL.SQLite.MaxLength(10)]
+		[MaxLength(10)]
 		[System.Xml.Serialization.XmlElementAttribute("alert")]
 		public string Alert { get; set; }
 
-		[DL.SQLite.MaxLength(10)]
+		[MaxLength(10)]
 		[System.Xml.Serialization.XmlElementAttribute("chip")]
 		public string Chip { get; set; }
 

@@ -3,7 +3,6 @@ namespace Core.BL
     using System.Collections.Generic;
     using Core.DAL;
     using Core.BL;
-    using Core.Services;
 
     /// <summary>
     /// Class that encases all relevant information for a fully loaded item including

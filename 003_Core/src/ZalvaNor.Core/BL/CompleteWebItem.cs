@@ -3,7 +3,6 @@ namespace Core.BL
     using System.Collections.Generic;
     using Core.DAL;
     using Core.BL;
-    using Core.Services;
 
     /// <summary>
     /// This is the model class for use when interfacing with the webservice.

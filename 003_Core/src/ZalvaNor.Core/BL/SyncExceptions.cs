@@ -2,6 +2,39 @@ namespace Core.BL
 {
     using System;
 
+    public class SyncException : Exception
+    {
+        public SyncException()
+        {
+        }
+
+        public SyncException(string message)
+            : base(message)
+        {
+        }
+
+        public SyncException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
+    public class WebServiceUnavailableException : SyncException
+    {
+        public WebServiceUnavailableException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
+    public class ConnectionToWebServiceException : SyncException
+    {
+        public ConnectionToWebServiceException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
     public class InvalidWebServiceTokenException : SyncException
     {
         public InvalidWebServiceTokenException()

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using Core.BL;
 using Core.DL;
 using Newtonsoft.Json;
-using Core.BL.Interfaces;
-using Core.DL.Exceptions;
 
 namespace Core.DAL
 {

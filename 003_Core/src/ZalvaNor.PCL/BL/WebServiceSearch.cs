@@ -1,4 +1,3 @@
-using Core.DL.Network;
 
 namespace Core.BL
 {

@@ -341,7 +341,7 @@ namespace PribeVio.Screens
 
 					foreach (OpResultDetail opDetail in this._opResultsDetails)
 					{
-						Core.BL.Task tsk = taskMgr.GetTaskByTaskID(opDetail.TaskID);
+						Core.BL.TaskEntity tsk = taskMgr.GetTaskByTaskID(opDetail.TaskID);
 
 						if (tsk == null)
 							continue;
@@ -444,7 +444,7 @@ namespace PribeVio.Screens
 			public override View GetView(int position, View convertView, ViewGroup parent)
 			{
 				var detail = _detailsList[position];
-				Core.BL.Task tsk = taskMgr.GetTaskByTaskID(detail.TaskID);
+				Core.BL.TaskEntity tsk = taskMgr.GetTaskByTaskID(detail.TaskID);
 
 				var view = _activity.LayoutInflater.Inflate(Resource.Layout.lsv_completed_form_criteria, null);
 				view.FindViewById<TextView>(Resource.Id.lbl_criterias_row_criterianame).Text = tsk?.ShortDescription ?? "[task missing]";

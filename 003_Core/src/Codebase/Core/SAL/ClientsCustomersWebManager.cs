@@ -1,9 +1,7 @@
 using Core.BL;
 using Core.BL.Authentication;
-using Core.BL.Interfaces;
 using Core.DAL;
 using Core.DL;
-using Core.DL.Champion;
 using Core.SL;
 using System;
 using System.Collections.Generic;

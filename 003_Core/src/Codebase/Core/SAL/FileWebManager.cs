@@ -1,7 +1,5 @@
 using Core.BL.Authentication;
-using Core.BL.Interfaces;
 using Core.DL;
-using Core.DL.Champion;
 using Core.SL;
 using Newtonsoft.Json;
 using System;

@@ -1,4 +1,3 @@
-using Core.BL.Loggers;
 
 namespace Core.BL.Contracts
 {

@@ -1,6 +1,5 @@
 #region usings
 
-using Core.BL.Loggers;
 
 #endregion
 
@@ -26,6 +25,7 @@ namespace Core.SAL
 
     public enum SyncBookmark
     {
+        None,
         ClientData,
         Clients,
         ClientsCustomers,

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Linq;
 using Newtonsoft.Json;
 using System.IO;
+using File = Core.BL.File;
 
 namespace Core.SAL
 {

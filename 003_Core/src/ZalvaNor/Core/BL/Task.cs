@@ -1,14 +1,12 @@
 using System;
 using System.Xml.Serialization;
-using Core.BL.CustomException;
-using Core.BL.Internal;
-using Core.DL.BL;
 using Core.DL.SQLite;
 using ParentChild;
 
 namespace Core.BL
 {
-    public class Task
+    [Table("Task")]
+    public class TaskEntity
     {
         [XmlElement("TaskID")]
         [PrimaryKey]

@@ -1,7 +1,4 @@
 using System.Xml.Serialization;
-using Core.BL.CustomException;
-using Core.BL.Internal;
-using Core.DL.BL;
 using Core.DL.SQLite;
 using ParentChild;
 

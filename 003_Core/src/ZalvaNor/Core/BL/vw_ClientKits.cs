@@ -1,8 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Core.BL.CustomException;
-using Core.BL.Internal;
-using Core.DL.BL;
 using Core.DL.SQLite;
 using ParentChild;
 

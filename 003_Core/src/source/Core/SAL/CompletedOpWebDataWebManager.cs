@@ -256,7 +256,7 @@ namespace Core.SAL
                                     if (tasksResult.Length != 0)
                                     {
                                         var tasksXml = IC_Tools.DecompressMyStringData(tasksResult);
-                                        Database.ExecuteCompoundInsert<Core.BL.Task>(tasksXml, Tables_enum.pribevio1_Tasks.ToString());
+                                        Database.ExecuteCompoundInsert<Core.BL.TaskEntity>(tasksXml, Tables_enum.pribevio1_Tasks.ToString());
                                     }
                                 }
                             }

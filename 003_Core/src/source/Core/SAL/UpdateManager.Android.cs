@@ -14,7 +14,7 @@ namespace Core.SAL
 {
 	public abstract partial class UpdateManager
 	{
-		public async Task<SyncExecutionResult> Synchronize(WebServiceConnection connWS, Database db, DataToUpdate[] dataSections, FileContract fileContract)
+		public async Task<SyncExecutionResult> Synchronize(WebServiceConnection connWS, Database db, DataToUpdate[] dataSections, BL.Contracts.IFileContract fileContract)
 		{
 			UpdateManager.isConnected = new Func<bool>(isConnectedToInternet);
 

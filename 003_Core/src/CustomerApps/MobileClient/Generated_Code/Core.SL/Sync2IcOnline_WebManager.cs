@@ -6,7 +6,7 @@ using Core.BL;
 using Core.DL;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Core.SAL.UpdateManager;
+using static Core.SAL.UpdateManager;
 using System.ServiceModel;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
@@ -2871,7 +2871,7 @@ namespace Core.SL
 
                 int intTasksUpdated = 0;
 
-                intTasksUpdated = db.ExecuteCompoundInsert<Core.BL.Task>(s, Tables_enum.procMobileSyncTasks.ToString());
+                intTasksUpdated = db.ExecuteCompoundInsert<Core.BL.TaskEntity>(s, Tables_enum.procMobileSyncTasks.ToString());
 
                 //Notify Subscribers
                 if (intTasksUpdated > 0)

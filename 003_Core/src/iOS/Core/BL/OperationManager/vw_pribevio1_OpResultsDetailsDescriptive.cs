@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using QuanoMex.IC;
 using Core.DAL;
 using ParentChild;
 using Core;
