@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Core.BL;
+using Core.DAL;
+using Core.DL;
+using Core.DL.SQLite;
+using Xunit;
+
+namespace PribeVio.Tests
+{
+    public class DatabaseTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "PribeVioTests_" + Guid.NewGuid().ToString("N"));
+        private readonly List<Connection> _connections = new List<Connection>();
+
+        private string DbPath { get { return Path.Combine(_folder, "PribeVio.db3"); } }
+
+        public DatabaseTests()
+        {
+            Directory.CreateDirectory(_folder);
+        }
+
+        public void Dispose()
+        {
+            _connections.ForEach(c => c.Close());
+            Directory.Delete(_folder, true);
+        }
+
+        private Database Open()
+        {
+            var connection = new Connection(DbPath, false);
+            _connections.Add(connection);
+            return new Database(connection);
+        }
+
+        // the views IC_SharedFunctions.UpdateDatabaseViews creates at start (it joins with the web-service client)
+        private static void UpdateViews(Database db)
+        {
+            db.database.CreateView<vw_ClientCategoryAttributes>();
+            db.database.CreateView<vw_ClientsCustomers>();
+            db.database.CreateView<vw_ClientsOpsTasks>();
+            db.database.CreateView<vw_ClientsItems>();
+            db.database.CreateView<vw_ItemsAttributes>();
+            db.database.CreateView<vw_OpResultsByItem>();
+            db.database.CreateView<vw_AttributesByItem>();
+            db.database.CreateView<vw_ClientsOpsOnItemsWOSchedules>();
+            db.database.CreateView<vw_CategoriesAttributesPrefills>();
+            db.database.CreateView<vw_PartiallyCompletedOpResults>();
+            db.database.CreateView<vw_BasicAsset>();
+        }
+
+        // the logged-on client's reference data, stored as the sync downloads it
+        private static Database Seed(Database db)
+        {
+            db.ExecuteCompoundInsert<Client>("<NewDataSet><pribevio1_Clients><ClientUID>10</ClientUID><Name>Acme</Name><Status>A</Status></pribevio1_Clients>"
+                + "<pribevio1_Clients><ClientUID>20</ClientUID><Name>Other</Name><Status>A</Status></pribevio1_Clients></NewDataSet>", "pribevio1_Clients");
+            db.ExecuteCompoundInsert<Location>("<NewDataSet><pribevio1_Locations><LocationID>100</LocationID><ShortDescription>Yard</ShortDescription>"
+                + "<ParentID>0</ParentID><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Locations></NewDataSet>", "pribevio1_Locations");
+            db.ExecuteCompoundInsert<Category>("<NewDataSet><pribevio1_Categories><CategoryID>1</CategoryID><ShortDescription>Lifting</ShortDescription><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Categories>"
+                + "<pribevio1_Categories><CategoryID>2</CategoryID><ShortDescription>Slings</ShortDescription><ParentID>1</ParentID><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Categories>"
+                + "<pribevio1_Categories><CategoryID>3</CategoryID><ShortDescription>Ladders</ShortDescription><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Categories></NewDataSet>", "pribevio1_Categories");
+            db.ExecuteCompoundInsert<Employee>(new[] { new Employee { EmployeeID = 7, Name = "inspector", ClientUID = 10, Status = "A" } });
+            new ConfigManager(db).SaveConfigurationData(new Config { LastLoggedClientUID = 10, LastLoggedUserName = "Inspector", ReaderID = "reader-1", LastSync_ClientData = new DateTime(2024, 1, 1), LastSync_ItemData = new DateTime(2024, 1, 1) });
+            UpdateViews(db);
+            return db;
+        }
+
+        private static int SaveAsset(Database db, string assetNumber, int categoryID, string chipID)
+        {
+            var item = new Item { AssetNumber = assetNumber, SerialNum = "SN-" + assetNumber, Description = "Chain sling", ItemSubCategoryUID = categoryID, LocationID = 100, OwnerClientUID = 10 };
+            var chips = chipID == null ? null : new List<ChipsOnItem> { new ChipsOnItem { ChipID = chipID } };
+            return new ItemManager(db).SaveNewItem(new CompleteItem { Item = item, ChipsOnItems = chips });
+        }
+
+        private static List<int> Search(Database db, SearchFilter filter)
+        {
+            return new vw_BasicAssetsManager(db).SearchItemsByFilter(filter).Result.Select(a => a.ItemUID).ToList();
+        }
+
+        [Fact]
+        public void NewDatabaseGetsEveryTableAndViewAndAnOldFileIsUpgradedKeepingItsRows()
+        {
+            var old = new Connection(DbPath, false);
+            old.Execute("CREATE TABLE Employee (EmployeeID integer primary key not null, Name varchar)");
+            old.Execute("INSERT INTO Employee (EmployeeID, Name) VALUES (7, 'inspector')");
+            old.Close();
+
+            Database db = Open();
+            Assert.True(db.VerifyNewEmployeeSchema());
+            Assert.Equal("inspector", db.GetEmployeeByEmployeeID(7).Name);
+
+            new ConfigManager(db).SaveConfigurationData(new Config { ReaderID = db.database.GetMobileDeviceId() });
+            UpdateViews(db);
+            new DataManager(db).ClearDatabase();
+
+            var objects = db.database.QueryScalars<string>("SELECT name FROM sqlite_master");
+            foreach (string table in new[] { "Item", "ChipsOnItem", "Location", "Category", "Client", "Config", "OpResult", "Task", "SchedulesDetails", "SyncResultHistory" })
+            {
+                Assert.Contains(table, objects);
+            }
+            foreach (string view in objects.Where(o => o.StartsWith("vw_")))
+            {
+                db.database.ExecuteScalar<int>("SELECT COUNT(*) FROM " + view);
+            }
+            Assert.Equal(11, objects.Count(o => o.StartsWith("vw_")));
+            Assert.Equal(1, db.CountTable("Config"));
+            Assert.Equal(DbPath, Database.DatabaseFilePath);
+        }
+
+        [Fact]
+        public void SavedAssetIsFoundByTheAssetListSearchByNumberChipAndFilter()
+        {
+            Database db = Seed(Open());
+            int sling = SaveAsset(db, "A-100", 2, "E0040100AABBCCDD");
+            int ladder = SaveAsset(db, "L-7", 3, null);
+
+            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, "a-10")));
+            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, "SN-A-100")));
+            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, null, "A") { ChipID = "E0040100AABBCCDD" }));
+            Assert.Equal(sling, db.GetBasicAssetByChipID("e0040100aabbccdd").ItemUID);
+            Assert.Equal("NOCHIPID", db.GetChipsOnItemsByItemUID(ladder).Single().ChipID);
+
+            var byCategory = new SearchFilter(db, null, "A") { CategoryIDs = new List<int> { 1 }, IncludeSubCategories = true, OwnerClientUID = 10, LocationID = 100 };
+            Assert.Equal(new List<int> { sling }, Search(db, byCategory));
+            byCategory.IncludeSubCategories = false;
+            Assert.Empty(Search(db, byCategory));
+            Assert.Empty(Search(db, new SearchFilter(db, null, "A") { OwnerClientUID = 20 }));
+            Assert.Equal(new List<int> { sling, ladder }, Search(db, new SearchFilter(db, null, "A") { CreationDateFrom = DateTime.UtcNow.Date, CreationDateTo = DateTime.UtcNow.Date }));
+
+            new ItemManager(db).DeleteItem(ladder);
+            Assert.Empty(Search(db, new SearchFilter(db, "L-7")));
+        }
+
+        [Fact]
+        public void NewRowsGetNegativeIdsUntilTheServerAssignsTheirs()
+        {
+            Database db = Seed(Open());
+            int first = SaveAsset(db, "A-1", 2, "E004AAAA00000001");
+            int second = SaveAsset(db, "A-2", 2, "E004AAAA00000002");
+
+            Assert.Equal(-1, first);
+            Assert.Equal(-2, second);
+            Assert.Equal(new[] { -1, -2 }, db.GetChipsOnItems().Select(c => c.ChipsOnItemsID).OrderByDescending(i => i));
+            Assert.Equal(new[] { second, first }, db.GetItemsNewForUpload().Select(i => i.ItemUID).OrderBy(i => i));
+            Assert.Equal(-3, db.GetNewNegativeID("Item", "ItemUID"));
+            Assert.Equal(-1, db.GetNewNegativeID("Kit", "KitID"));
+
+            Assert.True(db.UpdateNewItemUID(first, 5001));
+            Assert.Null(db.GetItemByItemUID(first));
+            Assert.False(db.GetItemByItemUID(5001).RequiresUpload);
+            Assert.Equal("E004AAAA00000001", db.GetChipsOnItemsByItemUID(5001).Single().ChipID);
+            Assert.Equal(new List<int> { 5001 }, Search(db, new SearchFilter(db, "A-1")));
+            Assert.Equal(new[] { second }, db.GetItemsNewForUpload().Select(i => i.ItemUID));
+        }
+
+        [Fact]
+        public void ClearingClientSpecificDataKeepsReferenceDataAndOtherSyncDates()
+        {
+            Database db = Seed(Open());
+            int item = SaveAsset(db, "A-100", 2, "E0040100AABBCCDD");
+            db.SaveRow(new OpResult { OpResultsGUID = Guid.NewGuid().ToString(), ItemUID = item, OperationID = 1, EmployeeID = 7, Status = "A" });
+
+            new DataManager(db).RefreshClientSpecificData(db.GetConfigurationData());
+
+            Assert.Equal(0, db.ItemCount);
+            Assert.Equal(0, db.ChipsOnItemCount);
+            Assert.Equal(0, db.OpResultCount);
+            Assert.Equal(2, db.ClientCount);
+            Assert.Equal(1, db.LocationCount);
+            Assert.Equal(3, db.CategoryCount);
+            Assert.NotNull(db.GetEmployeeByName("INSPECTOR"));
+            Config config = db.GetConfigurationData();
+            Assert.Null(config.LastSync_ItemData);
+            Assert.Equal(new DateTime(2024, 1, 1), config.LastSync_ClientData);
+            Assert.Equal(1, db.CountTable("Config"));
+        }
+    }
+}
