@@ -1,3 +1,5 @@
+// copy of the full contract in ZalvaNor.Core/Service_References/webservice/Reference.cs
+#if MOBILEWEBSERVICE_COPY
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(ConfigurationName="MobileWebService")]
 public interface MobileWebService {
@@ -52,6 +54,7 @@ public interface MobileWebService {
     
     byte[] EndsyncUploadOpResultsDetailsHistory(System.IAsyncResult result);
 }
+#endif
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 public interface MobileWebServiceChannel : MobileWebService, System.ServiceModel.IClientChannel {

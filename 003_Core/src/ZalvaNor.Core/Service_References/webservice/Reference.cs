@@ -1,4 +1,4 @@
-namespace ZalvaNor.Core.webservice {
+// namespace ZalvaNor.Core.webservice {  (the contract of the global MobileWebServiceClient)
     using System;
     
     
@@ -486,4 +486,4 @@ namespace ZalvaNor.Core.webservice {
         
         void EndNew_Core_Functions_Testing(System.IAsyncResult result);
     }
-}
+// }
