@@ -15,11 +15,12 @@ namespace PribeVio.Tests
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "PribeVioTests_" + Guid.NewGuid().ToString("N"));
         private readonly List<Connection> _connections = new List<Connection>();
 
-        private string DbPath { get { return Path.Combine(_folder, "PribeVio.db3"); } }
+        private string DbPath { get { return IC_SharedFunctions.DatabaseFilePathFull; } }
 
         public DatabaseTests()
         {
             Directory.CreateDirectory(_folder);
+            IC_SharedFunctions.DatabaseFilePath = _folder;
         }
 
         public void Dispose()
@@ -35,25 +36,11 @@ namespace PribeVio.Tests
             return new Database(connection);
         }
 
-        // the views IC_SharedFunctions.UpdateDatabaseViews creates at start (it joins with the web-service client)
-        private static void UpdateViews(Database db)
-        {
-            db.database.CreateView<vw_ClientCategoryAttributes>();
-            db.database.CreateView<vw_ClientsCustomers>();
-            db.database.CreateView<vw_ClientsOpsTasks>();
-            db.database.CreateView<vw_ClientsItems>();
-            db.database.CreateView<vw_ItemsAttributes>();
-            db.database.CreateView<vw_OpResultsByItem>();
-            db.database.CreateView<vw_AttributesByItem>();
-            db.database.CreateView<vw_ClientsOpsOnItemsWOSchedules>();
-            db.database.CreateView<vw_CategoriesAttributesPrefills>();
-            db.database.CreateView<vw_PartiallyCompletedOpResults>();
-            db.database.CreateView<vw_BasicAsset>();
-        }
-
-        // the logged-on client's reference data, stored as the sync downloads it
+        // a new database with the logged-on client's reference data, stored as the sync downloads it
         private static Database Seed(Database db)
         {
+            IC_SharedFunctions.CreateNewDatabase(db);
+            IC_SharedFunctions.UpdateDatabaseViews(db);
             db.ExecuteCompoundInsert<Client>("<NewDataSet><pribevio1_Clients><ClientUID>10</ClientUID><Name>Acme</Name><Status>A</Status></pribevio1_Clients>"
                 + "<pribevio1_Clients><ClientUID>20</ClientUID><Name>Other</Name><Status>A</Status></pribevio1_Clients></NewDataSet>", "pribevio1_Clients");
             db.ExecuteCompoundInsert<Location>("<NewDataSet><pribevio1_Locations><LocationID>100</LocationID><ShortDescription>Yard</ShortDescription>"
@@ -62,8 +49,7 @@ namespace PribeVio.Tests
                 + "<pribevio1_Categories><CategoryID>2</CategoryID><ShortDescription>Slings</ShortDescription><ParentID>1</ParentID><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Categories>"
                 + "<pribevio1_Categories><CategoryID>3</CategoryID><ShortDescription>Ladders</ShortDescription><ClientUID>10</ClientUID><Status>A</Status></pribevio1_Categories></NewDataSet>", "pribevio1_Categories");
             db.ExecuteCompoundInsert<Employee>(new[] { new Employee { EmployeeID = 7, Name = "inspector", ClientUID = 10, Status = "A" } });
-            new ConfigManager(db).SaveConfigurationData(new Config { LastLoggedClientUID = 10, LastLoggedUserName = "Inspector", ReaderID = "reader-1", LastSync_ClientData = new DateTime(2024, 1, 1), LastSync_ItemData = new DateTime(2024, 1, 1) });
-            UpdateViews(db);
+            IC_SharedFunctions.LogMeIn(new Employee { ClientUID = 10, Name = "Inspector" }, db);
             return db;
         }
 
@@ -91,8 +77,8 @@ namespace PribeVio.Tests
             Assert.True(db.VerifyNewEmployeeSchema());
             Assert.Equal("inspector", db.GetEmployeeByEmployeeID(7).Name);
 
-            new ConfigManager(db).SaveConfigurationData(new Config { ReaderID = db.database.GetMobileDeviceId() });
-            UpdateViews(db);
+            Assert.Equal("OK", IC_SharedFunctions.CreateNewDatabase(db));
+            IC_SharedFunctions.UpdateDatabaseViews(db);
             new DataManager(db).ClearDatabase();
 
             var objects = db.database.QueryScalars<string>("SELECT name FROM sqlite_master");
@@ -105,6 +91,9 @@ namespace PribeVio.Tests
                 db.database.ExecuteScalar<int>("SELECT COUNT(*) FROM " + view);
             }
             Assert.Equal(11, objects.Count(o => o.StartsWith("vw_")));
+            Config config = db.GetConfigurationData();
+            Assert.Equal(IC_Tools.DB_VERSION, config.DB_Version);
+            Assert.Equal(-1, config.BookmarkedClientUID);
             Assert.Equal(1, db.CountTable("Config"));
             Assert.Equal(DbPath, Database.DatabaseFilePath);
         }
@@ -159,6 +148,9 @@ namespace PribeVio.Tests
         public void ClearingClientSpecificDataKeepsReferenceDataAndOtherSyncDates()
         {
             Database db = Seed(Open());
+            Config synced = db.GetConfigurationData();
+            synced.LastSync_ClientData = synced.LastSync_ItemData = new DateTime(2024, 1, 1);
+            db.SaveRow(synced);
             int item = SaveAsset(db, "A-100", 2, "E0040100AABBCCDD");
             db.SaveRow(new OpResult { OpResultsGUID = Guid.NewGuid().ToString(), ItemUID = item, OperationID = 1, EmployeeID = 7, Status = "A" });
 
