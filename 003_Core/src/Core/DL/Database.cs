@@ -145,7 +145,8 @@ namespace Core.DL
         {
             var columns = typeof(T).GetProperties()
                 .Where(p => p.CanWrite && p.GetCustomAttribute<XmlIgnoreAttribute>() == null)
-                .Select(p => new { Property = p, Name = p.GetCustomAttribute<XmlElementAttribute>() != null && !string.IsNullOrEmpty(p.GetCustomAttribute<XmlElementAttribute>().ElementName) ? p.GetCustomAttribute<XmlElementAttribute>().ElementName : p.Name })
+                .Select(p => new { Property = p, Element = p.GetCustomAttribute<XmlElementAttribute>() })
+                .Select(c => new { c.Property, Name = c.Element != null && !string.IsNullOrEmpty(c.Element.ElementName) ? c.Element.ElementName : c.Property.Name })
                 .ToList();
 
             List<T> rows = new List<T>();
