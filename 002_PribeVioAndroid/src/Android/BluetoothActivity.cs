@@ -23,6 +23,7 @@ using IC_Birt.AL;
 using ICBarcode.BL;
 using ZXing.Net.Mobile.Android;
 using ZXing;
+using Resource = PribeVio.Resource;
 
 namespace AndroidBluetooth
 {

@@ -9,6 +9,7 @@ using Android.Bluetooth;
 using Android.Graphics;
 using IC_Bluetooth;
 using System.Timers;
+using Resource = PribeVio.Resource;
 
 namespace AndroidBluetooth
 {

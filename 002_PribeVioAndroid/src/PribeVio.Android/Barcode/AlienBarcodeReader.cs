@@ -30,7 +30,7 @@ namespace PribeVio.AL.Barcode
 
         public AlienBarcodeReader(Context context)
         {
-            _player = MediaPlayer.Create(context, PribeVio.AL.Resource.Raw.beep);
+            _player = MediaPlayer.Create(context, PribeVio.Resource.Raw.beep);
             _context = context;
             barReader = new BarcodeReader(_context);
         }

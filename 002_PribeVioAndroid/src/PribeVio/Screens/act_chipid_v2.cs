@@ -16,7 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static PribeVio.AL.ScannerActivity;
-using Resource = PribeVio.Droid.Resource;
+using Resource = PribeVio.Resource;
 
 namespace PribeVio.Screens
 {

@@ -566,12 +566,12 @@ namespace PribeVio.AL
             _activity.RunOnUiThread(() =>
             {
                 Dialog dialog = new Dialog(_activity);
-                dialog.SetContentView(AL.Resource.Layout.custom_dialog);
+                dialog.SetContentView(Resource.Layout.custom_dialog);
                 dialog.SetTitle(title);
-                TextView tv = dialog.FindViewById<TextView>(AL.Resource.Id.content);
+                TextView tv = dialog.FindViewById<TextView>(Resource.Id.content);
                 tv.Text = msg;
-                Button yes = dialog.FindViewById<Button>(AL.Resource.Id.yes_button);
-                Button no = dialog.FindViewById<Button>(AL.Resource.Id.no_button);
+                Button yes = dialog.FindViewById<Button>(Resource.Id.yes_button);
+                Button no = dialog.FindViewById<Button>(Resource.Id.no_button);
                 yes.Click += new EventHandler((senderY, eY) =>
                 {
                     switch (msg)

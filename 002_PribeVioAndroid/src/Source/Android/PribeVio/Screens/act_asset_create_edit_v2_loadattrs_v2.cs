@@ -30,6 +30,7 @@ namespace PribeVio.Screens
 	using System.Linq;
     using ZXing.Mobile;
     using Attribute = Core.BL.Attribute;
+    using Resource = PribeVio.Resource;
 
 	public partial class act_asset_create_edit_v2 : LocationActivity
 	{
