@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using Microsoft.AspNetCore.Builder;
+using Xunit;
+
+namespace PribeVio.Tests
+{
+    /// <summary>
+    /// Starts the server stand-in once for the test run, on a free loopback port over HTTPS, with the seed below, and
+    /// points the client's setting PRIBEVIO_ENDPOINT_URL at it (WebServiceConnection reads it once).
+    /// </summary>
+    public class ServerStandIn : IDisposable
+    {
+        public const string Seed = @"{
+  'pribevio1_Clients': [ { 'ClientUID': 1, 'Name': 'Northwind Rigging', 'Status': 'A' }, { 'ClientUID': 2, 'Name': 'Harbour Cranes', 'Status': 'A' },
+                         { 'ClientUID': 3, 'Name': 'Elsewhere Ltd', 'Status': 'A' } ],
+  'pribevio1_ClientsCustomers': [ { 'ClientsCustomersID': 1, 'ClientUID': 1, 'CustomersClientUID': 2, 'Status': 'A' } ],
+  'pribevio1_ClientsModules': [ { 'ClientsModulesID': 1, 'ClientUID': 1, 'ModuleID': 'UNLIMITEDDOWNLOADDATA', 'Status': 'A' } ],
+  'pribevio1_Employees': [ { 'EmployeeID': 10, 'Name': 'inspector', 'Password': 'inspect123', 'ClientUID': 1, 'RoleID': '77E4B1CF-7383-4BC4-BFB1-0F428A7CDE9D', 'Status': 'A' },
+                           { 'EmployeeID': 30, 'Name': 'inspector', 'Password': 'other', 'ClientUID': 3, 'Status': 'A' } ],
+  'pribevio1_Locations': [ { 'LocationID': 100, 'ShortDescription': 'Main yard', 'ParentID': 0, 'ClientUID': 1, 'Status': 'A' },
+                           { 'LocationID': 300, 'ShortDescription': 'Not ours', 'ParentID': 0, 'ClientUID': 3, 'Status': 'A' } ],
+  'pribevio1_Categories': [ { 'CategoryID': 200, 'ShortDescription': 'Slings', 'ParentID': 0, 'ClientUID': 1, 'Status': 'A' } ],
+  'pribevio1_Items': [ { 'ItemUID': 1000, 'Description': 'Chain sling', 'AssetNumber': 'NW-1000', 'ItemSubCategoryUID': 200, 'LocationID': 100, 'isLocation': false,
+                         'PeriodicCertRequired': false, 'PeriodicInspectionRequired': true, 'OwnerClientUID': 1, 'Status': 'A' },
+                       { 'ItemUID': 1001, 'Description': 'Wire rope', 'AssetNumber': 'HC-1001', 'ItemSubCategoryUID': 200, 'LocationID': 100, 'isLocation': false,
+                         'PeriodicCertRequired': false, 'PeriodicInspectionRequired': false, 'OwnerClientUID': 2, 'Status': 'A' } ],
+  'pribevio1_ChipsOnItems': [ { 'ChipsOnItemsID': 1, 'ChipID': 'E2000001', 'ItemUID': 1000, 'Status': 'A' } ]
+}";
+
+        readonly WebApplication _server;
+        readonly string _data;
+
+        public ServerStandIn()
+        {
+            _data = Path.Combine(Path.GetTempPath(), "pribevio-server-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_data);
+            string seed = Path.Combine(_data, "seed.json");
+            File.WriteAllText(seed, Seed.Replace('\'', '"'));
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            _server = MobileWebServiceStandIn.Program.Build(new[] { "--seed", seed, "--data", _data, "--urls", "https://127.0.0.1:" + port });
+            _server.StartAsync().Wait();
+            Environment.SetEnvironmentVariable("PRIBEVIO_ENDPOINT_URL", "https://127.0.0.1:" + port + MobileWebServiceStandIn.Program.Path);
+        }
+
+        /// <summary>The connection as the app makes it (MyWSConnection's binding: HTTPS transport, Basic credentials)</summary>
+        public Core.SL.WebServiceConnection Connection
+        {
+            get
+            {
+                var binding = new BasicHttpBinding();
+                binding.Name = "basicHttpBinding";
+                binding.MaxBufferSize = 500 * 1024 * 1024;
+                binding.MaxReceivedMessageSize = 500 * 1024 * 1024;
+                binding.SendTimeout = binding.OpenTimeout = binding.ReceiveTimeout = new TimeSpan(0, 5, 0);
+                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                binding.Security.Mode = BasicHttpSecurityMode.Transport;
+                return new Core.SL.WebServiceConnection(binding);
+            }
+        }
+
+        /// <summary>A new local database, as the app creates it on first start</summary>
+        public Core.DL.Database NewDatabase()
+        {
+            var db = new Core.DL.Database(new Core.DL.SQLite.Connection(Path.Combine(_data, Guid.NewGuid().ToString("N") + ".db3"), false));
+            Core.BL.IC_SharedFunctions.CreateNewDatabase(db);
+            Core.BL.IC_SharedFunctions.UpdateDatabaseViews(db);
+            return db;
+        }
+
+        public void Dispose()
+        {
+            _server.StopAsync().Wait();
+            try
+            {
+                Directory.Delete(_data, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerStandIn>
+    {
+    }
+}
