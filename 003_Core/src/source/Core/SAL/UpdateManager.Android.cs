@@ -14,7 +14,7 @@ namespace Core.SAL
 {
 	public abstract partial class UpdateManager
 	{
-		public async Task<SyncExecutionResult> Synchronize(WebServiceConnection connWS, Database db, DataToUpdate[] dataSections, BL.Contracts.IFileContract fileContract)
+		public async Task<SyncExecutionResult> PerformPartialSync(WebServiceConnection connWS, Database db, BL.Contracts.IFileContract fileContract, params DataToUpdate[] dataSections)
 		{
 			UpdateManager.isConnected = new Func<bool>(isConnectedToInternet);
 
@@ -235,7 +235,7 @@ namespace Core.SAL
 					}
 					db.fillClientsForSync();
 					await GetRecordCount_ClientData(UpdateClientUID, lastSyncDate.Value);
-					ReceivedData.ClientData = await DownloadClientData(UpdateClientUID, lastSyncDate.Value, IsInitialFullSyncQuery);
+					ReceivedData.ClientData = await DownloadClientsData(lastSyncDate.Value, IsInitialFullSyncQuery, UpdateClientUID);
 				}
 				catch (Exception ex)
 				{
