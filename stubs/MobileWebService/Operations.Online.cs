@@ -154,10 +154,34 @@ namespace MobileWebServiceStandIn
             IEnumerable<XElement> attributes = _store.Rows(Store.ItemsAttributes).Where(a => Store.Int(a, "ItemUID") == ItemUID).Select(a =>
                 new XElement("vw_pribevio1_ItemsAttributes", new XElement("AttributeDescription", (string)_store.Find(Store.Attributes, (string)a.Element("AttributeID"))?.Element("Description")),
                     new XElement("AttributeData", (string)a.Element("Data"))));
-            IEnumerable<XElement> forms = _store.Rows(Store.OpResults).Where(r => Store.Int(r, "ItemUID") == ItemUID && (string)r.Element("Status") != "D").Select(r =>
-                new XElement("vw_pribevio1_OpResultsByItem", r.Elements().Where(e => new[] { "OpResultsGUID", "OperationResult", "InspectionInstruction", "CompletedDate" }.Contains(e.Name.LocalName)),
-                    new XElement("OperationDescription", (string)_store.Find(Store.Operations, (string)r.Element("OperationID"))?.Element("ShortDescription"))));
-            return Document(ClientsItems(item), attributes, forms);
+            return Document(ClientsItems(item), attributes, OpResultsByItem(ItemUID));
+        }
+
+        // vw_pribevio1_OpResultsByItem: the asset's forms with their operation's and asset's columns
+        IEnumerable<XElement> OpResultsByItem(int itemUID)
+        {
+            XElement item = _store.Find(Store.Items, itemUID);
+            return _store.Rows(Store.OpResults).Where(r => Store.Int(r, "ItemUID") == itemUID && (string)r.Element("Status") != "D").Select(r =>
+            {
+                XElement operation = _store.Find(Store.Operations, (string)r.Element("OperationID"));
+                var row = new XElement("vw_pribevio1_OpResultsByItem", r.Elements(), new XElement("OperationDescription", (string)operation?.Element("ShortDescription")),
+                    new XElement("OperationType", (string)operation?.Element("OperationType")), new XElement("ItemDescription", (string)item?.Element("Description")));
+                row.Add(item?.Elements().Where(e => e.Name != "Description" && row.Element(e.Name) == null));
+                return row;
+            });
+        }
+
+        public byte[] getOpResultsByItemUID(int ItemUID, int clientUID, string securityValue)
+        {
+            Secured(securityValue, clientUID);
+            return Document(OpResultsByItem(ItemUID));
+        }
+
+        /// <summary>The guest chip look-up: the assets carrying the chip, comma separated</summary>
+        public string getItemUIDbyChipID(string chipID, int clientUID)
+        {
+            return string.Join(",", _store.Rows(Store.ChipsOnItems).Where(c => (string)c.Element("ChipID") == chipID && (string)c.Element("Status") != "D")
+                .Select(c => (string)c.Element("ItemUID")).Distinct());
         }
 
         /// <summary>The client's customer links changed since the given time, with the customers' client rows</summary>

@@ -67,6 +67,8 @@ namespace PribeVio.Tests
             }
         }
 
+        public string Folder { get { return _data; } }
+
         /// <summary>A new local database, as the app creates it on first start</summary>
         public Core.DL.Database NewDatabase()
         {
@@ -87,6 +89,36 @@ namespace PribeVio.Tests
             {
             }
         }
+    }
+
+    /// <summary>The app's side of a sync as its SyncManager gives it: connected, no waiting between retries, files in a folder</summary>
+    public class TestUpdateManager : Core.SAL.UpdateManager
+    {
+        public TestUpdateManager(Core.BL.Authentication.Authenticator.WebServiceToken token) : base(token) { GetMyInventory = true; }
+        public override bool isConnectedToInternet() { return true; }
+        public override bool SleepBeforeRetry(int sleeptime) { return true; }
+        public override byte[] ConvertFileToByteArray(string fullFilePath) { return File.ReadAllBytes(fullFilePath); }
+        public override bool UploadFileToWebServer(string fullFilePath, string FileGUID) { return false; }
+        public override bool GetMyInventory { get; set; }
+        public override bool DownloadLatestOpResults { get; set; }
+        public override bool DownloadLatestAssetsOnly { get; set; }
+        public override int MaxAssetAge { get; set; }
+        public override bool UseSelectiveSync { get; set; }
+        public override bool RefreshClientSpecificData { get; set; }
+    }
+
+    public class TestFileContract : Core.BL.Contracts.IFileContract
+    {
+        public TestFileContract(string folder) { StorageDirectory = ImageStorageDirectory = folder; }
+        public DateTime SyncErrorID { get; set; }
+        public string StorageDirectory { get; private set; }
+        public string ImageStorageDirectory { get; private set; }
+        public void WriteFileText(string path, string text) { File.WriteAllText(path, text); }
+        public string ReadFileText(string path) { return File.Exists(path) ? File.ReadAllText(path) : string.Empty; }
+        public string PathCombine(params string[] path) { return Path.Combine(path); }
+        public void WriteImageBytes(string path, byte[] data) { File.WriteAllBytes(path, data); }
+        public long GetFileSize(string path) { return File.Exists(path) ? new FileInfo(path).Length : 0; }
+        public void DeleteFile(string path) { File.Delete(path); }
     }
 
     [CollectionDefinition("server")]

@@ -1,5 +1,8 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Core.BL;
+using Core.DAL;
+using Core.SAL;
 using Core.BL.Authentication;
 using Core.DL;
 using Xunit;
@@ -67,6 +70,61 @@ namespace PribeVio.Tests
             Database other = _server.NewDatabase();
             Assert.False((await LogOnAs(other, "inspector", "inspect123", 2)).AuthenticationSucceeded);
             Assert.Null(other.GetEmployeeByEmployeeID(10));
+        }
+    
+        // logs on to a new database as the app does, then runs the app's full sync
+        async Task<Database> LoggedOnAndSynced(Database db = null)
+        {
+            db = db ?? _server.NewDatabase();
+            var logOn = new LogOn(new Dialog());
+            logOn.Authenticate(_server.Connection, db, "inspector", "inspect123", 1);
+            Assert.True((await logOn.Completed.Task).AuthenticationSucceeded);
+            await Sync(db, logOn.MyWebServiceToken);
+            return db;
+        }
+
+        async Task Sync(Database db, Authenticator.WebServiceToken token)
+        {
+            SyncExecutionResult result = await new TestUpdateManager(token).PerformFullSync(_server.Connection, db, new TestFileContract(_server.Folder));
+            Assert.Null(result.SyncException);
+            Assert.Equal("Completed Successfully", result.Result);
+        }
+
+        [Fact]
+        public async Task FullSyncFillsANewDatabaseWithTheClientsAndItsCustomersRows()
+        {
+            Database db = await LoggedOnAndSynced();
+
+            Assert.Equal(new[] { 1, 2 }, db.GetClients().Select(c => c.ClientUID).OrderBy(id => id));
+            Assert.Equal(2, db.GetClientsCustomers().Single().CustomersClientUID);
+            Assert.NotNull(db.GetLocationByLocationID(100));
+            Assert.Null(db.GetLocationByLocationID(300));
+            Assert.Equal("Slings", db.GetCategoryByCategoryID(200).ShortDescription);
+            Assert.Equal("NW-1000", db.GetItemByItemUID(1000).AssetNumber);
+            Assert.Equal(2, db.GetItemByItemUID(1001).OwnerClientUID);
+            Assert.Equal(1000, db.GetItemByChipID("E2000001").ItemUID);
+            Assert.NotNull(db.GetConfigurationData().LastSync_FullSync);
+        }
+
+        [Fact]
+        public async Task NewAssetUploadedBySyncGetsItsServerIdAndTheNextDownloadBringsIt()
+        {
+            Database db = await LoggedOnAndSynced();
+            int localUID = new ItemManager(db).SaveNewItem(new CompleteItem
+            {
+                Item = new Item { AssetNumber = "NEW-7", Description = "Shackle", ItemSubCategoryUID = 200, LocationID = 100, OwnerClientUID = 1 },
+                ChipsOnItems = new System.Collections.Generic.List<ChipsOnItem> { new ChipsOnItem { ChipID = "E2000077" } }
+            });
+            Assert.True(localUID < 0);
+
+            await LoggedOnAndSynced(db);
+            Item uploaded = db.GetItemByChipID("E2000077");
+            Assert.True(uploaded.ItemUID > 1001);
+            Assert.Null(db.GetItemByItemUID(localUID));
+
+            Database other = await LoggedOnAndSynced();
+            Assert.Equal("NEW-7", other.GetItemByItemUID(uploaded.ItemUID).AssetNumber);
+            Assert.Equal(uploaded.ItemUID, other.GetItemByChipID("E2000077").ItemUID);
         }
     }
 }
