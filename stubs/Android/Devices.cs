@@ -1,0 +1,474 @@
+// Stand-in for the device hardware and its SDKs: NFC (Android.Nfc), Bluetooth SPP (Android.Bluetooth), the Alien
+// handheld's RFID reader (Java side of com.alien.rfid, and its binding types the app names) and barcode reader
+// (Com.Alien.Barcode), the IvrJack headphone-jack reader (Java side of com.cysalia), the ZXing camera scanner
+// (ZXing.Mobile over the ZXing.Net package), Picasso and PhotoView. Nothing is read until the host feeds it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Pipes;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Host;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Nfc
+{
+    public class Tag : Java.Lang.Object, Android.OS.IParcelable
+    {
+        readonly byte[] _id;
+        internal Tag(byte[] id) { _id = id; }
+        public byte[] GetId() { return _id; }
+    }
+
+    /// <summary>Present unless the host was started with --no-nfc; delivers tags to the foreground-dispatch activity.</summary>
+    public class NfcAdapter : Java.Lang.Object
+    {
+        public const string ActionTagDiscovered = "android.nfc.action.TAG_DISCOVERED";
+        public const string ExtraTag = "android.nfc.extra.TAG";
+
+        internal static readonly NfcAdapter Instance = new NfcAdapter();
+        internal Activity Dispatch;
+
+        public static NfcAdapter GetDefaultAdapter(Context context) { return Devices.HasNfc ? Instance : null; }
+        public bool IsEnabled { get { return true; } }
+
+        public void EnableForegroundDispatch(Activity activity, PendingIntent intent, IntentFilter[] filters, string[][] techLists) { Dispatch = activity; }
+
+        public void DisableForegroundDispatch(Activity activity)
+        {
+            if (Dispatch == activity)
+                Dispatch = null;
+        }
+    }
+}
+
+namespace Android.Bluetooth
+{
+    /// <summary>Present unless --no-bt; its paired devices are the host's --bt options.</summary>
+    public class BluetoothAdapter : Java.Lang.Object
+    {
+        public const string ActionRequestEnable = "android.bluetooth.adapter.action.REQUEST_ENABLE";
+        static readonly BluetoothAdapter Instance = new BluetoothAdapter();
+
+        public static BluetoothAdapter DefaultAdapter { get { return Devices.HasBluetooth ? Instance : null; } }
+        public bool IsEnabled { get { return true; } }
+        public bool IsDiscovering { get; private set; }
+        public ICollection<BluetoothDevice> BondedDevices { get { return Devices.Paired.Select(p => new BluetoothDevice(p.Key, p.Value)).ToList(); } }
+        public bool StartDiscovery() { IsDiscovering = true; return true; }
+        public bool CancelDiscovery() { IsDiscovering = false; return true; }
+    }
+
+    public class BluetoothDevice : Java.Lang.Object
+    {
+        internal BluetoothDevice(string name, string address) { Name = name; Address = address; }
+        public string Name { get; }
+        public string Address { get; }
+        public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) { return new BluetoothSocket(this); }
+        public BluetoothSocket CreateInsecureRfcommSocketToServiceRecord(Java.Util.UUID uuid) { return new BluetoothSocket(this); }
+    }
+
+    /// <summary>An SPP link: its input carries the lines the host types with "bt"; what the app writes is dropped.</summary>
+    public class BluetoothSocket : Java.Lang.Object
+    {
+        readonly AnonymousPipeServerStream _out = new AnonymousPipeServerStream(PipeDirection.Out);
+        readonly Stream _in;
+
+        internal BluetoothSocket(BluetoothDevice device)
+        {
+            _in = new AnonymousPipeClientStream(PipeDirection.In, _out.ClientSafePipeHandle);
+        }
+
+        public Stream InputStream { get { return _in; } }
+        public Stream OutputStream { get; } = Stream.Null;
+
+        public void Connect()
+        {
+            lock (Devices.Sockets)
+                Devices.Sockets.Add(this);
+        }
+
+        public void Close()
+        {
+            lock (Devices.Sockets)
+                Devices.Sockets.Remove(this);
+            _out.Dispose();
+            _in.Dispose();
+        }
+
+        internal void Send(string line)
+        {
+            byte[] b = System.Text.Encoding.ASCII.GetBytes(line + "\r\n");
+            _out.Write(b, 0, b.Length);
+            _out.Flush();
+        }
+    }
+}
+
+namespace Com.Alien.Rfid
+{
+    public interface IRFIDCallback : IJavaObject
+    {
+        void OnTagRead(Tag p0);
+    }
+
+    public class Tag : Java.Lang.Object
+    {
+        internal Tag(string epc) { EPC = epc; }
+        public string EPC { get; }
+    }
+
+    public class RFIDResult : Java.Lang.Object
+    {
+        internal RFIDResult(Java.Lang.Object data) { Data = data; }
+        public bool IsSuccess { get { return Data != null; } }
+        public Java.Lang.Object Data { get; }
+    }
+
+    /// <summary>The Alien handheld's built-in reader (what com.alien.rfid.RFID.open() gives with --alien).</summary>
+    public class RFIDReader : Java.Lang.Object
+    {
+        readonly Queue<string> _epcs = new Queue<string>();
+        IRFIDCallback _inventory;
+        int _stops;
+
+        internal RFIDReader() { }
+
+        public bool IsRunning { get; private set; }
+        public int Power { get; set; } = 30;
+
+        /// <summary>One read: the EPC the host fed, or a failed result after the reader's time-out.</summary>
+        public RFIDResult Read()
+        {
+            lock (_epcs)
+            {
+                IsRunning = true;
+                int stops = _stops;
+                DateTime end = DateTime.UtcNow.AddSeconds(3);
+                while (_epcs.Count == 0 && stops == _stops && DateTime.UtcNow < end)
+                    Monitor.Wait(_epcs, end - DateTime.UtcNow);
+                IsRunning = false;
+                return new RFIDResult(_epcs.Count > 0 ? new Tag(_epcs.Dequeue()) : null);
+            }
+        }
+
+        public void Inventory(IRFIDCallback callback)
+        {
+            lock (_epcs)
+            {
+                _inventory = callback;
+                IsRunning = true;
+            }
+        }
+
+        public void Stop()
+        {
+            lock (_epcs)
+            {
+                _stops++;
+                _inventory = null;
+                IsRunning = false;
+                Monitor.PulseAll(_epcs);
+            }
+        }
+
+        /// <summary>A tag in the field: to a running inventory, else kept for the next Read.</summary>
+        internal bool Feed(string epc)
+        {
+            IRFIDCallback cb;
+            lock (_epcs)
+            {
+                cb = _inventory;
+                if (cb == null)
+                {
+                    _epcs.Enqueue(epc);
+                    Monitor.PulseAll(_epcs);
+                }
+            }
+            if (cb != null)
+                cb.OnTagRead(new Tag(epc));
+            return cb != null;
+        }
+
+        internal bool Pending { get { lock (_epcs) return _epcs.Count > 0; } }
+
+        /// <summary>Takes back an EPC nobody read.</summary>
+        internal bool Unread()
+        {
+            lock (_epcs)
+            {
+                bool left = _epcs.Count > 0;
+                _epcs.Clear();
+                return left;
+            }
+        }
+    }
+}
+
+namespace Com.Alien.Barcode
+{
+    public interface IBarcodeCallback : IJavaObject
+    {
+        void OnBarcodeRead(string p0);
+    }
+
+    /// <summary>The Alien handheld's barcode engine: while started, the host's "barcode" lines reach the callback.</summary>
+    public class BarcodeReader : Java.Lang.Object
+    {
+        internal static BarcodeReader Running;
+        IBarcodeCallback _callback;
+
+        public BarcodeReader(Context context) { }
+
+        public bool IsRunning { get { return _callback != null; } }
+
+        public void Start(IBarcodeCallback callback)
+        {
+            _callback = callback;
+            Running = this;
+        }
+
+        public void Stop()
+        {
+            _callback = null;
+            if (Running == this)
+                Running = null;
+        }
+
+        internal void Read(string barcode)
+        {
+            IBarcodeCallback cb = _callback;
+            Stop();
+            if (cb != null)
+                cb.OnBarcodeRead(barcode);
+        }
+    }
+}
+
+namespace ZXing.Mobile
+{
+    public class Resource
+    {
+        public class Id
+        {
+            public static int contentFrame;
+        }
+
+        public class Layout
+        {
+            public static int zxingscanneractivitylayout;
+            public static int zxingscannerfragmentlayout;
+        }
+    }
+
+    /// <summary>The camera scanner: Scan shows its overlay until the host types "barcode TEXT" or "back".</summary>
+    public class MobileBarcodeScanner
+    {
+        public static void Initialize(Android.App.Application app) { }
+
+        public bool UseCustomOverlay { get; set; }
+        public View CustomOverlay { get; set; }
+        public bool IsTorchOn { get; private set; }
+        public void ToggleTorch() { IsTorchOn = !IsTorchOn; }
+
+        public Task<ZXing.Result> Scan()
+        {
+            ScannerWindow w = new ScannerWindow(Launcher.Top);
+            if (UseCustomOverlay && CustomOverlay != null)
+                w.SetContentView(CustomOverlay);
+            w.SetTitle("Barcode scanner");
+            Looper.Invoke(w.Show);
+            return w.Result.Task;
+        }
+    }
+
+    internal sealed class ScannerWindow : Dialog
+    {
+        internal readonly TaskCompletionSource<ZXing.Result> Result = new TaskCompletionSource<ZXing.Result>();
+
+        public ScannerWindow(Context context) : base(context)
+        {
+            CancelEvent += (s, e) => Result.TrySetResult(null);
+        }
+
+        internal void Read(string text)
+        {
+            Dismiss();
+            Result.TrySetResult(new ZXing.Result(text, null, null, ZXing.BarcodeFormat.CODE_128));
+        }
+    }
+}
+
+namespace Square.Picasso
+{
+    public interface ICallback : IJavaObject
+    {
+        void OnSuccess();
+        void OnError();
+    }
+
+    public class Picasso : Java.Lang.Object
+    {
+        public static Picasso With(Context context) { return new Picasso(); }
+        public RequestCreator Load(Android.Net.Uri uri) { return new RequestCreator(uri.Path); }
+        public RequestCreator Load(Java.IO.File file) { return new RequestCreator(file.Path); }
+        public RequestCreator Load(string path) { return new RequestCreator(path); }
+    }
+
+    /// <summary>Loads an image file into an ImageView; the callback hears whether the file was there.</summary>
+    public class RequestCreator : Java.Lang.Object
+    {
+        readonly string _path;
+        internal RequestCreator(string path) { _path = path; }
+        public RequestCreator Placeholder(int placeholderResId) { return this; }
+        public RequestCreator Error(int errorResId) { return this; }
+        public RequestCreator Resize(int targetWidth, int targetHeight) { return this; }
+        public RequestCreator CenterInside() { return this; }
+        public void Into(ImageView target) { Into(target, null); }
+
+        public void Into(ImageView target, ICallback callback)
+        {
+            bool ok = _path != null && File.Exists(_path.StartsWith("file://") ? _path.Substring(7) : _path);
+            if (ok)
+                target.SetImageDrawable(new Android.Graphics.Drawables.Drawable());
+            if (callback != null)
+                Looper.Post(() => { if (ok) callback.OnSuccess(); else callback.OnError(); });
+        }
+    }
+}
+
+namespace UK.CO.Senab.Photoview
+{
+    public class PhotoViewAttacher : Java.Lang.Object
+    {
+        public PhotoViewAttacher(ImageView imageView) { }
+    }
+}
+
+namespace Android.Host
+{
+    /// <summary>Which devices the stand-in has (host options) and the host's feeds into them.</summary>
+    public static class Devices
+    {
+        public static bool HasNfc = true;
+        public static bool HasBluetooth = true;
+        public static bool HasAlienReader;
+        public static bool HasJackReader;
+        public static bool Offline;
+        /// <summary>Paired Bluetooth devices: name and address.</summary>
+        public static readonly List<KeyValuePair<string, string>> Paired = new List<KeyValuePair<string, string>>();
+        internal static readonly List<Android.Bluetooth.BluetoothSocket> Sockets = new List<Android.Bluetooth.BluetoothSocket>();
+        static Com.Alien.Rfid.RFIDReader _alien;
+
+        /// <summary>The Java side of the SDK classes that the bindings in 001_build and 004_IvfLib reach through JNIEnv.</summary>
+        internal static void RegisterJava(Dictionary<string, Func<object, object[], object>> m)
+        {
+            m["com/alien/rfid/RFID.open"] = (t, a) => HasAlienReader ? _alien ?? (_alien = new Com.Alien.Rfid.RFIDReader()) : null;
+            string[] jack = { "ijsDetecting", "ijsPlugout", "ijsRecognized", "ijsUnRecognized" };
+            JavaRef[] constants = jack.Select(n => new JavaRef { Class = "com/cysalia/IvrJackStatus", Member = n }).ToArray();
+            foreach (JavaRef c in constants)
+                m["com/cysalia/IvrJackStatus." + c.Member] = (t, a) => c;
+            m["com/cysalia/IvrJackStatus.values"] = (t, a) => new JavaRef { Class = "[Lcom/cysalia/IvrJackStatus;", Value = constants };
+            m["com/cysalia/IvrJackStatus.valueOf"] = (t, a) => constants.First(c => c.Member == (string)a[0]);
+        }
+
+        /// <summary>A tag held to the NFC antenna; tagId as printed on the chip (most significant byte first).</summary>
+        public static string Nfc(string tagId)
+        {
+            if (!HasNfc)
+                return "no NFC adapter";
+            byte[] id = Enumerable.Range(0, tagId.Length / 2).Select(i => Convert.ToByte(tagId.Substring(i * 2, 2), 16)).Reverse().ToArray();
+            return Looper.Invoke(() =>
+            {
+                Activity a = Android.Nfc.NfcAdapter.Instance.Dispatch;
+                if (a == null || a != Launcher.Top)
+                    return "no activity is listening for NFC tags";
+                Intent i = new Intent(Android.Nfc.NfcAdapter.ActionTagDiscovered);
+                i.PutExtra(Android.Nfc.NfcAdapter.ExtraTag, new Android.Nfc.Tag(id));
+                Launcher.NewIntent(a, i);
+                return null;
+            });
+        }
+
+        /// <summary>A chip read by the Alien reader (trigger pressed) or the headphone-jack reader.</summary>
+        public static string Epc(string epc)
+        {
+            if (HasJackReader)
+                return Looper.Invoke(() =>
+                {
+                    Activity a = Launcher.Top;
+                    System.Reflection.MethodInfo m = a == null ? null : a.GetType().GetInterface("Com.Cysalia.IIvrJackAdapter")?.GetMethod("OnInventory");
+                    if (m == null)
+                        return "the screen does not listen to the headphone-jack reader";
+                    m.Invoke(a, new object[] { epc });
+                    return null;
+                });
+            if (_alien == null)
+                return HasAlienReader ? "the app has not opened the Alien reader" : "no RFID reader (start with --alien or --jack)";
+            if (_alien.Feed(epc))
+                return null;
+            Launcher.Key(Keycode.F9);
+            for (int i = 0; i < 50 && _alien.Pending; i++)
+                Thread.Sleep(20);
+            return _alien.Unread() ? "nobody read the chip" : null;
+        }
+
+        /// <summary>A barcode in front of the open camera scanner, or of the Alien barcode engine.</summary>
+        public static string Barcode(string text)
+        {
+            return Looper.Invoke(() =>
+            {
+                ZXing.Mobile.ScannerWindow w = Launcher.Dialogs.OfType<ZXing.Mobile.ScannerWindow>().LastOrDefault();
+                if (w != null)
+                {
+                    w.Read(text);
+                    return null;
+                }
+                Com.Alien.Barcode.BarcodeReader r = Com.Alien.Barcode.BarcodeReader.Running;
+                if (r == null)
+                    return "no barcode scanner is scanning";
+                new Thread(() => r.Read(text)).Start();
+                return null;
+            });
+        }
+
+        /// <summary>A line the connected Bluetooth reader sends.</summary>
+        public static string Bluetooth(string line)
+        {
+            Android.Bluetooth.BluetoothSocket[] s;
+            lock (Sockets)
+                s = Sockets.ToArray();
+            if (s.Length == 0)
+                return "no Bluetooth reader is connected";
+            foreach (Android.Bluetooth.BluetoothSocket b in s)
+                b.Send(line);
+            return null;
+        }
+
+        /// <summary>The camera takes the photo in file: it is written where the open capture intent asked.</summary>
+        public static string Photo(string file)
+        {
+            if (!File.Exists(file))
+                return "no such file: " + file;
+            return Looper.Invoke(() =>
+            {
+                ExternalActivity a = Launcher.Top as ExternalActivity;
+                Android.Net.Uri output = a == null ? null : a.Intent.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) as Android.Net.Uri;
+                if (a == null || a.Intent.Action != Android.Provider.MediaStore.ActionImageCapture)
+                    return "the camera is not open";
+                if (output != null)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(output.Path));
+                    File.Copy(file, output.Path, true);
+                }
+                a.SetResult(Result.Ok);
+                a.Finish();
+                return null;
+            });
+        }
+    }
+}
