@@ -23,7 +23,6 @@ using Encoding = System.Text.Encoding;
 using Core.BL.Contracts;
 using AppExtension;
 using PribeVio.Screens;
-using Core.UtilityManager;
 
 namespace PribeVio.AL
 {

@@ -16,9 +16,7 @@ using Android.Widget;
 
 using Core.BL;
 using Core.BL.Authentication;
-using Core.BL.Screens;
-using Core.SAL.UploadAgent;
-using Core.SAL.DownloadAgent;
+using static Core.SAL.UploadAgent;
 
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;

@@ -8,19 +8,13 @@ using Android.Widget;
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
 using static PribeVio.AL.IC_Common_Android;
-using PribeVio.Core.DL.Tables.Transactional;
-using PribeVio.Core.DTO.WebService;
-using PribeVio.Screens.DataSet;
 using System.Threading;
 using System;
 using System.IO;
 using Android.Runtime;
-using PribeVio.AL.IC_Config_Android;
-using PribeVio.Core.SAL;
-using PribeVio.Core.BL.Authentication;
-using ICBuildData = global::PribeVio.Core.BL.IC_Config;
-using PribeVio.Core.BL;
-using PribeVioBluetooth;
+using Core.SAL;
+using Core.BL.Authentication;
+using Core.BL;
 using Object = Java.Lang.Object;
 
 namespace PribeVio.Screens
@@ -319,7 +313,7 @@ namespace PribeVio.Screens
             {
                 byte[] db = new byte[backupFile.Length];
                 backupFile.Read(db, 0, db.Length);
-                zippedFile = PribeVio.Core.BL.IC_Tools.CompressMyData(db);
+                zippedFile = Core.BL.IC_Tools.CompressMyData(db);
             }
             return zippedFile;
         }

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Content;
 using PribeVio;
 using PribeVio.Settings;
-using PribeVio.Android;
 
 namespace PribeVio.AL
 {

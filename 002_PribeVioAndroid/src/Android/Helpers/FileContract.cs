@@ -1,5 +1,5 @@
 using System.IO;
-using PribeVio.Core.BL.Contracts;
+using Core.BL.Contracts;
 using System;
 
 namespace PribeVio.AL

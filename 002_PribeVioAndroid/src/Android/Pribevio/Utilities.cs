@@ -10,8 +10,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Content;
-using ZalvaNor.Core.Model;
-using ZalvaNor.Core.Services;
 using Android.Graphics;
 using Android.Media;
 using Android.Net;

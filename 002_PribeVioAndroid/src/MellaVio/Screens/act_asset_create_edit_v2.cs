@@ -15,19 +15,16 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using PribeVio;
 using PribeVio.AL;
-using PribeVio.MD;
 using Core.BL;
 using Core.DAL;
 
 using static PribeVio.AL.IC_Common_Android;
 
-using AndroidAlien;
 using PribeVio.AL.DataManagers;
 
 using Android;
 
 using Android.Graphics;
-using Z.Mobile.BL;
 using ParentChild;
 using Square.Picasso;
 

@@ -1,6 +1,4 @@
-using PribeVio.AL.Common;
 using PribeVio.AL.DataManagers;
-using PribeVio.AL.Common.Extensions;
 
 namespace PribeVio.AL
 {

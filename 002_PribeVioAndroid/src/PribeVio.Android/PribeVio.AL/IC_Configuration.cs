@@ -1,10 +1,9 @@
 using System;
 using Android.Content;
-using PribeVio.AL.Common.Extensions;
 using PribeVio.AL;
 using Core.BL;
 using PribeVio.AL.DataManagers;
-using Core.BL.Authentication.EmployeeRoles;
+using static Core.BL.Authentication.EmployeeRoles;
 
 namespace PribeVio.AL
 {

@@ -14,7 +14,7 @@ using PribeVio.AL;
 using Core.BL;
 using PribeVio.AL.DataManagers;
 using AndroidBluetooth;
-using PribeVio.AL.IC_Common_Android;
+using static PribeVio.AL.IC_Common_Android;
 using Core.BL.Authentication;
 
 namespace PribeVio.Screens

@@ -7,7 +7,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Content;
 using PribeVio.Screens;
-using PribeVioActivity;
+using static PribeVio.AL.PribeVioActivity;
 using Core.DL;
 using Core.BL;
 using Core.DL.SQLite;

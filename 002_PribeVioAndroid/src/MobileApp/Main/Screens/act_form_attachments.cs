@@ -29,13 +29,10 @@ using File = Java.IO.File;
 using Square.Picasso;
 using Android.Locations;
 using PribeVio.AL.DataManagers;
-using AndroidAlien;
 using System.Diagnostics;
 using Debug = System.Diagnostics.Debug;
 
-using AssetEquipCategory = Core.BL.Database.zalvanor.AssetEquipCategory;
 
-using AbsT.Core.Receiving.BL;
 
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;

@@ -12,7 +12,7 @@ namespace PribeVio.Screens
     using Android.Widget;
 
     using PribeVio.AL;
-    using PribeVio.AL.IC_Common_Android;
+    using static PribeVio.AL.IC_Common_Android;
     using PribeVio.AL.IC_Common_Android.IC_Common_Globals;
     using PribeVio.AL.IC_Common_Android.IC_Global_Methods;
 

@@ -16,7 +16,7 @@ using Core.BL;
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
 
-using PribeVio.AL.IC_TreeView;
+using static PribeVio.AL.IC_TreeView;
 
 namespace PribeVio.Screens
 {

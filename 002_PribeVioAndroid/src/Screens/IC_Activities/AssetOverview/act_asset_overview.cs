@@ -27,11 +27,11 @@ using AppExtension;
 using Core.BL;
 using Core.BL.Authentication;
 using Core.SAL;
-using Core.SAL.UploadAgent;
+using static Core.SAL.UploadAgent;
 
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
-using PribeVio.AL.ScannerActivity;
+using static PribeVio.AL.ScannerActivity;
 
 using ParentChild;
 

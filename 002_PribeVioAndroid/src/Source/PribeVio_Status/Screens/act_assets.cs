@@ -26,12 +26,11 @@ using Android.Preferences;
 
 using Core.BL;
 using static Core.BL.SearchFilter;
-using Core.BL.Wrappers;
 
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
 using PribeVio.AL.Barcode;
-using PribeVio.AL.SyncManager;
+using static PribeVio.AL.SyncManager;
 using static PribeVio.AL.PribeVioActivity;
 using static PribeVio.AL.IC_Common_Android;
 using AndroidBluetooth;

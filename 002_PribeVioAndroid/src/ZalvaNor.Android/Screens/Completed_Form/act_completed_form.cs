@@ -14,7 +14,6 @@ namespace PribeVio.Screens
 	using Android.Widget;
 	using Square.Picasso;
 	using PribeVio.AL;
-	using PribeVio.AL.Controls;
 	using PribeVio.AL.DataManagers;
 	using Core.SAL;
 	using Core.BL;

@@ -16,9 +16,8 @@ using PribeVio.AL;
 using Newtonsoft.Json;
 using Core.BL.Authentication;
 using PribeVio.AL.DataManagers;
-using Core.BL.GenericSqlUtilities;
-using PribeVio.AL.IC_Common_Android;
-using PribeVio.AL.PribeVioActivity;
+using static PribeVio.AL.IC_Common_Android;
+using static PribeVio.AL.PribeVioActivity;
 
 
 

@@ -9,7 +9,7 @@ using Android.Widget;
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
 using Core.BL;
-using Core.BL.StringLiterals;
+using static Core.BL.StringLiterals;
 
 namespace PribeVio.Screens
 {

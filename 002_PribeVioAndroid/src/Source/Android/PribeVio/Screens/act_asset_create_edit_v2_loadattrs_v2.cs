@@ -18,12 +18,9 @@ namespace PribeVio.Screens
 	using Android.Views.InputMethods;
 	using Android.Widget;
     using Core.BL;
-    using Core.Service_References.LocationService;
-    using Core.Utilities;
     using PribeVio.AL;
     using PribeVio.AL.DataManagers;
-    using PribeVio.AL.IC_Common_Android;
-    using ZalvaNor.Core;
+    using static PribeVio.AL.IC_Common_Android;
 	using System;
     using System.Collections.Generic;
     using System.IO;

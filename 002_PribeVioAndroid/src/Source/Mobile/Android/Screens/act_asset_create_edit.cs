@@ -21,22 +21,13 @@ using Square.Picasso;
 
 using Core.BL;
 using Core.SAL;
-using Core.SAL.WPServices;
-using Core.Serializable;
-using Core.Utils;
 
 using PribeVio;
 using PribeVio.AL;
-using PribeVio.Screens.Widgets;
 
-using Parse = Core.Utils.Parse;
-using PribeVio.BL;
 using PribeVio.AL.DataManagers;
 
-using PribeVio.AL.Objects;
-using PribeVio.AL.Objects.IO;
 using Android.Runtime;
-using Core.BL.Extensions;
 using ParentChild;
 
 

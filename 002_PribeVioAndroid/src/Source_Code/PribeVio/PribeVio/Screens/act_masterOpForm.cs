@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Core.BL;
-using Core.BL.MockData;
 using Core.BL.Authentication;
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;

@@ -7,11 +7,8 @@ using Android.Widget;
 using PribeVio.AL;
 using System.Linq;
 using Core.BL.Authentication;
-using Core.BL.Cache;
 using PribeVio.AL.DataManagers;
-using PribeVio.AL.RuleManagers;
 using Core.BL;
-using Core.BL.MockData;
 using System;
 
 namespace PribeVio.Screens

@@ -1,4 +1,4 @@
-using PribeVio.Core.BL.SignatureBox;
+using Core.BL.SignatureBox;
 using System;
 using System.Linq;
 using Android.Content;
@@ -10,7 +10,6 @@ using Android.Widget;
 using System.IO;
 using Android.Net;
 
-using IC_Common_Android;
 
 namespace PribeVio.AL
 {

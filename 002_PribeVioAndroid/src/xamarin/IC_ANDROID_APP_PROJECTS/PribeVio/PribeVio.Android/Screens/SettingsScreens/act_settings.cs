@@ -19,7 +19,6 @@ using Android.Support.V4.View;
 using AppExtension;
 using PribeVio.AL.DataManagers;
 using static PribeVio.AL.IC_Common_Android;
-using PribeVio.AL.IC_Common;
 using Android.Text;
 using Android.Content.PM;
 
