@@ -3609,6 +3609,15 @@ namespace PribeVio
 			// aapt resource value: 0x7f0d04df
 			public const int yes_button = 2131559647;
 			
+			// aapt resource value: 0x7f0d04e0
+			public const int txtDateTimePicker = 2131559648;
+			
+			// aapt resource value: 0x7f0d04e1
+			public const int btnDateTimeSet = 2131559649;
+			
+			// aapt resource value: 0x7f0d04e2
+			public const int btnDateTimeCancel = 2131559650;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -4236,6 +4245,9 @@ namespace PribeVio
 			
 			// aapt resource value: 0x7f03006a
 			public const int zxingscannerfragmentlayout = 2130903146;
+			
+			// aapt resource value: 0x7f0300cd
+			public const int ic_datetimepicker = 2130903245;
 			
 			static Layout()
 			{

@@ -32,7 +32,7 @@ namespace PribeVio.Screens
 
         private object locker = null;
 
-        protected override Authentication.EmployeeRoles.Roles MinimumEmployeeRoleToAccess
+        protected override Core.BL.Authentication.EmployeeRoles.Roles MinimumEmployeeRoleToAccess
         {
             get { return Authentication.EmployeeRoles.Roles.Authenticated; }
         }

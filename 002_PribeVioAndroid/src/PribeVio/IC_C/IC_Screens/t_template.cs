@@ -13,8 +13,6 @@ namespace PribeVio.Screens
 
     using PribeVio.AL;
     using static PribeVio.AL.IC_Common_Android;
-    using PribeVio.AL.IC_Common_Android.IC_Common_Globals;
-    using PribeVio.AL.IC_Common_Android.IC_Global_Methods;
 
     [Activity(Label = "Template")]
     public class act_template : FragmentActivity

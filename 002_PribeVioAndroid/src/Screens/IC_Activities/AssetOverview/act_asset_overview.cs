@@ -39,6 +39,7 @@ using Square.Picasso;
 
 using Attachment = Core.BL.Attachment;
 using File = Core.BL.File;
+using Item = Core.BL.Item;
 using Uri = Android.Net.Uri;
 using Roles = Core.BL.Authentication.EmployeeRoles.Roles;
 

@@ -23,7 +23,6 @@ using static PribeVio.AL.PribeVioActivity;
 
 namespace PribeVio.Screens
 {
-    [Activity(Label = "act_asset_create_edit", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, WindowSoftInputMode = SoftInput.StateHidden)]
     public partial class act_asset_create_edit_v2 : LocationActivity
     {
         const string TAG = "act_asset_create_edit_v2";

@@ -14,7 +14,6 @@ using Xamarin.Android.Net;
 
 using Core.SAL;
 using Core.BL;
-using Core.BL.StringLiterals.AndroidScreens.Asset.UI_texts;
 
 using PribeVio.AL;
 using PribeVio.AL.DataManagers;
