@@ -122,6 +122,28 @@ namespace PribeVio.Tests
             Assert.Empty(Search(db, new SearchFilter(db, "L-7")));
         }
 
+        // the bulk "Remove Chips" screen: each scanned chip leaves its asset; an asset left without a chip gets NOCHIPID
+        [Fact]
+        public void RemovedChipsLeaveTheirAssetsAndAnAssetWithoutChipsGetsNoChip()
+        {
+            Database db = Seed(Open());
+            int sling = SaveAsset(db, "A-100", 2, "E0040100AABBCC01");
+            int ladder = SaveAsset(db, "L-7", 3, "E0040100AABBCC07");
+            var chips = new ChipsOnItemsManager(db);
+            chips.SaveChipsOnItem(new ChipsOnItem { ItemUID = sling, ChipID = "E0040100AABBCC02" });
+
+            Assert.Equal(1, chips.DeleteChipsOnItems("E0040100AABBCC01"));
+            Assert.Equal(1, chips.DeleteChipsOnItems("E0040100AABBCC07"));
+
+            Assert.Null(db.GetBasicAssetByChipID("E0040100AABBCC01"));
+            Assert.Equal(sling, db.GetBasicAssetByChipID("E0040100AABBCC02").ItemUID);
+            Assert.Null(db.GetBasicAssetByChipID("E0040100AABBCC07"));
+            Assert.Equal(new[] { "NOCHIPID" }, db.GetChipsOnItemsByItemUID(ladder).Where(c => c.Status == "A").Select(c => c.ChipID));
+            ChipsOnItem removed = db.GetChipsOnItemsByItemUID(sling).Single(c => c.ChipID == "E0040100AABBCC01");
+            Assert.Equal("D", removed.Status);
+            Assert.True(removed.RequiresUpload);
+        }
+
         [Fact]
         public void NewRowsGetNegativeIdsUntilTheServerAssignsTheirs()
         {

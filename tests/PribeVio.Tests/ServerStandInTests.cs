@@ -106,6 +106,24 @@ namespace PribeVio.Tests
             Assert.NotNull(db.GetConfigurationData().LastSync_FullSync);
         }
 
+        // a re-order e-mail stored on the device (ReorderDialog) is sent by the next sync and then leaves the device
+        [Fact]
+        public async Task ReOrderSavedOnTheDeviceIsSentByTheNextSync()
+        {
+            Database db = await LoggedOnAndSynced();
+            var reorder = new ReOrderEmail
+            {
+                CategoryID = 200, ItemUID = 1000, Quantity = 3, SenderEmail = "inspector", SenderClientUID = 1,
+                RecipientEmails = "stores@example.com", ModifiedDate = System.DateTime.Now, OrderDate = System.DateTime.Now, Status = "A"
+            };
+            new ReOrderEmailsManager(db).SaveReOrderEmail(reorder);
+            Assert.True(reorder.ReOrderEmailID < 0);
+            Assert.Single(db.GetReOrderEmailsRequiringUpload());
+
+            await LoggedOnAndSynced(db);
+            Assert.Empty(db.GetReOrderEmails());
+        }
+
         [Fact]
         public async Task NewAssetUploadedBySyncGetsItsServerIdAndTheNextDownloadBringsIt()
         {
