@@ -20,6 +20,7 @@ using IC_Bluetooth;
 using ZXing.Net.Mobile.Android;
 using ZXing;
 using Resource = PribeVio.Resource;
+using Result = Android.App.Result;
 
 namespace AndroidBluetooth
 {
