@@ -537,7 +537,7 @@ namespace AndroidBluetooth
 			}
 		}
 
-		protected override void OnActivityResult(int requestCode, [GeneratedEnum] Android.App.Result resultCode, Intent data)
+		protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
 		{
 			switch ((Result) resultCode)
 			{

@@ -10,6 +10,7 @@ using Android.Graphics;
 using IC_Bluetooth;
 using System.Timers;
 using Resource = PribeVio.Resource;
+using Log = PribeVio.AL.Log;
 
 namespace AndroidBluetooth
 {

@@ -5,12 +5,14 @@ namespace PribeVio.AL
     /// </summary>
     public abstract class LocationActivity : PribeVioActivity
     {
+        protected const string NO_COORDS = "";
+
         /// <summary>
-        /// The last known position as "latitude,longitude", or empty when the device has no fix
+        /// The last known position as "latitude,longitude", or NO_COORDS when the device has no fix
         /// </summary>
         protected string getGpsCoordinates()
         {
-            return string.Empty;
+            return NO_COORDS;
         }
     }
 }

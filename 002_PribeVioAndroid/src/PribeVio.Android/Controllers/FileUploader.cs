@@ -28,14 +28,14 @@ namespace PribeVio.AL
 
         public long GetFileSize(string path)
         {
-            return File.Exists(path) ? new FileInfo(path).Length : 0;
+            return System.IO.File.Exists(path) ? new FileInfo(path).Length : 0;
         }
 
         public bool UploadFile(string path, string filename)
         {
             try
             {
-                byte[] data = File.ReadAllBytes(path);
+                byte[] data = System.IO.File.ReadAllBytes(path);
                 int offset = 0;
                 do
                 {

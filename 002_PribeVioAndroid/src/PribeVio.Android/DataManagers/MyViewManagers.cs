@@ -157,6 +157,11 @@ namespace PribeVio.AL.DataManagers
 
     public class MyOpResultsWebManager : Core.SAL.OpResultWebManager
     {
+        public MyOpResultsWebManager(Core.BL.Authentication.Authenticator.WebServiceToken webServiceToken)
+            : base(MyWSConnection.webService_connection, MyDBConnection.database, webServiceToken)
+        {
+        }
+
         public event EventHandler GetLatestPartialOpData_Completed = delegate { };
         public async override System.Threading.Tasks.Task<bool> GetLatestPartialOpsAdhoc(int clientUID, Func<int, bool> sleep)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO;
+using File = System.IO.File;
 
 using Android.App;
 using Android.Content;

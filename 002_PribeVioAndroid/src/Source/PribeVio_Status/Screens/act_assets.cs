@@ -31,6 +31,7 @@ using PribeVio.AL;
 using PribeVio.AL.DataManagers;
 using PribeVio.AL.Barcode;
 using static PribeVio.AL.SyncManager;
+using ActivityAccessModeIntentExtra_values = PribeVio.AL.ActivityAccessMode;
 using static PribeVio.AL.PribeVioActivity;
 using static PribeVio.AL.IC_Common_Android;
 using AndroidBluetooth;

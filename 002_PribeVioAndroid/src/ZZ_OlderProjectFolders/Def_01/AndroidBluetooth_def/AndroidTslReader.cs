@@ -4,6 +4,7 @@ using Android.Bluetooth;
 using Android.App;
 
 using IC_Bluetooth;
+using Log = PribeVio.AL.Log;
 
 using Java.Lang;
 

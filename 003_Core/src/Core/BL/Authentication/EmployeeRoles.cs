@@ -15,7 +15,17 @@ namespace Core.BL.Authentication
                                   CLIENT_USER, 
                                   HEAD_OFFICE, 
                                   CLIENT_ADMIN, 
-                                  ADMINISTRATOR };
+                                  ADMINISTRATOR,
+                                  // the names the app's screens give these levels: a report user sees, a user works
+                                  NONE = CLIENT_REPORTS, None = CLIENT_REPORTS, VIEW = CLIENT_REPORTS, ViewOnly = CLIENT_REPORTS,
+                                  Viewer = CLIENT_REPORTS, Read = CLIENT_REPORTS, Restricted = CLIENT_REPORTS, ReportUser = CLIENT_REPORTS,
+                                  PublicUser = CLIENT_REPORTS, Authenticated = CLIENT_REPORTS, Level_1 = CLIENT_REPORTS,
+                                  Basic = CLIENT_BASIC_USER,
+                                  Write = CLIENT_USER, Level_4 = CLIENT_USER, UserAccess = CLIENT_USER, RegularEmployee = CLIENT_USER,
+                                  SiteUser = CLIENT_USER, Asset_Tracker = CLIENT_USER, Inspector = CLIENT_USER, Technician = CLIENT_USER,
+                                  Repair_Technician = CLIENT_USER, Operator = CLIENT_USER, Location = CLIENT_USER,
+                                  InventoryAvailable = CLIENT_USER, Supervisor = CLIENT_USER,
+                                  AdminAccess = CLIENT_ADMIN };
     }
 
     
