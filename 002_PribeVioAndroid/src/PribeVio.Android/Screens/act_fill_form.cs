@@ -818,7 +818,7 @@ namespace PribeVio.Screens
 
         void ConfirmBackDialog_OnUserConfirmationRecieved(object sender, PribeVioActivity.MyPribeVioDialogEventArgs e)
         {
-            if (e.UserResponse == PribeVioActivity.MyPribeVioDialog.UserResponse.OK)
+            if (e.UserResponse == PribeVioActivity.UserConfirmationResult.OK)
             {
                 //if editing, open masterForm, else just finish. (cancel new OperationForm)
 
@@ -1058,7 +1058,7 @@ namespace PribeVio.Screens
 
             private void permissionPrompt_OnUserConfirmationRecieved(object sender, PribeVioActivity.MyPribeVioDialogEventArgs e)
             {
-                if (e.UserResponse == PribeVioActivity.MyPribeVioDialog.UserResponse.OK)
+                if (e.UserResponse == PribeVioActivity.UserConfirmationResult.OK)
                 {
                     ActivityCompat.RequestPermissions(_activity, PermissionTypes.CameraPermissionSet, 99);
                 }
@@ -1679,7 +1679,7 @@ namespace PribeVio.Screens
                     _linearLayout.AddView(v);
                 }
 
-                if (_operationForm.OperationFormTasks.Where(x => { return x.Tag == OperationFormTask.TagType.INTR; }).Count() > 0)
+                if (_operationForm.OperationFormTasks.Where(x => { return x.Tag == OperationFormTask.TagType.Attribute; }).Count() > 0)
                 {
                     View v = LayoutInflater.Inflate(Resource.Layout.field_label, null);
                     v.FindViewById<TextView>(Resource.Id.txt_label).Text = "Editable Attributes";
@@ -1689,7 +1689,7 @@ namespace PribeVio.Screens
                 bool addTaskLabel = false;
                 foreach (var task in _operationForm.OperationFormTasks)
                 {
-                    if (task.Tag == OperationFormTask.TagType.TASK && !addTaskLabel)
+                    if (task.Tag == OperationFormTask.TagType.Task && !addTaskLabel)
                     {
                         View v = LayoutInflater.Inflate(Resource.Layout.field_label, null);
                         v.FindViewById<TextView>(Resource.Id.txt_label).Text = "Form Fields (Tasks)";
@@ -2366,7 +2366,7 @@ namespace PribeVio.Screens
                             break;
 
                         default:
-                            if (task.Tag == OperationFormTask.TagType.INTR)
+                            if (task.Tag == OperationFormTask.TagType.Attribute)
                             {
                                 view = LayoutInflater.Inflate(Resource.Layout.field_edittext, null);
                                 EditText edText = view.FindViewById<EditText>(Resource.Id.et_longText);

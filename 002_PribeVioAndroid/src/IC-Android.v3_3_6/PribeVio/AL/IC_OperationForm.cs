@@ -133,7 +133,7 @@ namespace PribeVio.AL
 
             base.SaveFailed += (a, b) =>
             {
-                PromptUser(Core.BL.OperationForm.PromptUserMessage.UnableToSaveForm);
+                PromptUser(Core.BL.OperationForm.PromptUserMessage.SAVE_FAILED);
             };
 
             if (ItemUIDs.Count() <= 1 && operationID != -1)
@@ -400,105 +400,105 @@ namespace PribeVio.AL
         {
             switch (warning)
             {
-                case PromptUserMessage.AreYouSureYouWantToSaveAndClose_CertFail:
+                case PromptUserMessage.CERT_FAIL:
                 {
                     GetUserConfirmation("Warning", "Warning: You are FAILing this item's Certification.  To save this FAILed Certification anyway click Yes. Save anyway?");
                     break;
                 }
-                case PromptUserMessage.AreYouSureYouWantToSaveAndClose_InspFail:
+                case PromptUserMessage.INSP_FAIL:
                 {
                     GetUserConfirmation("Warning", "Warning: You are FAILing this item's Inspection.  To save this FAILed Inspection anyway click Yes. Save anyway?");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToSaveAndClose_CertPassWithFails): 
+                case (PromptUserMessage.CERT_PASS_WITH_FAILS): 
                 {
                     GetUserConfirmation("Warning", "WARNING: You have FAILed tasks but you are PASSing this Certification. To save this Certification as PASS even though you have FAILed tasks, click Yes.  Save anyway?");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToSaveAndClose_InspPassWithFails): 
+                case (PromptUserMessage.INSP_PASS_WITH_FAILS): 
                 {
                     GetUserConfirmation("Warning", "WARNING: You have FAILed tasks but you are PASSing this Inspection. To save this Inspection as PASS even though you have FAILed tasks, click Yes.  Save anyway?");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToSaveUntouchedTasks): 
+                case (PromptUserMessage.UNTOUCHED): 
                 {
                     GetUserConfirmation("Warning", "You have tasks in this operation that you have imported from a previous operation and have not modified or touched.  To accept responsibility for the answers to these tasks and continue saving click Yes, otherwise click No.");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToSaveAndClose):
+                case (PromptUserMessage.SAVE_AND_CLOSE):
                 {
                     GetUserConfirmation("Warning", "You are about to Save and Close this Operation.");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToSave):
+                case (PromptUserMessage.SAVE_AND_CLOSE_MULTI):
                 {
                     GetUserConfirmation("Warning", "You are about to Save this Operation for multiple items.");
                     break;
                 }
-                case (PromptUserMessage.AreYouSureYouWantToCreateSubForms):
+                case (PromptUserMessage.Save_AND_CLOSE_MASTER):
                 {
                     GetUserConfirmation("Warning", "This Master Form will now be created with a new series of Sub Forms.");
                     break;
                 }
-                case (PromptUserMessage.RequiredNotesFieldIsEmpty):
+                case (PromptUserMessage.TASKNOTES_EMPTY):
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "A required Notes field has been left blank. Please fill in all Notes fields.");
                     break;
                 }
-                case PromptUserMessage.FormFailed_InspectionResultsSetToFail:
+                case PromptUserMessage.FORCE_SCRAP_REPAIR_FAIL:
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "This Operation has been failed. Inspection Instruction must be SCRAP or REPAIR.");
                     break;
                 }
-                case (PromptUserMessage.UnableToPerformOperationOnAssets):
+                case (PromptUserMessage.ITEMS_CRITICAL_ERROR):
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "Unable to perform Operation on selected Assets.");
                     break;
                 }
-                case (PromptUserMessage.MandatoryFieldIsEmpty):
+                case (PromptUserMessage.ATTRIBUTE_MANDATORY):
                 {
                     string[] mandatoryFields = (from x in OperationFormTasks where x.MandatoryAttribute == true select x.Description).ToArray();
                     IC_Common_Android.ShowAlert(_activity, "Error!", "The following Attributes are mandatory and can not be blank:" + (string.Join(",", mandatoryFields)));
                     break;
                 }
-                case (PromptUserMessage.AllTasksMustBeAnswered):
+                case (PromptUserMessage.INCOMPLETE):
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "Error: All tasks in the Operation on the Form must be answered before saving.");
                     break;
                 }
-                case(PromptUserMessage.CustomerAndLocationNotSet):
+                case(PromptUserMessage.RENTAL_MISSING_CUST_LOC):
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "Error: For a Rental Operation, you must set a Customer and Location.");
                     break;
                 }
-                case (PromptUserMessage.CertificationFormFailed):
+                case (PromptUserMessage.CERT_FORCE_FAIL):
                 {
                     OnFormResultSetToFail.Invoke(null, null);
                     IC_Common_Android.ShowAlert(_activity, "Error!", "You have FAILED at least one task - Certification must be saved as 'FAIL' with the Instruction as 'SCRAP'");
                     break;
                 }
-                case (PromptUserMessage.InspectionFormFailed):
+                case (PromptUserMessage.INSP_FORCE_FAIL):
                 {
                     OnFormResultSetToFail.Invoke(null, null);
                     IC_Common_Android.ShowAlert(_activity, "Error!", "You have FAILED at least one task - Inspection must be saved as 'FAIL' with the Instruction as 'SCRAP'");
                     break;
                 }
-                case PromptUserMessage.WorkOrderCannotBeClosedIfItExists:
+                case PromptUserMessage.COMPLETE_WO_OPEN:
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "You cannot leave a complete Work Order OPEN.");
                     break;
                 }
-                case PromptUserMessage.UnableToSaveForm:
+                case PromptUserMessage.SAVE_FAILED:
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "Unable to save Operation");
                     break;
                 }
-                case PromptUserMessage.FormSavedSuccessfully:
+                case PromptUserMessage.SAVE_SUCCESSFUL:
                 {
                     IC_Common_Android.ShowAlert(_activity, "Success!", "Operation Saved");
                     break;
                 }
-                case PromptUserMessage.CommentsFieldCanNotBeEmpty:
+                case PromptUserMessage.REQUIRE_COMMENTS:
                 {
                     IC_Common_Android.ShowAlert(_activity, "Error!", "Error: The Comments field cannot be Empty.");
                     break;
@@ -514,7 +514,7 @@ namespace PribeVio.AL
                 if (_employeeID <= 0)
                 {
                     MyEmployeesManager emMan = new MyEmployeesManager();
-                    EmployeeItem emp = emMan.GetEmployeeByUsername(IC_Config.LastLoggedUserName);
+                    Employee emp = emMan.GetEmployeeByUsername(IC_Config.LastLoggedUserName);
                     _employeeID = emp.EmployeeID;
                 }
                 return _employeeID;
@@ -532,7 +532,7 @@ namespace PribeVio.AL
                 if (_enteredByEmployeeID <= 0)
                 {
                     MyEmployeesManager emMan = new MyEmployeesManager();
-                    EmployeeItem emp = emMan.GetEmployeeByUsername(IC_Config.LastLoggedUserName);
+                    Employee emp = emMan.GetEmployeeByUsername(IC_Config.LastLoggedUserName);
                     _enteredByEmployeeID = emp.EmployeeID;
                 }
                 return _enteredByEmployeeID;
@@ -661,20 +661,20 @@ namespace PribeVio.AL
                 ParentChild.AssetUpdateAgent.ResponseReceivedEventArgs ai = new ParentChild.AssetUpdateAgent.ResponseReceivedEventArgs();
                 switch (_type)
                 {
-                    case AssetUpdateAgent.AssetInterfaceType.AssetStatusWithChildrenEqualToParent_CheckOutInstructions:
-                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.No;
+                    case AssetUpdateAgent.AssetInterfaceType.REMOVE_CHILD_OPTIONS:
+                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.REMOVE_ONLY;
                         break;
-                    case AssetUpdateAgent.AssetInterfaceType.AssetStatusWithChildrenEqualToParent_SelectOperation:
-                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.Yes;
+                    case AssetUpdateAgent.AssetInterfaceType.UPDATE_RELATIONSHIP_PROMPT:
+                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.UPDATE_ALL;
                         break;
-                    case AssetUpdateAgent.AssetInterfaceType.ShowAssetsInRelationship:
-                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.SkipAssets;
+                    case AssetUpdateAgent.AssetInterfaceType.CHOOSE_NEW_CHILD:
+                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.CANCEL;
                         break;
-                    case AssetUpdateAgent.AssetInterfaceType.ShowDetailForOneEntrySelection:
-                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.Yes_NotifyEachAsset;
+                    case AssetUpdateAgent.AssetInterfaceType.FORCE_DISASSOCIATE:
+                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.CONTINUE_FORCE_DISASSOCIATE;
                         break;
-                    case AssetUpdateAgent.AssetInterfaceType.SingleMessage:
-                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.No;
+                    case AssetUpdateAgent.AssetInterfaceType.YES_NO:
+                        ai.Response = ParentChild.AssetUpdateAgent.UserResponse.NO;
                         break;
                 }
                 OnResponseReceived(this, ai);
