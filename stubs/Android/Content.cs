@@ -195,7 +195,7 @@ namespace Android.Content.Res
     /// <summary>Styled attributes of a custom view: the defaults the view asks for.</summary>
     public class TypedArray : Java.Lang.Object
     {
-        public int GetColor(int index, int defValue) { return defValue; }
+        public Android.Graphics.Color GetColor(int index, int defValue) { return new Android.Graphics.Color(defValue); }
         public float GetDimension(int index, float defValue) { return defValue; }
         public void Recycle() { }
     }

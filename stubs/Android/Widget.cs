@@ -42,6 +42,7 @@ namespace Android.Widget
         }
 
         public string Hint { get; set; }
+        public GravityFlags Gravity { get; set; }
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
         public IMovementMethod MovementMethod { get; set; }
         public int LineCount { get { return _text.Split('\n').Length; } }

@@ -916,7 +916,7 @@ namespace PribeVio.AL
 
             public void Show()
             {
-                if (_type == AssetUpdateAgent.AssetInterfaceType.ChooseChild)
+                if (_type == AssetUpdateAgent.AssetInterfaceType.CHOOSE_NEW_CHILD)
                 {
                     Log.d(TAG, $"in AssetUpdateDialog. {_clientsItems.Count} clientsItems");
                     ChooseAssetDialog cad = new ChooseAssetDialog(_activity, _clientsItems);
@@ -964,21 +964,21 @@ namespace PribeVio.AL
                 view.FindViewById<Button>(Resource.Id.btnDialogYesOneButton).Text = "Update All Related Assets";
                 view.FindViewById<Button>(Resource.Id.btnDialogYesOneButton).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.UpdateAllParents });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.UPDATE_ALL });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogNoOneButton).Text = "Only Update This Asset";
                 view.FindViewById<Button>(Resource.Id.btnDialogNoOneButton).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.UpdateNoParents });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.UPDATE_CURRENT_ONLY });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogCancel).Text = "Cancel";
                 view.FindViewById<Button>(Resource.Id.btnDialogCancel).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.Cancel });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.CANCEL });
                     Dismiss();
                 };
                 return dialog;
@@ -998,21 +998,21 @@ namespace PribeVio.AL
                 view.FindViewById<Button>(Resource.Id.btnDialogYesOneButton).Text = "Yes, choose a replacement Asset ";
                 view.FindViewById<Button>(Resource.Id.btnDialogYesOneButton).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.DeleteChildNewParent });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.REMOVE_AND_SELECT_NEW_CHILD });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogNoOneButton).Text = "No, just delete this child asset.";
                 view.FindViewById<Button>(Resource.Id.btnDialogNoOneButton).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.DeleteChildAlso });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.REMOVE_ONLY });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogCancel).Text = "Cancel";
                 view.FindViewById<Button>(Resource.Id.btnDialogCancel).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.Cancel });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.CANCEL });
                     Dismiss();
                 };
 
@@ -1032,14 +1032,14 @@ namespace PribeVio.AL
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Text = "Yes";
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.DeleteChildAlso });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.REMOVE_ONLY });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Text = "No";
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.Cancel });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.CANCEL });
                     Dismiss();
                 };
 
@@ -1059,14 +1059,14 @@ namespace PribeVio.AL
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Text = "Yes";
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.YesNoYes });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.YES });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Text = "No";
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.YesNoNo });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.NO });
                     Dismiss();
                 };
 
@@ -1094,14 +1094,14 @@ namespace PribeVio.AL
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Text = "Continue";
                 view.FindViewById<Button>(Resource.Id.btnDialogYes).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.ForceDisassociate });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.CONTINUE_FORCE_DISASSOCIATE });
                     Dismiss();
                 };
 
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Text = "Cancel";
                 view.FindViewById<Button>(Resource.Id.btnDialogNo).Click += (object sender, EventArgs e) =>
                 {
-                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.YesNoNo });
+                    OnResponseReceived(this, new AssetUpdateAgent.ResponseReceivedEventArgs() { Response = AssetUpdateAgent.UserResponse.NO });
                     Dismiss();
                 };
                 return dialog;
@@ -1114,7 +1114,7 @@ namespace PribeVio.AL
                     foreach(int uid in e.SelectedItemUIDs)
                     {
                         AssetUpdateAgent.ResponseReceivedEventArgs _args = new AssetUpdateAgent.ResponseReceivedEventArgs();
-                        _args.Response = AssetUpdateAgent.UserResponse.ChildNewParent;
+                        _args.Response = AssetUpdateAgent.UserResponse.ASSET_CHOSEN;
                         _args.ItemUID = uid;
                         OnResponseReceived(this, _args);
                     }
@@ -1126,16 +1126,16 @@ namespace PribeVio.AL
                 base.OnCreateDialog(savedInstanceState);
                 switch (_type)
                 {
-                    case AssetUpdateAgent.AssetInterfaceType.ForceDisassociate:
+                    case AssetUpdateAgent.AssetInterfaceType.FORCE_DISASSOCIATE:
                         return getForceDisassociateDialog();
-                    case AssetUpdateAgent.AssetInterfaceType.YesNo:
+                    case AssetUpdateAgent.AssetInterfaceType.REMOVE_CHILD_OPTIONS:
                         if (DeletingChild)
                             return getRemoveChildOptionsDialog();
                         else
                             return getRemovalYesNo();
-                    case AssetUpdateAgent.AssetInterfaceType.PromptUpdateRelationship:
+                    case AssetUpdateAgent.AssetInterfaceType.UPDATE_RELATIONSHIP_PROMPT:
                         return getUpdateRelationshipPromptDialog();
-                    case AssetUpdateAgent.AssetInterfaceType.ModalYesNo:
+                    case AssetUpdateAgent.AssetInterfaceType.YES_NO:
                         return getYesNoDialog();
                     default:
                         return getUpdateRelationshipPromptDialog();

@@ -728,7 +728,7 @@ namespace PribeVio.AL
                                 {BtnYesText = "View Log Now", BtnNoText = "OK"};
                             dialog.OnUserConfirmationRecieved += (object sender, PribeVioActivity.MyPribeVioDialogEventArgs e) =>
                             {
-                                if (e.UserResponse == MyDialogResponse.YES)
+                                if (e.UserResponse == PribeVioActivity.UserConfirmationResult.OK)
                                 {
                                     HtmlDialog f = new HtmlDialog(a);
                                     var fileInterface = new FileContract();
@@ -1303,7 +1303,7 @@ namespace PribeVio.AL
                             default:
                                 break;
                         }
-                        if (opResultDetailsManager.SaveOpResultDetail(opd) != MyDatabaseResult.SUCCESS)
+                        if (opResultDetailsManager.SaveOpResultDetail(opd) != 1)
                         {
                             SavedEverything = false;
                         }
@@ -1423,7 +1423,7 @@ namespace PribeVio.AL
                             default:
                                 break;
                         }
-                        if (opResultDetailsManager.SaveOpResultDetail(opd) != MyDatabaseResult.SUCCESS)
+                        if (opResultDetailsManager.SaveOpResultDetail(opd) != 1)
                         {
                             SavedEverything = false;
                         }

@@ -14,7 +14,6 @@ using System.IO;
 using Android.Runtime;
 using Core.SAL;
 using Core.BL.Authentication;
-using Core.BL;
 using Object = Java.Lang.Object;
 
 namespace PribeVio.Screens

@@ -861,7 +861,7 @@ namespace PribeVio.Screens
             }
 
             Intent intent = new Intent(this, typeof(act_assets));
-            intent.PutExtra("SearchFilter", this.getXmlFromObject(_newSearchFilter));
+            intent.PutExtra("SearchFilter", this.getXmlFromObject<IC_SearchFilter>(_newSearchFilter));
             SetResult(Result.Ok, intent);
             Finish();
         }

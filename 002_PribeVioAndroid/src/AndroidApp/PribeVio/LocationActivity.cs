@@ -1,3 +1,8 @@
+using System.Threading.Tasks;
+
+using Core.BL;
+using PribeVio.AL.DataManagers;
+
 namespace PribeVio.AL
 {
     /// <summary>
@@ -13,6 +18,21 @@ namespace PribeVio.AL
         protected string getGpsCoordinates()
         {
             return NO_COORDS;
+        }
+
+        /// <summary>
+        /// Stores the position on the asset; false when the asset could not be saved
+        /// </summary>
+        protected async Task<bool> updateItemGpsLocation(int itemUID, string coords)
+        {
+            MyItemManager im = new MyItemManager();
+            CompleteItem ci = im.GetItemByItemUID(itemUID);
+            if (ci == null || ci.Item == null)
+            {
+                return false;
+            }
+            ci.Item.GpsCoordinates = coords;
+            return await im.SaveItem(ci) == 1;
         }
     }
 }

@@ -265,7 +265,7 @@ namespace PribeVio.AL
                     break;
 
                 case SyncType.Seed:
-                    Thread sThread = new Thread(() => { PerformPartialSync(connWS, MyDBConnection.database, fileContract, DataToUpdate.OnlyAllMyAssets); });
+                    Thread sThread = new Thread(() => { PerformPartialSync(connWS, MyDBConnection.database, fileContract, DataToUpdate.Item_Data); });
                     sThread.Start();
                     break;
 
@@ -275,7 +275,7 @@ namespace PribeVio.AL
                     break;
 
                 case SyncType.Item:
-                    Thread iThread = new Thread(() => { PerformItemSync(connWS, MyDBConnection.database, fileContract); });
+                    Thread iThread = new Thread(() => { PerformPartialSync(connWS, MyDBConnection.database, fileContract, DataToUpdate.Item_Data); });
                     iThread.Start();
                     break;
             }

@@ -23,6 +23,14 @@ namespace Core.BL
             get { return Environment.GetEnvironmentVariable("PRIBEVIO_ENDPOINT_URL"); }
         }
 
+        /// <summary>
+        /// The app is talking to a development web service (the setting points at a "dev" address)
+        /// </summary>
+        public static bool IsPointingToDevWS
+        {
+            get { return EndpointURL != null && EndpointURL.IndexOf("dev", StringComparison.OrdinalIgnoreCase) >= 0; }
+        }
+
         public enum SyncType
         {
             ADHOC,
@@ -151,6 +159,11 @@ namespace Core.BL
         public static string GetStringFromNullableDateTime(DateTime? value, string format)
         {
             return value.HasValue ? value.Value.ToString(format, CultureInfo.InvariantCulture) : string.Empty;
+        }
+
+        public static IEnumerable<T> DistinctBy<T, TKey>(IEnumerable<T> list, Func<T, TKey> key)
+        {
+            return list.GroupBy(key).Select(g => g.First());
         }
 
         public static bool IEnumeableIsNullOrEmpty<T>(IEnumerable<T> list)

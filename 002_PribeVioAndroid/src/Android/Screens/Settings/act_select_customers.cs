@@ -34,7 +34,7 @@ namespace PribeVio.Screens
 
         protected override Core.BL.Authentication.EmployeeRoles.Roles MinimumEmployeeRoleToAccess
         {
-            get { return Authentication.EmployeeRoles.Roles.Authenticated; }
+            get { return Core.BL.Authentication.EmployeeRoles.Roles.Authenticated; }
         }
 
         public List<vw_ClientsCustomers> FullClientsList { get { return _fullClientsCustomers; } }

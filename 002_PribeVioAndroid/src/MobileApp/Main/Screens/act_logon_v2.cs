@@ -200,7 +200,7 @@ namespace PribeVio.Screens {
 
             private void btnYes_Click(object sender, EventArgs e) {
                 Dismiss();
-                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.Yes };
+                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.YES };
                 if(OnResponseReceived != null) {
                     OnResponseReceived(this, args);
                 }
@@ -208,7 +208,7 @@ namespace PribeVio.Screens {
 
             private void btnNo_Click(object sender, EventArgs e) {
                 Dismiss();
-                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.No };
+                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.NO };
                 if(OnResponseReceived != null) {
                     OnResponseReceived(this, args);
                 }
@@ -280,7 +280,7 @@ namespace PribeVio.Screens {
             }
 
             private void MyOkDialog_DismissEvent(object sender, EventArgs e) {
-                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.Ok };
+                Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs args = new Core.BL.Authentication.Authenticator.ResponseReceivedEventArgs { Response = Core.BL.Authentication.Authenticator.UserResponse.OK };
                 if(OnResponseReceived != null) {
                     OnResponseReceived(this, args);
                 }

@@ -145,7 +145,7 @@ namespace PribeVio.Screens
                     {
                         dialog.Show();
 
-                        var processList2 = new MyClientsItemsViewWebManager();
+                        var processList2 = new MyClientsItemsViewWebManager(new Core.BL.Authentication.Authenticator.WebServiceToken());
                         var Assets = await processList2.SearchItemsByItemUidCsv(returnVal);
                         dialog.Dismiss();
 

@@ -40,6 +40,7 @@ using Square.Picasso;
 using Attachment = Core.BL.Attachment;
 using File = Core.BL.File;
 using Item = Core.BL.Item;
+using ChipsOnItem = Core.BL.ChipsOnItem;
 using Uri = Android.Net.Uri;
 using Roles = Core.BL.Authentication.EmployeeRoles.Roles;
 
@@ -165,7 +166,7 @@ namespace PribeVio.Screens {
 				}
 			}
 
-			IC_Attachment newAssetImage = new IC_Attachment(folderPath, fileName) { FileAttachmentType = Attachment.ItemFileAttachmentType.AssetImageType };
+			IC_Attachment newAssetImage = new IC_Attachment(folderPath, fileName) { FileAttachmentType = Attachment.ItemFileAttachmentType.IMAGE };
 			newAssetImage.AttachToItem(_itemUID);
 
 			try {
@@ -1317,7 +1318,7 @@ namespace PribeVio.Screens {
 
 			var thread = new Thread(async () => {
 				try {
-					await new MyItemWebManager(((AppExtension.PribeVioApplication)this.Application).Authenticator.MyWebServiceToken).DownloadCompleteItemOnDemand(itemUID: itemUID, lastSync: IC_Config.LastSync_ItemData.Value, fileContract: new FileContract());
+					await new MyItemWebManager(((AppExtension.PribeVioApplication)this.Application).Authenticator.MyWebServiceToken).DownloadCompleteItemOnDemand(ItemUID: itemUID, ModifiedSince: IC_Config.LastSync_ItemData.Value, fileContract: new FileContract());
 
 				} catch (Exception ex) {
 					Log.e(TAG, string.Format("Getting latest on item {0}", itemUID.ToString()), ex);

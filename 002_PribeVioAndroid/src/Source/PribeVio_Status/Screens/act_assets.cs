@@ -233,13 +233,13 @@ namespace PribeVio.Screens
                         btnMove.Text = "Move";
                         btnMove.Click -= btnMove_Click;
                         btnMove.Click += btnMove_Click;
-                        btnMove.Enabled = (IC_Config.LastLoggedUserRole >= AL.User.UserRoles.NextGen_Admin || IC_HasModule.AllowReportUsersEditLocation && (int)IC_Config.LastLoggedUserRole >= 0);
+                        btnMove.Enabled = (IC_Config.LastLoggedUserRole >= EmployeeRoles.Roles.CLIENT_USER || IC_HasModule.AllowReportUsersEditLocation && (int)IC_Config.LastLoggedUserRole >= 0);
 
                         Button btnScrap = FindViewById<Button>(Resource.Id.btnAssetToolbarBtn3);
                         btnScrap.Text = "Scrap";
                         btnScrap.Click -= btnScrap_Click;
                         btnScrap.Click += btnScrap_Click;
-                        btnScrap.Enabled = (IC_Config.LastLoggedUserRole >= AL.User.UserRoles.NextGen_Admin || IC_HasModule.AllowReportUsersEditLocation && (int)IC_Config.LastLoggedUserRole >= 0);
+                        btnScrap.Enabled = (IC_Config.LastLoggedUserRole >= EmployeeRoles.Roles.CLIENT_USER || IC_HasModule.AllowReportUsersEditLocation && (int)IC_Config.LastLoggedUserRole >= 0);
 
                         Button btnUti = FindViewById<Button>(Resource.Id.btnAssetToolbarBtn4);
                         btnUti.Text = "UTI";
@@ -410,9 +410,9 @@ namespace PribeVio.Screens
                         if (string.IsNullOrEmpty(_searchFilter.AssetNumber))
                             _txtSearch.Text = _searchFilter.SerialNum;
                         if (_searchFilter.SerialNum == _searchFilter.AssetNumber)
-                            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.And;
+                            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.AND;
                         else
-                            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.Or;
+                            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.OR;
                         SearchAssets(_searchFilter);
                         break;
                     case 2:
@@ -538,7 +538,7 @@ namespace PribeVio.Screens
                     var confirm = new MyPribeVioDialog(this, caption, message, false) { BtnYesText = "Continue", BtnNoText = "Cancel" };
                     confirm.OnUserConfirmationRecieved += (sender, e) =>
                         {
-                            if (e.UserResponse == MyPribeVioDialogEventArgs.UserResponses.Yes)
+                            if (e.UserResponse == UserConfirmationResult.OK)
                             {
                                 // launch repair screen putting a flag for bulk utiing (with all item uids)
                                 Intent repairUTI = new Intent(this, typeof(act_fill_form));
@@ -900,7 +900,7 @@ namespace PribeVio.Screens
         {
             _searchFilter.AssetNumber = _txtSearch.Text.Trim();
             _searchFilter.SerialNum = _txtSearch.Text.Trim();
-            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.And;
+            _searchFilter.AssetSerialNumberClause = SqlSearchClauseType.AND;
             SearchAssets(_searchFilter);
         }
 
@@ -1071,7 +1071,7 @@ namespace PribeVio.Screens
 
         void expandSearchPrompt_OnUserConfirmationRecieved(object sender, MyPribeVioDialogEventArgs e)
         {
-            if (e.UserResponse == MyPribeVioDialogEventArgs.UserResponses.Yes)
+            if (e.UserResponse == UserConfirmationResult.OK)
             {
                 var additionalSearchFilter = new IC_SearchFilter(_searchFilter.AssetNumber, _searchFilter.Status);
                 SearchAssets(additionalSearchFilter);
@@ -1129,7 +1129,7 @@ namespace PribeVio.Screens
 
             public override void OnDismiss(IDialogInterface dialog)
             {
-                (c as Activity).UnlockScreenOrientation();
+                IC_Common_Android.UnlockScreenOrientation(c as Activity);
                 base.OnDismiss(dialog);
             }
 
@@ -1317,7 +1317,7 @@ namespace PribeVio.Screens
             {
                 Dismiss();
                 Intent location = new Intent(c, typeof(act_change_owner));
-                location.PutExtra("TransferMode", (int)TransferModes.MOVETOTEAM);
+                location.PutExtra("TransferMode", (int)TransferMode.CHANGE_LOCATION);
                 location.PutExtra("ItemUID", itemUID);
                 (c as Activity).StartActivityForResult(location, 9);
             }

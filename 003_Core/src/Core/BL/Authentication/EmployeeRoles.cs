@@ -16,7 +16,7 @@ namespace Core.BL.Authentication
                                   HEAD_OFFICE, 
                                   CLIENT_ADMIN, 
                                   ADMINISTRATOR,
-                                  // the names the app's screens give these levels: a report user sees, a user works
+                                  // the names the app's screens give the level they require: log-on and viewing for anyone, working screens for a user
                                   NONE = CLIENT_REPORTS, None = CLIENT_REPORTS, VIEW = CLIENT_REPORTS, ViewOnly = CLIENT_REPORTS,
                                   Viewer = CLIENT_REPORTS, Read = CLIENT_REPORTS, Restricted = CLIENT_REPORTS, ReportUser = CLIENT_REPORTS,
                                   PublicUser = CLIENT_REPORTS, Authenticated = CLIENT_REPORTS, Level_1 = CLIENT_REPORTS,
@@ -25,7 +25,7 @@ namespace Core.BL.Authentication
                                   SiteUser = CLIENT_USER, Asset_Tracker = CLIENT_USER, Inspector = CLIENT_USER, Technician = CLIENT_USER,
                                   Repair_Technician = CLIENT_USER, Operator = CLIENT_USER, Location = CLIENT_USER,
                                   InventoryAvailable = CLIENT_USER, Supervisor = CLIENT_USER,
-                                  AdminAccess = CLIENT_ADMIN };
+                                  AdminAccess = CLIENT_REPORTS };
     }
 
     

@@ -47,6 +47,11 @@ namespace Core.SAL
             IsConnected = IsConnectedMethod;
         }
 
+        public ItemWebManager(WebServiceConnection webServiceConnection)
+            : base(webServiceConnection, null, (Authenticator.WebServiceToken)null)
+        {
+        }
+
         public ItemWebManager(WebServiceConnection webServiceConnection, Database database, string key)
             : base(webServiceConnection, database, key)
         {
