@@ -20,6 +20,7 @@ using IC_Bluetooth;
 using ZXing.Net.Mobile.Android;
 using ZXing;
 using Resource = PribeVio.Resource;
+using Result = Android.App.Result;
 
 namespace AndroidBluetooth
 {
@@ -536,7 +537,7 @@ namespace AndroidBluetooth
 			}
 		}
 
-		protected override void OnActivityResult(int requestCode, [GeneratedEnum] Android.App.Result resultCode, Intent data)
+		protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
 		{
 			switch ((Result) resultCode)
 			{

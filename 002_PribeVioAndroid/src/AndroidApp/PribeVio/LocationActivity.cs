@@ -1,3 +1,8 @@
+using System.Threading.Tasks;
+
+using Core.BL;
+using PribeVio.AL.DataManagers;
+
 namespace PribeVio.AL
 {
     /// <summary>
@@ -5,12 +10,29 @@ namespace PribeVio.AL
     /// </summary>
     public abstract class LocationActivity : PribeVioActivity
     {
+        protected const string NO_COORDS = "";
+
         /// <summary>
-        /// The last known position as "latitude,longitude", or empty when the device has no fix
+        /// The last known position as "latitude,longitude", or NO_COORDS when the device has no fix
         /// </summary>
         protected string getGpsCoordinates()
         {
-            return string.Empty;
+            return NO_COORDS;
+        }
+
+        /// <summary>
+        /// Stores the position on the asset; false when the asset could not be saved
+        /// </summary>
+        protected async Task<bool> updateItemGpsLocation(int itemUID, string coords)
+        {
+            MyItemManager im = new MyItemManager();
+            CompleteItem ci = im.GetItemByItemUID(itemUID);
+            if (ci == null || ci.Item == null)
+            {
+                return false;
+            }
+            ci.Item.GpsCoordinates = coords;
+            return await im.SaveItem(ci) == 1;
         }
     }
 }
