@@ -211,26 +211,26 @@ namespace PribeVio.Screens
 
         private async void addAssetNumber(string assetNumber)
         {
-            List<Item> items = (await new MyItemManager().GetItemsByAssetNumber(assetNumber))
+            List<vw_BasicAsset> assets = (await new MyBasicAssetsViewManager().SearchItemsByFilter(new IC_SearchFilter(assetNumber, "A")))
                 .Where(x => string.Equals(x.AssetNumber, assetNumber, StringComparison.OrdinalIgnoreCase))
                 .ToList();
 
-            if (items.Count == 0)
+            if (assets.Count == 0)
             {
                 RunOnUiThread(() => Toast.MakeText(this, "Asset not found", ToastLength.Short).Show());
                 return;
             }
 
-            foreach (Item item in items)
+            foreach (vw_BasicAsset asset in assets)
             {
                 if (IsModeRemoveChips)
                 {
-                    foreach (ChipsOnItem chip in (await new MyChipsOnItemsManager().GetChipsOnItemsByItemUIDAsync(item.ItemUID)).Where(x => x.Status == "A" && x.ChipID != "NOCHIPID"))
-                        addRow(chip.ChipID, string.Format("{0} - {1}", chip.ChipID, item.AssetNumber));
+                    foreach (ChipsOnItem chip in (await new MyChipsOnItemsManager().GetChipsOnItemsByItemUIDAsync(asset.ItemUID)).Where(x => x.Status == "A" && x.ChipID != "NOCHIPID"))
+                        addRow(chip.ChipID, string.Format("{0} - {1}", chip.ChipID, asset.AssetNumber));
                 }
                 else
                 {
-                    addAsset(new MyBasicAssetsViewManager().GetBasicAssetByItemUID(item.ItemUID));
+                    addAsset(asset);
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace PribeVio.Screens
                     break;
                 case REMOVE_CHIPS:
                     var confirm = new MyPribeVioDialog(this, "Remove Chips", string.Format("Remove {0} Chip{1} from {2}?",
-                        _rows.Count, _rows.Count > 1 ? "s" : string.Empty, _rows.Count > 1 ? "their Assets" : "its Asset"));
+                        _rows.Count, _rows.Count > 1 ? "s" : string.Empty, _rows.Count > 1 ? "their Assets" : "its Asset")) { BtnYesText = "Remove" };
                     confirm.OnUserConfirmationRecieved += (s, args) =>
                     {
                         if (args.UserResponse == UserConfirmationResult.OK)
@@ -422,7 +422,7 @@ namespace PribeVio.Screens
         private void confirmMove(int locationID, string locationName)
         {
             var confirm = new MyPribeVioDialog(this, "Move Assets", string.Format("Move {0} Asset{1} to {2}?",
-                mItemUIDs.Count, mItemUIDs.Count > 1 ? "s" : string.Empty, locationName));
+                mItemUIDs.Count, mItemUIDs.Count > 1 ? "s" : string.Empty, locationName)) { BtnYesText = "Move" };
             confirm.OnUserConfirmationRecieved += (s, args) =>
             {
                 if (args.UserResponse == UserConfirmationResult.OK)
