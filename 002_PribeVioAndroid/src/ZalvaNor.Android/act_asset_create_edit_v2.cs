@@ -54,9 +54,9 @@ namespace PribeVio.Screens
         #region Private Methods
         private async void _assetUpdateAgent_OnSaveAssetComplete(object sender, EventArgs e)
         {
-            createAsset.RequestFocus();
+            _btnSave.RequestFocus();
             if (_completeItem.Item.Status == "D")
-                _completeItem.Attributes = new List<ItemAttribute>(); //We are just deleting the item, so we don't want to save any data to ItemsAttributes
+                myExtendedItemsAttributes = new List<ExtendedItemAttribute>(); //We are just deleting the item, so we don't want to save any data to ItemsAttributes
 
             int itemUID = _completeItem.Item.ItemUID;
             //Save ItemsAttributes
@@ -156,7 +156,7 @@ namespace PribeVio.Screens
                                 new MyItemFilesManager().SaveItemFile(prefill.ItemFile);
                             }
                             break;
-                        case PrefillItemFile.SaveAction.SAVE:
+                        case PrefillItemFile.SaveAction.CREATE:
                             prefill.ItemFile.ItemUID = itemUID;
                             new MyItemFilesManager().SaveItemFile(prefill.ItemFile);
                             break;

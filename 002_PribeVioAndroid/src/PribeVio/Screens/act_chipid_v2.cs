@@ -171,7 +171,7 @@ namespace PribeVio.Screens
 
         private void btTimer_BlueToothScanComplete(object sender, BluetoothTimer.BlueToothScanEventArgs e)
         {
-            if (e.Result == BluetoothTimer.ScanResult.SUPPRESS)
+            if (e.Result == BluetoothTimer.ScanResult.BAD_READ)
             {
                 RunOnUiThread(() =>
                 {

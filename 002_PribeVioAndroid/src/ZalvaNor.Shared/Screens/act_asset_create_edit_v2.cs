@@ -113,7 +113,7 @@ namespace PribeVio.Screens
                             {
                                 if (interval > 0)
                                 {
-                                    DateTime date = this.calculateNextInspDate(interval, _spnCertIntervalUnits.SelectedItem.ToString().Trim(), e.Date);
+                                    DateTime date = IC_SharedFunctions.GetNextCertInspDate(e.Date, interval, _spnCertIntervalUnits.SelectedItem.ToString().Trim());
                                     _btnNextCertDate.Text = date.ToString("yyyy-MM-dd");
                                     this._completeItem.Item.NextCertDate = date;
                                 }
@@ -142,7 +142,7 @@ namespace PribeVio.Screens
                             {
                                 if (interval > 0)
                                 {
-                                    DateTime date = this.calculateNextInspDate(interval, _spnInspIntervalUnits.SelectedItem.ToString().Trim(), e.Date);
+                                    DateTime date = IC_SharedFunctions.GetNextCertInspDate(e.Date, interval, _spnInspIntervalUnits.SelectedItem.ToString().Trim());
                                     _btnNextInspDate.Text = date.ToString("yyyy-MM-dd");
                                     this._completeItem.Item.NextInspectionDate = date;
                                 }
@@ -218,7 +218,7 @@ namespace PribeVio.Screens
 
         private void ConfirmBackDialog_OnUserConfirmationRecieved(object sender, PribeVio.AL.PribeVioActivity.MyPribeVioDialogEventArgs e)
         {
-            if (e.UserResponse == PribeVioActivity.MyPribeVioDialog.UserResponse.POSITIVE)
+            if (e.UserResponse == PribeVioActivity.UserConfirmationResult.OK)
             {
                 base.OnBackPressed();
             }
@@ -364,7 +364,7 @@ namespace PribeVio.Screens
         async void processSelectedCategory(int categoryID)
         {
             this.showProgressDialog();
-            await this.getItemsAttributes(categoryID);
+            await this.LoadAttributes(categoryID);
             this.fillModelsAdapter();
             this.fillPrefillsArray();
             this.setCategoryClientDefaults();
@@ -379,7 +379,7 @@ namespace PribeVio.Screens
                 if (_models.Count > 0)
                 {
                     List<string> modelNames = _models.Where(x => x.Status != "D").OrderBy(x => x.ModelName).Select(x => x.ModelName).Distinct().ToList();
-                    _modelAdapter = new IC_Common_Android.IC_DropDownAdapter(this, _models, true);
+                    _modelAdapter = new IC_Common_Android.IC_DropDownAdapter(this, modelNames, true);
                     this._spnModel.Adapter = _modelAdapter;
                 }
             }
@@ -417,7 +417,7 @@ namespace PribeVio.Screens
                 }
             }
 
-            await this.getItemsAttributes(this._completeItem.Item.ItemSubCategoryUID);
+            await this.LoadAttributes(this._completeItem.Item.ItemSubCategoryUID);
 
 
             Log.d(TAG, "Completed Loading Asset");
@@ -430,6 +430,39 @@ namespace PribeVio.Screens
             {
 
             }
+        }
+        private void setCategoryClientDefaults()
+        {
+            CategoryClientDefault defaults = new MyCategoryClientDefaultManager().GetCategoryClientDefaultsByCategoryID(this._completeItem.Item.ItemSubCategoryUID);
+
+            if (IC_HasModule.CatsClientsDefaults && defaults != null)
+            {
+                this.RunOnUiThread(() =>
+                {
+                    _chbxRequirePeriodicCert.Checked = defaults.DefaultPeriodicCertReqd;
+                    _txtCertInterval.Text = defaults.DefaultCertInterval.ToString();
+                    _spnCertIntervalUnits.SetSelection(Math.Max(0, Array.IndexOf(_intervalUnitsArray, convertUnits(defaults.DefaultCertIntervalUnitsID))));
+                    _chbxRequirePeriodicInsp.Checked = defaults.DefaultPeriodicInspReqd;
+                    _txtInspInterval.Text = defaults.DefaultInspInterval.ToString();
+                    _spnInspIntervalUnits.SetSelection(Math.Max(0, Array.IndexOf(_intervalUnitsArray, convertUnits(defaults.DefaultInspIntervalUnitsID))));
+                });
+            }
+        }
+        private async System.Threading.Tasks.Task getItemsAttachments()
+        {
+            this._attachments = new List<IC_Attachment>[] { await IC_Attachment.LoadExistingAttachments(this._completeItem.Item.ItemUID) };
+
+            this.RunOnUiThread(() =>
+            {
+                _attachmentsLayout.RemoveAllViews();
+                foreach (IC_Attachment attachment in this._attachments[0])
+                {
+                    TextView txtAttachment = new TextView(this);
+                    txtAttachment.Text = attachment.LocalFileName;
+                    _attachmentsLayout.AddView(txtAttachment);
+                }
+                _txtAttachmentsPlaceholder.Visibility = this._attachments[0].Count > 0 ? ViewStates.Gone : ViewStates.Visible;
+            });
         }
         #endregion
 
@@ -528,6 +561,76 @@ namespace PribeVio.Screens
                 new Thread(updateMethod).Start();
             }
         }
+
+        /// <summary>
+        /// Checks the periodic inspection schedule and puts it on the item
+        /// </summary>
+        private bool validatePeriodicInspFields()
+        {
+            int interval = 0;
+
+            _completeItem.Item.PeriodicInspectionRequired = _chbxRequirePeriodicInsp.Checked;
+            if (_chbxRequirePeriodicInsp.Checked)
+            {
+                if (!int.TryParse(_txtInspInterval.Text, out interval) || interval <= 0)
+                {
+                    Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_inspIntervalNumeric, ToastLength.Short).Show();
+                    _txtInspInterval.SetBackgroundColor(Color.LightPink);
+                    return false;
+                }
+                if (!_completeItem.Item.NextInspectionDate.HasValue)
+                {
+                    Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_setNextInspDate, ToastLength.Short).Show();
+                    _btnNextInspDate.SetBackgroundColor(Color.LightPink);
+                    return false;
+                }
+                _completeItem.Item.InspectionInterval = interval;
+                _completeItem.Item.InspectionIntervalUnitsID = convertUnits(_spnInspIntervalUnits.SelectedItem.ToString().Trim());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Checks the periodic certification schedule and puts it on the item
+        /// </summary>
+        private bool validatePeriodicCertFields()
+        {
+            int interval = 0;
+
+            _completeItem.Item.PeriodicCertRequired = _chbxRequirePeriodicCert.Checked;
+            if (_chbxRequirePeriodicCert.Checked)
+            {
+                if (!int.TryParse(_txtCertInterval.Text, out interval) || interval <= 0)
+                {
+                    Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_certIntervalNumeric, ToastLength.Short).Show();
+                    _txtCertInterval.SetBackgroundColor(Color.LightPink);
+                    return false;
+                }
+                if (!_completeItem.Item.NextCertDate.HasValue)
+                {
+                    Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_setNextCertDate, ToastLength.Short).Show();
+                    _btnNextCertDate.SetBackgroundColor(Color.LightPink);
+                    return false;
+                }
+                _completeItem.Item.CertInterval = interval;
+                _completeItem.Item.CertIntervalUnitsID = convertUnits(_spnCertIntervalUnits.SelectedItem.ToString().Trim());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// "latitude,longitude" in decimal degrees
+        /// </summary>
+        private bool isValidCoordFormat(string coordinates)
+        {
+            string[] parts = coordinates.Split(',');
+            double latitude, longitude;
+
+            return parts.Length == 2
+                && double.TryParse(parts[0].Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out latitude)
+                && double.TryParse(parts[1].Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out longitude)
+                && Math.Abs(latitude) <= 90 && Math.Abs(longitude) <= 180;
+        }
         #endregion
 
         #region long tasks
@@ -582,7 +685,7 @@ namespace PribeVio.Screens
                                 DataUpdatedOffset = dataUpdatedOffset,
                                 Status = "A"
                             };
-                            bool result = await ItemAttributeMgr.SaveItemAttribute(itemAttribute);
+                            int result = await ItemAttributeMgr.SaveItemAttribute(itemAttribute);
                         }
                     }
 
@@ -597,7 +700,7 @@ namespace PribeVio.Screens
                     {
                         foreach (PrefillItemFile PrefillItemFile in this._prefillsFiles)
                         {
-                            if (PrefillItemFile.ItemFileSaveAction == PrefillItemFileSaveAction.New)
+                            if (PrefillItemFile.ItemFileSaveAction == PrefillItemFile.SaveAction.CREATE)
                             {
                                 PrefillItemFile.ItemFile.ItemUID = _newItemUIDs[itemCounter];
                                 new MyItemFilesManager().SaveItemFile(PrefillItemFile.ItemFile);
@@ -614,7 +717,7 @@ namespace PribeVio.Screens
         {
             #region Update Item
             this.showProgressDialog();
-            bool resultItemSave = new MyItemManager().SaveItem(_completeItem.Item);
+            bool resultItemSave = await new MyItemManager().SaveItem(_completeItem) == 1;
             if (resultItemSave)
             {
                 int employeeID = new MyEmployeesManager().GetEmployeeByUsername(IC_Config.LastLoggedUserName).EmployeeID;
@@ -643,7 +746,7 @@ namespace PribeVio.Screens
                             DataUpdatedOffset = dataUpdatedOffset,
                             Status = "A"
                         };
-                        bool result = await ItemAttributeMgr.SaveItemAttribute(itemAttribute);
+                        int result = await ItemAttributeMgr.SaveItemAttribute(itemAttribute);
                     }
                 }
 
@@ -663,13 +766,13 @@ namespace PribeVio.Screens
 
                         switch (PrefillItemFile.ItemFileSaveAction)
                         {
-                            case PrefillItemFileSaveAction.New:
+                            case PrefillItemFile.SaveAction.CREATE:
                                 PrefillItemFile.ItemFile.ItemUID = this._completeItem.Item.ItemUID;
                                 PrefillItemFile.ItemFile.AttributeID = 11;
                                 new MyItemFilesManager().SaveItemFile(PrefillItemFile.ItemFile);
                                 break;
-                            case PrefillItemFileSaveAction.Delete:
-                                itemFileResult = await new MyItemFilesManager().DeleteItemFile(PrefillItemFile.ItemFile.ItemFileUID);
+                            case PrefillItemFile.SaveAction.DELETE:
+                                itemFileResult = new MyItemFilesManager().DeleteItemFile(PrefillItemFile.ItemFile.ItemsFilesID) == 1;
                                 break;
                         }
                     }
@@ -679,7 +782,7 @@ namespace PribeVio.Screens
             this.dismissProgressDialog();
             #region pass to AssetView
             Intent intentEdit = new Intent().PutExtra("uid", _completeItem.Item.ItemUID).PutExtra("Description", _completeItem.Item.Description);
-            if (_activityMode == ActivityMode.ADD_NEW)
+            if (_activityMode == ActivityMode.CREATE)
                 intentEdit.PutExtra("IsNewAsset", true);
             SetResult(Result.Ok, intentEdit);
             this.OnSaveComplete(this, null);

@@ -81,7 +81,7 @@ namespace PribeVio.Screens
         private CheckBox _chbxRequirePeriodicInsp { get { return FindViewById<CheckBox>(Resource.Id.chbxRequirePeriodicInsp); } }
         private CheckBox _chbxFillFormAfterSave { get { return FindViewById<CheckBox>(Resource.Id.chbxFillFormAfterSave); } }
 
-        private ActivityMode _activityMode = ActivityMode.NORMAL;
+        private ActivityMode _activityMode = ActivityMode.CREATE;
         private bool _copyAssetNumToSerial = false;
         string _assetnumberBeforeTextChanged = string.Empty;
         Keycode[] _numericKeys = new Keycode[] { Keycode.NumpadEnter, Keycode.Numpad0, Keycode.Numpad1, Keycode.Numpad2, Keycode.Numpad3, Keycode.Numpad4, Keycode.Numpad5, Keycode.Numpad6, Keycode.Numpad7, Keycode.Numpad8, Keycode.Numpad9 };
@@ -382,7 +382,7 @@ namespace PribeVio.Screens
         {
             if (e.Position > 0)
             {
-                if (_activityMode == ActivityMode.NORMAL)
+                if (_activityMode == ActivityMode.CREATE)
                 {
                     MyPribeVioDialog confirmApplyUnusedBalance = new MyPribeVioDialog(this, "Warning", "Choosing a Prefill will overwrite any Attribute data below and this Asset's Description.", false);
                     confirmApplyUnusedBalance.OnUserConfirmationRecieved += ucd_OnUserConfirmationRecieved;
@@ -398,7 +398,7 @@ namespace PribeVio.Screens
         private void ucd_OnUserConfirmationRecieved(object sender, MyPribeVioDialogEventArgs e)
         {
 
-            if (e.UserResponse == MyPribeVioDialogEventArgs.DialogResponse.Yes)
+            if (e.UserResponse == UserConfirmationResult.OK)
             {
                 completePrefillSelection();
             }
@@ -409,6 +409,31 @@ namespace PribeVio.Screens
                     _spnPrefills.SetSelection(0);
                 });
             }
+        }
+
+        /// <summary>
+        /// Puts the chosen prefill's description, attribute data and files on the asset
+        /// </summary>
+        private async void completePrefillSelection()
+        {
+            vw_CategoriesAttributesPrefills prefill = _myPrefillsList[_spnPrefills.SelectedItemPosition - 1];
+
+            _myPrefillsDetails = _myPrefillsDetailsList.Where(x => x.CatsAttribsPrefillsID == prefill.CatsAttribsPrefillsID && x.Status != "D")
+                .Select(x => new CategoryAttributePrefillDetail { CatsAttribsPrefillsDetailsID = x.CatsAttribsPrefillsDetailsID, CatsAttribsPrefillsID = x.CatsAttribsPrefillsID, AttributeID = x.AttributeID, Data = x.Data })
+                .ToList();
+            _prefillsFiles = new MyPrefillsFilesManager().getPrefillsFilesByPrefillID(prefill.CatsAttribsPrefillsID)
+                .Where(x => x.Status != "D")
+                .Select(x => new PrefillItemFile { ItemFile = new ItemFile { FileGUID = x.FileGUID }, ItemFileSaveAction = PrefillItemFile.SaveAction.CREATE })
+                .ToList();
+
+            _completeItem.Item.CatsAttribsPrefillsID = prefill.CatsAttribsPrefillsID;
+            _completeItem.Item.Description = prefill.PrefillDescription;
+            RunOnUiThread(() =>
+            {
+                _txtDescription.Text = prefill.PrefillDescription;
+            });
+
+            await LoadAttributes(_completeItem.Item.ItemSubCategoryUID);
         }
 
         #endregion

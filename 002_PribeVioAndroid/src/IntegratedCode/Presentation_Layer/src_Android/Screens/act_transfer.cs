@@ -114,7 +114,7 @@ namespace PribeVio.Screens
 				Intent i = new Intent(this, typeof(act_assets));
 				switch (CallingActivityCode)
 				{
-					case (int)MenuCodes.BACK_TO_ASSET:
+					case (int)ActivityRequestCode.ASSETS:
 						i = new Intent(this, typeof(act_assets)); break;
 				}
 

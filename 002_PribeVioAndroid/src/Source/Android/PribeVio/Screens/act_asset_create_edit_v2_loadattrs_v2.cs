@@ -33,7 +33,7 @@ namespace PribeVio.Screens
 	{
         #region "Asynch Calls"
 
-        async void LoadAttributes(int categoryID)
+        async System.Threading.Tasks.Task LoadAttributes(int categoryID)
         {
             if (myPageDialog != null)
             {
@@ -48,7 +48,7 @@ namespace PribeVio.Screens
             });
 
             #region extract the list of retrieved attributes and merge them with the data object which I can use later to determine what I am looking at
-            if (_activityMode == ActivityMode.XferCreate)
+            if (_activityMode == ActivityMode.EDIT)
             {
                 List<ItemAttribute> myXferItemAttributes = await new MyItemAttributesManager().GetItemAttributesByItemUIDAsync(_completeItem.Item.ItemUID);
                 List<Attribute> myItemAttributes = new List<Attribute>();
@@ -166,7 +166,7 @@ namespace PribeVio.Screens
                 //the logic here is different, we retrieve any values stored for this AssetUID
                 List<ItemAttribute> myItemAttributesList = new List<ItemAttribute>();
 
-                if (_activityMode == ActivityMode.XferCreate)
+                if (_activityMode == ActivityMode.EDIT)
                 {
                     myItemAttributesList = await new MyItemAttributesManager().GetItemAttributesByItemUIDAsync(_itemUID);
                 }
@@ -306,7 +306,7 @@ namespace PribeVio.Screens
                                 edtxt_input.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(250) });
 
                                 //show our unit values in a list (GIVEN the validation type equals the given 'types')
-                                List<string> hardCodeValues = UnitsList.Where(a => a.Type == EIA.ValidationType)
+                                List<string> hardCodeValues = UnitsList.Where(a => a.UnitTypeID == EIA.ValidationType)
                                     .Select(x => x.Unit).ToList();
                                 IC_DropDownAdapter dropAdapter = new PribeVio.AL.IC_Common_Android.IC_DropDownAdapter(this, hardCodeValues, false);
                                 spn_input.Adapter = dropAdapter;

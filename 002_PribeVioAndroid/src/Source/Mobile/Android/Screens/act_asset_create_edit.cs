@@ -29,6 +29,7 @@ using PribeVio.AL.DataManagers;
 
 using Android.Runtime;
 using ParentChild;
+using ChipsOnItem = Core.BL.ChipsOnItem;
 
 
 
@@ -39,7 +40,266 @@ namespace PribeVio.Screens
 	{
 		#region Activity implementation 
 
+		// the Item.Status of each entry of IC_Common_Android.StatusDropDownAdapter
+		private static readonly string[] STATUS_CODES = { "A", "I", "S", "D" };
+
+		protected override void OnCreate(Bundle bundle)
+		{
+			base.OnCreate(bundle);
+			SetContentView(Resource.Layout.act_asset_create_edit_v2);
+
+			_clientUID = Intent.GetIntExtra("ClientUID", 0);
+			_itemUID = Intent.GetIntExtra("ItemUID", 0);
+			string multiAssetEntryXml = Intent.GetStringExtra("MultiAssetEntryXml");
+
+			_multiAssetEntries = new List<act_multi_asset_create.MultiAssetEntry>();
+			_treeviewCategory = new IC_TreeView();
+			_treeviewLocation = new IC_TreeView();
+			_statusArray = IC_Common_Android.StatusDropDownAdapter;
+			_intervalUnitsArray = IC_Common_Android.CertInspUnitsDropDownAdapter;
+			_certInspStatusArray = IC_Common_Android.CertInspStatusDropDownAdapter;
+			_copyAssetNumToSerial = IC_Settings.CopyAssetNumToSerialNum;
+
+			if (_itemUID != 0)
+			{
+				_activityMode = ActivityMode.EDIT;
+				_loadingItem = true;
+				_completeItem = new MyItemManager().GetItemByItemUID(_itemUID);
+				Title = StringLiterals.AssetEdit.ScreenTitle_Edit;
+			}
+			else
+			{
+				_completeItem = new CompleteItem();
+				_completeItem.Item.Status = "A";
+				Title = StringLiterals.AssetEdit.ScreenTitle_New;
+			}
+
+			var item = _completeItem.Item;
+			_txtAssetNumber.Text = item.AssetNumber;
+			_txtSerialNumber.Text = item.SerialNum;
+			_txtDescription.Text = item.Description;
+			_txtGpsCoordinates.Text = item.GpsCoordinates;
+			_btnInServiceDate.Text = dateText(item.InServiceDate);
+			_btnOutOfServiceDate.Text = dateText(item.OutOfServiceDate);
+			_btnExpiryDate.Text = dateText(item.ExpiryDate);
+			_btnLastCertDate.Text = dateText(item.LastCertDate);
+			_btnNextCertDate.Text = dateText(item.NextCertDate);
+			_btnLastInspDate.Text = dateText(item.LastInspectionDate);
+			_btnNextInspDate.Text = dateText(item.NextInspectionDate);
+			_chbxRequirePeriodicCert.Checked = item.PeriodicCertRequired;
+			_chbxRequirePeriodicInsp.Checked = item.PeriodicInspectionRequired;
+			_txtCertInterval.Text = item.CertInterval.ToString();
+			_txtInspInterval.Text = item.InspectionInterval.ToString();
+
+			if (!string.IsNullOrEmpty(multiAssetEntryXml))
+			{
+				// the entries are saved one by one; the fields show them all
+				_activityMode = ActivityMode.MULTI;
+				_multiAssetEntries = (List<act_multi_asset_create.MultiAssetEntry>)new XmlSerializer(typeof(List<act_multi_asset_create.MultiAssetEntry>)).Deserialize(new System.IO.StringReader(multiAssetEntryXml));
+				_completeItem.ChipsOnItems = _multiAssetEntries.Select(x => new ChipsOnItem { ChipID = x.ChipID == "(Auto Generate)" ? "NOCHIPID" : x.ChipID }).ToList();
+				_txtAssetNumber.Text = string.Join(", ", _multiAssetEntries.Select(x => x.AssetNumber));
+				_txtSerialNumber.Text = string.Join(", ", _multiAssetEntries.Select(x => x.SerialNumber));
+				_txtChipID.Text = string.Join(", ", _multiAssetEntries.Select(x => x.ChipID));
+				_txtAssetNumber.Enabled = false;
+				_txtSerialNumber.Enabled = false;
+				_btnAddChipID.Visibility = ViewStates.Gone;
+				Title = StringLiterals.AssetEdit.ScreenTitle_Multi;
+			}
+			else
+			{
+				showChipIDs();
+			}
+
+			_txtAssetNumber.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_AssetNumberPlaceholder;
+			_txtSerialNumber.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_SerialNumPlaceholder;
+			_txtDescription.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_AssetDescriptionPlaceholder;
+			_txtGpsCoordinates.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_GpsCoordinatesPlaceholder;
+			_txtCertInterval.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_CertInterval;
+			_txtInspInterval.Hint = StringLiterals.AssetEdit.UserInterfaceItems.label_InspInterval;
+			_chbxRequirePeriodicCert.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_RequiresPeriodicCert;
+			_chbxRequirePeriodicInsp.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_RequiredPeriodicInsp;
+			_chbxFillFormAfterSave.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_FillFormCheckbox;
+			_chbxFillFormAfterSave.Checked = IC_Settings.FillFormAfterAssetCreate;
+			_fillFormOptionLayout.Visibility = _activityMode == ActivityMode.EDIT ? ViewStates.Gone : ViewStates.Visible;
+			_kitsLayout.Visibility = IC_HasModule.Kits ? ViewStates.Visible : ViewStates.Gone;
+			_btnLocation.Text = "Select Location";
+			_btnCategory.Text = "Select Category";
+			_txtAttributesPlaceholder.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_BlankAttributesPlaceholder;
+			_txtAttachmentsPlaceholder.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_BlankAttachmentsPlaceholder;
+
+			_spnStatus.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _statusArray, true);
+			_spnStatus.SetSelection(Math.Max(0, Array.IndexOf(STATUS_CODES, item.Status)));
+			_spnCertStatus.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _certInspStatusArray, true);
+			_spnCertStatus.SetSelection(Math.Max(0, Array.IndexOf(_certInspStatusArray, item.CertStatus)));
+			_spnInspStatus.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _certInspStatusArray, true);
+			_spnInspStatus.SetSelection(Math.Max(0, Array.IndexOf(_certInspStatusArray, item.InspectionStatus)));
+			_spnCertIntervalUnits.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _intervalUnitsArray, true);
+			_spnCertIntervalUnits.SetSelection(Math.Max(0, Array.IndexOf(_intervalUnitsArray, convertUnits(item.CertIntervalUnitsID))));
+			_spnInspIntervalUnits.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _intervalUnitsArray, true);
+			_spnInspIntervalUnits.SetSelection(Math.Max(0, Array.IndexOf(_intervalUnitsArray, convertUnits(item.InspectionIntervalUnitsID))));
+
+			_btnCancel.Click += _btnCancel_Click;
+			_btnSave.Click += _btnSave_Click;
+			_btnAddChipID.Click += _btnAddChipID_Click;
+			_btnCategory.Click += _btnCategory_Click;
+			_btnLocation.Click += _btnLocation_Click;
+			_btnInServiceDate.Click += _btnInServiceDate_Click;
+			_btnOutOfServiceDate.Click += _btnOutOfServiceDate_Click;
+			_btnExpiryDate.Click += _btnExpiryDate_Click;
+			_btnLastCertDate.Click += _btnLastCertDate_Click;
+			_btnNextCertDate.Click += _btnNextCertDate_Click;
+			_btnLastInspDate.Click += _btnLastInspDate_Click;
+			_btnNextInspDate.Click += _btnNextInspDate_Click;
+			_spnOwnedBy.ItemSelected += _spnOwnedBy_ItemSelected;
+			_spnStatus.ItemSelected += (sender, e) => { _completeItem.Item.Status = STATUS_CODES[e.Position]; };
+			_spnCertStatus.ItemSelected += (sender, e) => { _completeItem.Item.CertStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
+			_spnInspStatus.ItemSelected += (sender, e) => { _completeItem.Item.InspectionStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
+			_spnKits.ItemSelected += (sender, e) => { _completeItem.Item.KitID = e.Position > 0 ? _myKits[e.Position - 1].KitID : (int?)null; };
+			_txtAssetNumber.BeforeTextChanged += (sender, e) => { _assetnumberBeforeTextChanged = string.Format("{0}", e.Text); };
+			_txtAssetNumber.TextChanged += (sender, e) =>
+			{
+				//copy if the serialNum has not been manually entered OR is equal to the assetNumber
+				if (_copyAssetNumToSerial && _activityMode != ActivityMode.MULTI && (_txtSerialNumber.Text.Equals(_assetnumberBeforeTextChanged) || string.IsNullOrEmpty(_txtSerialNumber.Text)))
+				{
+					_txtSerialNumber.Text = string.Format("{0}", e.Text);
+				}
+			};
+			OnSaveComplete += act_asset_create_edit_v2_OnSaveComplete;
+			CompleteItem_Loaded += act_asset_create_edit_v2_CompleteItem_Loaded;
+
+			loadCompleteItem();
+		}
+
+		protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+		{
+			if (resultCode == Result.Ok && data != null)
+			{
+				switch (requestCode)
+				{
+					case ActivityRequestCode.CHIPID:
+						_completeItem.ChipsOnItems = data.GetStringArrayExtra("ChipID").Select(x => new ChipsOnItem { ChipID = x }).ToList();
+						showChipIDs();
+						break;
+					case ActivityRequestCode.CREATE_LOCATION:
+						var location = new MyLocationManager().GetLocationByLocationID(data.GetIntExtra("LocationID", 0));
+						if (location != null)
+						{
+							_btnLocation.Text = location.LongDescription;
+							_completeItem.Item.LocationID = location.LocationID;
+						}
+						break;
+				}
+			}
+			base.OnActivityResult(requestCode, resultCode, data);
+		}
+
 		#region Private methods
+
+		/// <summary>
+		/// Fills the owner, assigned-to and kit lists; when editing, shows the asset in them and loads its attributes and attachments
+		/// </summary>
+		private async void loadCompleteItem()
+		{
+			await fillOwnerAdapter();
+			await fillAssignedToAdapter();
+
+			if (IC_HasModule.Kits)
+			{
+				_myKits = (await new MyKitManager().GetKitsAsync()).OrderBy(x => x.Name).ToList();
+				_kitArray = new string[] { string.Empty }.Concat(_myKits.Select(x => x.Name)).ToArray();
+				_kitsAdapter = new IC_Common_Android.IC_DropDownAdapter(this, _kitArray, true);
+				RunOnUiThread(() =>
+				{
+					_spnKits.Adapter = _kitsAdapter;
+					_spnKits.SetSelection(_myKits.FindIndex(x => x.KitID == _completeItem.Item.KitID) + 1);
+				});
+			}
+
+			if (_activityMode == ActivityMode.EDIT)
+			{
+				var item = _completeItem.Item;
+				var location = new MyLocationManager().GetLocationByLocationID(item.LocationID);
+				string ownerName = new MyClientManager().GetClientByClientUID(item.OwnerClientUID).Name;
+				string assignedToName = _assignedToList.Where(x => x.EmployeeID == item.AssignedToEmployeeID).Select(x => x.Name).FirstOrDefault();
+				string categoryName = new MyCategoryManager().GetCategoryName(item.ItemSubCategoryUID);
+
+				RunOnUiThread(() =>
+				{
+					_btnCategory.Text = categoryName;
+					_btnLocation.Text = location != null ? location.LongDescription : "Select Location";
+					_spnOwnedBy.SetSelection(Math.Max(0, _ownerAdapter.GetPosition(ownerName)));
+					_spnAssignedTo.SetSelection(Math.Max(0, Array.IndexOf(_assignedToArray, assignedToName)));
+				});
+				fillModelsAdapter();
+				fillPrefillsArray();
+				CompleteItem_Loaded(this, EventArgs.Empty);
+			}
+		}
+
+		private void showChipIDs()
+		{
+			if (_completeItem.ChipsOnItems != null)
+			{
+				_txtChipID.Text = string.Join(",", _completeItem.ChipsOnItems.Select(x => x.ChipID == "NOCHIPID" ? "(Auto Generate)" : x.ChipID));
+			}
+		}
+
+		private string dateText(DateTime? date)
+		{
+			return date.HasValue ? date.Value.ToString("yyyy-MM-dd") : "----";
+		}
+
+		private void _btnAddChipID_Click(object sender, EventArgs e)
+		{
+			Intent chipIntent = new Intent(this, typeof(act_chipid_v2));
+			chipIntent.PutExtra("ItemUID", _completeItem.Item.ItemUID);
+			if (_completeItem.ChipsOnItems != null)
+			{
+				chipIntent.PutExtra("ChipID", _completeItem.ChipsOnItems.Select(x => x.ChipID).ToArray());
+			}
+			StartActivityForResult(chipIntent, ActivityRequestCode.CHIPID);
+		}
+
+		private async void act_asset_create_edit_v2_OnSaveComplete(object sender, EventArgs e)
+		{
+			if (IC_Settings.AutoSync)
+			{
+				if (IsConnectedToInternet)
+				{
+					await autoSyncUpload();
+				}
+				else
+				{
+					RunOnUiThread(() =>
+					{
+						Toast.MakeText(this.Application.ApplicationContext, "Unable to update online records. Please check your connection and perform a manual sync", ToastLength.Short).Show();
+					});
+				}
+			}
+
+			RunOnUiThread(() =>
+			{
+				if (_activityMode != ActivityMode.EDIT)
+				{
+					SetResult(Result.Ok, new Intent().PutExtra("IsNewAsset", true));
+					if (_chbxFillFormAfterSave.Checked)
+					{
+						Intent fillForm = new Intent(this, typeof(act_fill_form));
+						fillForm.PutExtra("ItemUID", _newItemUIDs);
+						StartActivity(fillForm);
+					}
+				}
+				Finish();
+			});
+		}
+
+		private void uploadAgent_OnUploadFailed(object sender, UploadAgent.UploadFailedEventArgs e)
+		{
+			RunOnUiThread(() =>
+			{
+				Toast.MakeText(this.Application.ApplicationContext, "Unable to update online records. Please try a manual data sync", ToastLength.Short).Show();
+			});
+		}
 
 		public async Task autoSyncUpload()
 		{
