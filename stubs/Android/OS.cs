@@ -201,13 +201,29 @@ namespace Android.Util
 
 namespace Android.Webkit
 {
-    /// <summary>Remembers what it was asked to show (an URL, e.g. file:///android_asset/sula.html, or data).</summary>
+    /// <summary>Shows a page (an app asset file:///android_asset/NAME, a file, or data) as its text, for the host's screen.</summary>
     public class WebView : AbsoluteLayout
     {
         public WebView(Context context) : base(context) { }
         public string Url { get; private set; }
-        public void LoadUrl(string url) { Url = url; }
-        public void LoadData(string data, string mimeType, string encoding) { Url = "data:" + data; }
+        internal string PageText { get; private set; }
+
+        public void LoadUrl(string url)
+        {
+            Url = url;
+            string path = url.StartsWith("file:///android_asset/")
+                ? System.IO.Path.Combine(Android.Host.ResTable.Dir, "Assets", url.Substring("file:///android_asset/".Length))
+                : url.StartsWith("file://") ? url.Substring("file://".Length) : null;
+            PageText = path != null && System.IO.File.Exists(path) ? Text(System.IO.File.ReadAllText(path)) : "page not found: " + url;
+        }
+
+        public void LoadData(string data, string mimeType, string encoding) { Url = "data:"; PageText = Text(data); }
+
+        static string Text(string html)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(html, "<(script|style)[^>]*>.*?</\\1>|<[^>]+>", " ", System.Text.RegularExpressions.RegexOptions.Singleline);
+            return System.Text.RegularExpressions.Regex.Replace(System.Net.WebUtility.HtmlDecode(text), "\\s+", " ").Trim();
+        }
     }
 }
 

@@ -116,7 +116,7 @@ namespace Android.Views
             return KeyPress != null && args.Handled;
         }
 
-        internal bool RequestFocus()
+        public bool RequestFocus()
         {
             Android.App.Activity a = Context as Android.App.Activity;
             if (a != null)

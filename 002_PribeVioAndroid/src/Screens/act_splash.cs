@@ -510,6 +510,12 @@ namespace PribeVio.Screens
             return dlg;
         }
 
+        public override void OnCancel(IDialogInterface dialog)
+        {
+            base.OnCancel(dialog);
+            OnDialogDismissed(null, null);
+        }
+
         private void _chbxAgree_CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
         {
             IC_Settings.SulaAccepted = e.IsChecked;

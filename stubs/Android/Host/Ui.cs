@@ -262,7 +262,7 @@ namespace Android.Host
             ViewGroup g = v as ViewGroup;
             if (g != null)
             {
-                if (g.HasClick && g.Id != 0)
+                if ((g.HasClick || g is WebView) && g.Id != 0)
                     sb.Append(indent).Append(Describe(g)).Append('\n');
                 foreach (View c in g.Children.ToList())
                     if (g.ShowsChild(c))
@@ -340,7 +340,7 @@ namespace Android.Host
             if (v is ProgressBar)
                 sb.Append(' ').Append(((ProgressBar)v).Progress);
             if (v is WebView)
-                sb.Append(" url=").Append(((WebView)v).Url);
+                sb.Append(" url=").Append(((WebView)v).Url).Append(' ').Append(Quote(((WebView)v).PageText));
             if (!v.Enabled)
                 sb.Append(" (disabled)");
             if (v.IsFocused)

@@ -19,6 +19,8 @@ namespace Core.BL
         public string Status { get; set; }
         [XmlElement("AttachmentType"), MaxLength(256)]
         public string AttachmentType { get; set; }
+        [XmlElement("AttributeID")]
+        public int AttributeID { get; set; }
         [XmlElement("RequiresUpload")]
         public bool RequiresUpload { get; set; }
 
