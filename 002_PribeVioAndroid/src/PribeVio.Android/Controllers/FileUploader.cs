@@ -1,7 +1,7 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 
-using Core.BL;
 using Core.BL.Authentication;
 using Core.SAL;
 using PribeVio.AL.DataManagers;
@@ -16,34 +16,34 @@ namespace PribeVio.AL
         private const int CHUNK_SIZE = 1024000;
 
         private int _clientUID;
-        private string _key;
+        private MyFileWebManager _fileWebManager;
 
         public event UpdateManager.UploadArchiveAttachmentProgressUpdated OnFileUploadProgressUpdated = delegate { };
 
         public FileUploader(int clientUID, Authenticator.WebServiceToken token)
         {
             _clientUID = clientUID;
-            _key = IC_SharedFunctions.generateWebServiceKey(token);
+            _fileWebManager = new MyFileWebManager(token);
         }
 
         public long GetFileSize(string path)
         {
-            return System.IO.File.Exists(path) ? new FileInfo(path).Length : 0;
+            return File.Exists(path) ? new FileInfo(path).Length : 0;
         }
 
         public bool UploadFile(string path, string filename)
         {
             try
             {
-                byte[] data = System.IO.File.ReadAllBytes(path);
+                byte[] data = File.ReadAllBytes(path);
                 int offset = 0;
                 do
                 {
                     byte[] chunk = new byte[Math.Min(CHUNK_SIZE, data.Length - offset)];
                     Array.Copy(data, offset, chunk, 0, chunk.Length);
 
-                    MobileWebService client = MyWSConnection.webService_connection.GetClient();
-                    if (!client.EnduploadDataStream(client.BeginuploadDataStream(_clientUID, filename, chunk, offset == 0, _key, null, null)))
+                    bool startOfFile = offset == 0;
+                    if (!Task.Run(() => _fileWebManager.UploadDataStream(_clientUID, filename, chunk, startOfFile)).Result)
                     {
                         return false;
                     }
