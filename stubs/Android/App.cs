@@ -419,12 +419,12 @@ namespace Android.App
             OnAttach(activity);
             OnCreate(null);
             Dialog d = OnCreateDialog(null);
+            Dialog = d;
+            d.Fragment = this;
             View v = OnCreateView(activity.LayoutInflater, null, null);
             if (v != null)
                 d.SetContentView(v);
             View = v;
-            Dialog = d;
-            d.Fragment = this;
             d.SetCancelable(Cancelable);
             IsVisible = true;
             d.Show();

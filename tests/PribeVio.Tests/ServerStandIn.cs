@@ -34,12 +34,19 @@ namespace PribeVio.Tests
         readonly WebApplication _server;
         readonly string _data;
 
-        public ServerStandIn()
+        public ServerStandIn() : this(null)
+        {
+            Environment.SetEnvironmentVariable("PRIBEVIO_ENDPOINT_URL", Url);
+        }
+
+        /// <summary>A server of its own, seeded from seedFile (the test seed above when null); Url is its address.</summary>
+        public ServerStandIn(string seedFile)
         {
             _data = Path.Combine(Path.GetTempPath(), "pribevio-server-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_data);
-            string seed = Path.Combine(_data, "seed.json");
-            File.WriteAllText(seed, Seed.Replace('\'', '"'));
+            string seed = seedFile ?? Path.Combine(_data, "seed.json");
+            if (seedFile == null)
+                File.WriteAllText(seed, Seed.Replace('\'', '"'));
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -48,8 +55,10 @@ namespace PribeVio.Tests
 
             _server = MobileWebServiceStandIn.Program.Build(new[] { "--seed", seed, "--data", _data, "--urls", "https://127.0.0.1:" + port });
             _server.StartAsync().Wait();
-            Environment.SetEnvironmentVariable("PRIBEVIO_ENDPOINT_URL", "https://127.0.0.1:" + port + MobileWebServiceStandIn.Program.Path);
+            Url = "https://127.0.0.1:" + port + MobileWebServiceStandIn.Program.Path;
         }
+
+        public string Url { get; private set; }
 
         /// <summary>The connection as the app makes it (MyWSConnection's binding: HTTPS transport, Basic credentials)</summary>
         public Core.SL.WebServiceConnection Connection

@@ -151,6 +151,13 @@ namespace Android.Host
         {
             a.PerformResume();
             a.Resumed = true;
+            if (a.CurrentFocus == null && a.Content != null)
+            {
+                // as on a device in touch mode: the first text field that can take input has focus when the screen opens
+                View first = a.Content.Tree().OfType<Android.Widget.EditText>().FirstOrDefault(v => v.Shown && v.Enabled);
+                if (first != null)
+                    first.RequestFocus();
+            }
             a.OnWindowFocusChanged(true);
             if (a.OptionsMenu == null)
                 Looper.Post(() => { if (a.OptionsMenu == null && !a.Finishing) CreateOptionsMenu(a); });

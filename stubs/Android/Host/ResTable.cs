@@ -54,7 +54,7 @@ namespace Android.Host
             {
                 string k = prefix + kind.Name.ToLowerInvariant();
                 if (!_ids.ContainsKey(k))
-                    _ids[k] = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+                    _ids[k] = new Dictionary<string, int>(StringComparer.Ordinal);
                 foreach (FieldInfo f in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
                 {
                     int v = (int)f.GetValue(null);
@@ -83,7 +83,7 @@ namespace Android.Host
             Dictionary<string, int> d;
             int v;
             if (!_ids.TryGetValue(kind, out d))
-                _ids[kind] = d = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+                _ids[kind] = d = new Dictionary<string, int>(StringComparer.Ordinal);
             if (d.TryGetValue(name, out v))
                 return v;
             if (kind != "id")

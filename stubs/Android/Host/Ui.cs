@@ -42,11 +42,19 @@ namespace Android.Host
             if (w is AdapterView == false)
                 foreach (AdapterView l in root.Tree().OfType<AdapterView>().Where(x => x.Shown).ToList())
                     l.MakeRows();
-            List<View> all = root.Tree().Where(v => (v.Id != 0 && string.Equals(ResTable.Name(v.Id), name, StringComparison.OrdinalIgnoreCase))
-                || (v is TextView && string.Equals(((TextView)v).Text.Trim(), name.Trim(), StringComparison.OrdinalIgnoreCase))).ToList();
-            View found = all.FirstOrDefault(v => v.Shown);
+            int n = 1, hash = name.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(name.Substring(hash + 1), out n))
+                name = name.Substring(0, hash);
+            else
+                n = 1;
+            // ids as Android matches them (exact case); by any case or by text only where no id has that name
+            List<View> all = root.Tree().Where(v => v.Id != 0 && ResTable.Name(v.Id) == name).ToList();
+            if (all.Count == 0)
+                all = root.Tree().Where(v => (v.Id != 0 && string.Equals(ResTable.Name(v.Id), name, StringComparison.OrdinalIgnoreCase))
+                    || (v is TextView && string.Equals(((TextView)v).Text.Trim(), name.Trim(), StringComparison.OrdinalIgnoreCase))).ToList();
+            View found = all.Where(v => v.Shown).Skip(n - 1).FirstOrDefault();
             if (found == null)
-                error = all.Count > 0 ? name + " is not shown" : "no view " + name;
+                error = all.Count > 0 ? name + (n > 1 ? " #" + n : "") + " is not shown" : "no view " + name;
             return found;
         }
 
@@ -230,6 +238,7 @@ namespace Android.Host
                         .Select(i => (ResTable.Name(i.ItemId) ?? "-") + " \"" + i.Title + "\"" + (i.Enabled ? "" : " (disabled)")))).Append('\n');
                 if (a.ActionBar.Tabs.Count > 0)
                     sb.Append("tabs: ").Append(string.Join(" ", a.ActionBar.Tabs.Select(t => t == a.ActionBar.SelectedTab ? "[" + t.Text + "]" : t.Text))).Append('\n');
+                _ordinals = Ordinals(a.Content);
                 Views(sb, a.Content, "  ");
                 foreach (Dialog d in Launcher.Dialogs.Where(d => d.Owner == a || d.Owner == null).ToList())
                 {
@@ -237,6 +246,7 @@ namespace Android.Host
                     AlertDialog alert = d as AlertDialog;
                     if (alert != null && alert.Message != null)
                         sb.Append("  ").Append(Quote(alert.Message)).Append('\n');
+                    _ordinals = Ordinals(d.Content);
                     Views(sb, d.Content, "  ");
                     if (alert != null && alert.Buttons.Count > 0)
                         sb.Append("  buttons: ").Append(string.Join(" | ", alert.Buttons.Values.Select(b => b.Key))).Append('\n');
@@ -245,6 +255,22 @@ namespace Android.Host
                     sb.Append("toast: ").Append(Quote(Launcher.LastToast)).Append('\n');
                 return sb.ToString();
             });
+        }
+
+        static Dictionary<View, int> _ordinals = new Dictionary<View, int>();
+
+        /// <summary>Views that share an id with other shown views of a window: their place among them (NAME#2, ...).</summary>
+        static Dictionary<View, int> Ordinals(View root)
+        {
+            Dictionary<View, int> d = new Dictionary<View, int>();
+            if (root != null)
+                foreach (IGrouping<int, View> g in root.Tree().Where(v => v.Id != 0 && v.Shown).GroupBy(v => v.Id).Where(g => g.Count() > 1))
+                {
+                    int i = 0;
+                    foreach (View v in g)
+                        d[v] = ++i;
+                }
+            return d;
         }
 
         static void Views(StringBuilder sb, View v, string indent)
@@ -325,7 +351,11 @@ namespace Android.Host
         static string Describe(View v)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(v.Id != 0 ? ResTable.Name(v.Id) ?? v.Id.ToString() : "-").Append(' ').Append(v.GetType().Name);
+            sb.Append(v.Id != 0 ? ResTable.Name(v.Id) ?? v.Id.ToString() : "-");
+            int n;
+            if (_ordinals.TryGetValue(v, out n))
+                sb.Append('#').Append(n);
+            sb.Append(' ').Append(v.GetType().Name);
             TextView t = v as TextView;
             if (t != null)
             {

@@ -1,0 +1,86 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace PribeVio.Tests
+{
+    /// <summary>
+    /// The app run the way its users' scripts run it: the console host (stubs/AndroidHost) in its own process, with
+    /// its commands piped in, against a server stand-in of the test's own; returns what the host printed.
+    /// </summary>
+    public static class Host
+    {
+        /// <summary>The README's first start: the licence accepted, log-on as the example seed's inspector, the first sync.</summary>
+        public const string LogOnAndSync = @"wait HtmlDialog_ChbxAgree
+click HtmlDialog_ChbxAgree
+click OK
+wait Log in
+click btn_logon_v2_not_registered
+wait btnLogin
+type txtClientUID 1
+type txtUsername inspector
+type txtPassword inspect123
+click btnLogin
+wait btnOk
+click btnOk
+wait
+menu menu_action_sync
+wait
+";
+
+        /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
+        public static string ExampleSeed
+        {
+            get
+            {
+                string dir = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "PribeVio.sln")))
+                    dir = Path.GetDirectoryName(dir);
+                return Path.Combine(dir, "stubs", "MobileWebService", "example-seed.json");
+            }
+        }
+
+        public static string NewDataFolder()
+        {
+            return Path.Combine(Path.GetTempPath(), "pribevio-host-" + Guid.NewGuid().ToString("N"));
+        }
+
+        public static string Run(ServerStandIn server, string dataFolder, string script, params string[] options)
+        {
+            var start = new ProcessStartInfo("dotnet")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+                WorkingDirectory = AppContext.BaseDirectory
+            };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"));
+            start.ArgumentList.Add("--data");
+            start.ArgumentList.Add(dataFolder);
+            foreach (string option in options)
+                start.ArgumentList.Add(option);
+            start.Environment["PRIBEVIO_ENDPOINT_URL"] = server.Url;
+            using (Process host = Process.Start(start))
+            {
+                Task<string> output = host.StandardOutput.ReadToEndAsync();
+                Task<string> errors = host.StandardError.ReadToEndAsync();
+                host.StandardInput.Write(script.Replace("\r", "") + "\nquit\n");
+                host.StandardInput.Close();
+                if (!host.WaitForExit(300000))
+                    host.Kill(true);
+                return output.Result + errors.Result;
+            }
+        }
+    }
+
+    /// <summary>A server stand-in of a test class's own, seeded with the README's example seed.</summary>
+    public class ExampleServer : ServerStandIn
+    {
+        public ExampleServer() : base(Host.ExampleSeed)
+        {
+        }
+    }
+}
