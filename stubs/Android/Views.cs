@@ -155,6 +155,20 @@ namespace Android.Views
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
         public virtual bool OnTouchEvent(MotionEvent e) { return false; }
 
+        /// <summary>A finger on the view: laid out first (across the display) if it never was, then the touch events.</summary>
+        internal void DispatchTouch(MotionEvent e)
+        {
+            if (Width == 0)
+            {
+                Point size = new Point();
+                new Display().GetSize(size);
+                Width = size.X;
+                Height = size.Y;
+                OnLayout(true, Left, Top, Right, Bottom);
+            }
+            OnTouchEvent(e);
+        }
+
         public class LongClickEventArgs : EventArgs
         {
             public LongClickEventArgs(bool handled) { Handled = handled; }
@@ -273,10 +287,12 @@ namespace Android.Views
 
     public sealed class MotionEvent : Java.Lang.Object
     {
+        readonly float _x, _y;
+        internal MotionEvent(MotionEventActions action, float x, float y) { Action = action; _x = x; _y = y; }
         public MotionEventActions Action { get; internal set; }
         public int PointerCount { get { return 1; } }
-        public float GetX() { return 0; }
-        public float GetY() { return 0; }
+        public float GetX() { return _x; }
+        public float GetY() { return _y; }
     }
 
     public class ContextThemeWrapper : ContextWrapper

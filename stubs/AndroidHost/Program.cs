@@ -88,6 +88,7 @@ namespace AndroidHost
                 case "screen": Console.Write(Ui.Screen()); return null;
                 case "type": return Ui.Type(first, tail);
                 case "click": return Ui.Click(rest);
+                case "touch": return Ui.Touch(first, tail);
                 case "item":
                 case "longitem":
                     if (last < 0 || !int.TryParse(rest.Substring(last + 1), out pos))
@@ -113,7 +114,7 @@ namespace AndroidHost
                         return Ui.Wait(rest.Length == 0 ? 30 : int.Parse(rest)) ? null : "still busy";
                     return Ui.WaitFor(rest, 30) ? null : "not on screen after 30 s: " + rest;
             }
-            return "unknown command " + cmd + " (screen, type, click, item, longitem, menu, dialog, back, key, nfc, epc, barcode, bt, photo, wait, quit)";
+            return "unknown command " + cmd + " (screen, type, click, touch, item, longitem, menu, dialog, back, key, nfc, epc, barcode, bt, photo, wait, quit)";
         }
     }
 }

@@ -2,6 +2,7 @@
 // open the menu, answer a dialog, press back) and what it sees (the screen as text). Everything runs on the UI thread.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Android.App;
@@ -103,6 +104,34 @@ namespace Android.Host
                     v.Text = "";
                 foreach (char c in text)
                     v.Text += c;
+                return null;
+            });
+        }
+
+        /// <summary>A finger drawn over the view through the points "X,Y" (down at the first, up at the last).</summary>
+        public static string Touch(string target, string points)
+        {
+            return Run(() =>
+            {
+                string error;
+                View v = Find(target, out error);
+                if (v == null)
+                    return error;
+                List<float[]> xy = new List<float[]>();
+                foreach (string p in points.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] n = p.Split(',');
+                    float x, y;
+                    if (n.Length != 2 || !float.TryParse(n[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                        || !float.TryParse(n[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+                        return "touch ID X,Y [X,Y ...]";
+                    xy.Add(new[] { x, y });
+                }
+                if (xy.Count == 0)
+                    return "touch ID X,Y [X,Y ...]";
+                for (int i = 0; i < xy.Count; i++)
+                    v.DispatchTouch(new MotionEvent(i == 0 ? MotionEventActions.Down : MotionEventActions.Move, xy[i][0], xy[i][1]));
+                v.DispatchTouch(new MotionEvent(MotionEventActions.Up, xy[xy.Count - 1][0], xy[xy.Count - 1][1]));
                 return null;
             });
         }
