@@ -2109,7 +2109,7 @@ namespace PribeVio.Screens
                             if (_editMode && !string.IsNullOrEmpty(task.Data))
                             {
                                 int pass_fail_index = Array.FindIndex(adaptorValues, x => x.ToUpper().Equals(task.Data.ToUpper()));
-                                if (pass_fail_index > 0)
+                                if (pass_fail_index >= 0)
                                 {
                                     typeSpinner.SetSelection(pass_fail_index);
                                 }

@@ -473,10 +473,15 @@ namespace Core.BL
                 bool closeOpResultSignal = false;
                 bool hasGUID = false;
                 OpResult MasterFormOpResult = new OpResult();
+                if (!String.IsNullOrEmpty(multiItemGUID))
+                {
+                    this.MultiItemOpGUID = multiItemGUID;
+                }
                 // re-constitute the OpResult from the OperationForm
                 OpResult result_row = new OpResult
                 {
                     OpResultsGUID = this.OpResultsGUID,
+                    MultiItemOpGUID = this.MultiItemOpGUID,
                     OperationID = this.SelectedOperationID,
                     ItemUID = ItemUID,
                     EmployeeID = this.EmployeeID,
@@ -511,10 +516,6 @@ namespace Core.BL
                 if (!String.IsNullOrEmpty(this.OpResultsGUID))
                 {
                     hasGUID = true;
-                }
-                if (!String.IsNullOrEmpty(multiItemGUID))
-                {
-                    this.MultiItemOpGUID = multiItemGUID;
                 }
                 bool createOpResultSignal = true;
                 if (this.IsMasterForm)

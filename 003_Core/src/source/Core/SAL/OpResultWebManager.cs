@@ -18,7 +18,8 @@ namespace Core.SAL
 		}
 
         /// <summary>
-        /// Downloads the partially completed (in progress) forms of the client into the local database
+        /// Downloads the partially completed (in progress) forms of the client into the local database, done when it returns
+        /// (its caller goes on to the list without awaiting it)
         /// </summary>
         public virtual Task<bool> GetLatestPartialOpsAdhoc(int clientUID, Func<int, bool> sleep)
         {
@@ -34,7 +35,7 @@ namespace Core.SAL
                 TAG = "downloadPartialOpResultsData"
             };
             IC_Online_Sync.webServiceMethod = Sync2IcOnline_WebManager.downloadPartialOpResultsData;
-            return IC_Online_Sync.downloadTable(myParams);
+            return Task.FromResult(Task.Run(() => IC_Online_Sync.downloadTable(myParams)).Result);
         }
 
         /// <summary>
@@ -90,8 +91,16 @@ namespace Core.SAL
                 }
             }
 
-            return await Sync2IcOnline_WebManager.UploadOpResultsCompleted(WebService, Database, ClientUID, opResult,
+            bool uploaded = await Sync2IcOnline_WebManager.UploadOpResultsCompleted(WebService, Database, ClientUID, opResult,
                 Database.GetOpResultDetailsByOpResultGUID(OpResultsGUID), opResultFiles, syncID, Key);
+
+            // a sub-form's save also sets its master form's result and status (OperationForm.SaveFormData): that row goes up with it
+            OpResult masterForm = String.IsNullOrEmpty(opResult.MasterFormOpResultsGUID) ? null : Database.GetOpResultByOpResultsGUID(opResult.MasterFormOpResultsGUID);
+            if (uploaded && masterForm != null && masterForm.RequiresUpload)
+            {
+                return await UploadOpResultDataByOpResultsGUID(ClientUID, masterForm.OpResultsGUID, UploadFileFTP);
+            }
+            return uploaded;
         }
     }
 }
