@@ -10,6 +10,7 @@ using Xunit;
 
 namespace PribeVio.Tests
 {
+    [Collection("server")] // Database.DatabaseFilePath is the process's: not beside the server tests' databases
     public class DatabaseTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "PribeVioTests_" + Guid.NewGuid().ToString("N"));

@@ -20,7 +20,7 @@ click HtmlDialog_ChbxAgree
 click OK
 wait Log in
 nfc E0040150A1B2C3D4
-wait txtAssetNumber
+wait Chain sling 4 leg
 screen");
 
             Assert.Contains("activity act_asset_overview_basic", output);

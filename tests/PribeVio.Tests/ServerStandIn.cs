@@ -39,8 +39,8 @@ namespace PribeVio.Tests
             Environment.SetEnvironmentVariable("PRIBEVIO_ENDPOINT_URL", Url);
         }
 
-        /// <summary>A server of its own, seeded from seedFile (the test seed above when null); Url is its address.</summary>
-        public ServerStandIn(string seedFile)
+        /// <summary>A server of a subclass's own, seeded from seedFile (the test seed above when null); Url is its address.</summary>
+        protected ServerStandIn(string seedFile)
         {
             _data = Path.Combine(Path.GetTempPath(), "pribevio-server-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_data);
