@@ -370,7 +370,7 @@ namespace Android.Views
                 item.Enabled = ResTable.Attr(e, "enabled") != "false";
                 menu.Items.Add(item);
                 foreach (XElement sub in e.Elements().Where(s => s.Name.LocalName == "menu"))
-                    Add(menu, sub);
+                    Add(item.SubMenu = item.SubMenu ?? new Menu(), sub);
             }
         }
     }
@@ -389,11 +389,16 @@ namespace Android.Views
         IMenuItem SetActionView(View view);
     }
 
-    /// <summary>An options menu: its items in order.</summary>
+    /// <summary>An options menu: its items in order; FindItem looks in their sub-menus too.</summary>
     internal sealed class Menu : Java.Lang.Object, IMenu
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
-        public IMenuItem FindItem(int id) { return Items.FirstOrDefault(i => i.ItemId == id); }
+
+        public IMenuItem FindItem(int id)
+        {
+            return Items.FirstOrDefault(i => i.ItemId == id)
+                ?? Items.Where(i => i.SubMenu != null).Select(i => i.SubMenu.FindItem(id)).FirstOrDefault(i => i != null);
+        }
     }
 
     internal sealed class MenuItem : Java.Lang.Object, IMenuItem
@@ -403,6 +408,7 @@ namespace Android.Views
         internal string Title;
         internal bool Visible = true, Enabled = true;
         internal View ActionView;
+        internal Menu SubMenu;
         public IMenuItem SetTitle(string title) { Title = title; return this; }
         public IMenuItem SetVisible(bool visible) { Visible = visible; return this; }
         public IMenuItem SetEnabled(bool enabled) { Enabled = enabled; return this; }

@@ -93,7 +93,13 @@ namespace Android.Widget
                     return;
                 _checked = value;
                 CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                OnCheckedChanged();
             }
+        }
+
+        /// <summary>After the app's listener, like the widget listener a RadioGroup puts on its buttons.</summary>
+        internal virtual void OnCheckedChanged()
+        {
         }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
@@ -126,10 +132,15 @@ namespace Android.Widget
 
         internal override void OnClickAction()
         {
-            if (Parent is RadioGroup)
+            Checked = true;
+        }
+
+        /// <summary>A RadioGroup keeps one of its buttons checked: checking one, by a tap or by the app, unchecks the others.</summary>
+        internal override void OnCheckedChanged()
+        {
+            if (Checked && Parent is RadioGroup)
                 foreach (RadioButton r in Parent.Children.OfType<RadioButton>().Where(r => r != this))
                     r.Checked = false;
-            Checked = true;
         }
     }
 

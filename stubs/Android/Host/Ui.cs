@@ -150,15 +150,33 @@ namespace Android.Host
                     a.OnOptionsItemSelected(new MenuItem(Android.Resource.Id.Home, "home"));
                     return null;
                 }
-                MenuItem item = a.OptionsMenu == null ? null : a.OptionsMenu.Items.FirstOrDefault(i => i.Visible
-                    && (string.Equals(ResTable.Name(i.ItemId), name, StringComparison.OrdinalIgnoreCase) || string.Equals(i.Title, name, StringComparison.OrdinalIgnoreCase)));
+                Android.Views.Menu open = OpenSubMenu;
+                _subMenu = null;
+                MenuItem item = MenuItem(open, name) ?? MenuItem(a.OptionsMenu, name);
                 if (item == null)
                     return "no menu item " + name;
                 if (!item.Enabled)
                     return name + " is disabled";
                 a.OnOptionsItemSelected(item);
+                if (item.SubMenu != null)
+                {
+                    _subMenu = item.SubMenu;
+                    _subMenuOwner = a;
+                }
                 return null;
             });
+        }
+
+        /// <summary>The sub-menu that the user opened by its item (as on a device, after the item is reported to the activity).</summary>
+        static Android.Views.Menu _subMenu;
+        static Activity _subMenuOwner;
+
+        static Android.Views.Menu OpenSubMenu { get { return _subMenuOwner == Launcher.Top ? _subMenu : null; } }
+
+        static MenuItem MenuItem(Android.Views.Menu menu, string name)
+        {
+            return menu == null ? null : menu.Items.FirstOrDefault(i => i.Visible
+                && (string.Equals(ResTable.Name(i.ItemId), name, StringComparison.OrdinalIgnoreCase) || string.Equals(i.Title, name, StringComparison.OrdinalIgnoreCase)));
         }
 
         /// <summary>A dialog button: by its text, or positive/negative/neutral.</summary>
@@ -193,6 +211,11 @@ namespace Android.Host
         {
             return Run(() =>
             {
+                if (OpenSubMenu != null)
+                {
+                    _subMenu = null;
+                    return null;
+                }
                 Dialog d = Window() as Dialog;
                 if (d != null)
                 {
@@ -233,9 +256,8 @@ namespace Android.Host
                 if (a == null)
                     return "no activity\n";
                 sb.Append("activity ").Append(a is ExternalActivity ? "(external)" : a.GetType().Name).Append(" \"").Append(a.ActionBar.Title ?? a.Title).Append("\"\n");
-                if (a.OptionsMenu != null && a.OptionsMenu.Items.Any(i => i.Visible))
-                    sb.Append("menu: ").Append(string.Join(", ", a.OptionsMenu.Items.Where(i => i.Visible)
-                        .Select(i => (ResTable.Name(i.ItemId) ?? "-") + " \"" + i.Title + "\"" + (i.Enabled ? "" : " (disabled)")))).Append('\n');
+                MenuLine(sb, "menu: ", a.OptionsMenu);
+                MenuLine(sb, "submenu: ", OpenSubMenu);
                 if (a.ActionBar.Tabs.Count > 0)
                     sb.Append("tabs: ").Append(string.Join(" ", a.ActionBar.Tabs.Select(t => t == a.ActionBar.SelectedTab ? "[" + t.Text + "]" : t.Text))).Append('\n');
                 _ordinals = Ordinals(a.Content);
@@ -255,6 +277,13 @@ namespace Android.Host
                     sb.Append("toast: ").Append(Quote(Launcher.LastToast)).Append('\n');
                 return sb.ToString();
             });
+        }
+
+        static void MenuLine(StringBuilder sb, string label, Android.Views.Menu menu)
+        {
+            if (menu != null && menu.Items.Any(i => i.Visible))
+                sb.Append(label).Append(string.Join(", ", menu.Items.Where(i => i.Visible)
+                    .Select(i => (ResTable.Name(i.ItemId) ?? "-") + " \"" + i.Title + "\"" + (i.Enabled ? "" : " (disabled)")))).Append('\n');
         }
 
         static Dictionary<View, int> _ordinals = new Dictionary<View, int>();
