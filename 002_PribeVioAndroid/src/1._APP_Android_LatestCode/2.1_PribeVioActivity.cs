@@ -1026,6 +1026,10 @@ namespace PribeVio.AL
                 dialog.SetCancelable(false);
                 dialog.SetContentView(view);
                 dialog.SetTitle(_title);
+                view.FindViewById<Button>(Resource.Id.btnDialogOK).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogCancel).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogYes).Visibility = ViewStates.Visible;
+                view.FindViewById<Button>(Resource.Id.btnDialogNo).Visibility = ViewStates.Visible;
 
                 view.FindViewById<TextView>(Resource.Id.txtDialogMessage).Text = "This action will break the relationship between the Parent and the Child.\nDo you wish to continue?";
 
@@ -1053,6 +1057,10 @@ namespace PribeVio.AL
                 dialog.SetCancelable(false);
                 dialog.SetContentView(view);
                 dialog.SetTitle(_title);
+                view.FindViewById<Button>(Resource.Id.btnDialogOK).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogCancel).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogYes).Visibility = ViewStates.Visible;
+                view.FindViewById<Button>(Resource.Id.btnDialogNo).Visibility = ViewStates.Visible;
 
                 view.FindViewById<TextView>(Resource.Id.txtDialogMessage).Text = _message;
 
@@ -1088,6 +1096,10 @@ namespace PribeVio.AL
                 dialog.SetCancelable(false);
                 dialog.SetContentView(view);
                 dialog.SetTitle(_title);
+                view.FindViewById<Button>(Resource.Id.btnDialogOK).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogCancel).Visibility = ViewStates.Gone;
+                view.FindViewById<Button>(Resource.Id.btnDialogYes).Visibility = ViewStates.Visible;
+                view.FindViewById<Button>(Resource.Id.btnDialogNo).Visibility = ViewStates.Visible;
 
                 view.FindViewById<TextView>(Resource.Id.txtDialogMessage).Text = _message;
 

@@ -261,6 +261,8 @@ namespace PribeVio.Screens {
                 tvBody.Text = mMessage;
 
                 Button btnOk = view.FindViewById<Button>(Resource.Id.btnOk);
+                btnOk.Visibility = ViewStates.Visible;
+                view.FindViewById<Button>(Resource.Id.btn_dialog_ok).Visibility = ViewStates.Gone;
                 btnOk.Text = "OK";
                 btnOk.Click += btnOk_Click;
 

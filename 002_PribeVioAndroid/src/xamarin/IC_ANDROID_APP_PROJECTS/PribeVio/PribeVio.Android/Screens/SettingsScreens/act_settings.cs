@@ -128,6 +128,14 @@ namespace PribeVio.Screens
                 autoSync.Checked = !IC_Settings.AutoSync;
                 autoSync.CheckedChange += chbx_auto_sync_CheckedChange;
 
+                var getLatestOps = view.FindViewById<CheckBox>(Resource.Id.chbx_getLatestOpResults);
+                getLatestOps.Checked = IC_Settings.DownloadLatestOpResults;
+                getLatestOps.CheckedChange += getLatestOps_CheckedChange;
+
+                var getMyInventory = view.FindViewById<CheckBox>(Resource.Id.chbx_getMyInventory);
+                getMyInventory.Checked = IC_Settings.GetMyInventory;
+                getMyInventory.CheckedChange += getMyInventory_CheckedChange;
+
                 view.FindViewById<TextView>(Resource.Id.txt_set_inservice).Text = "Update In-Service Date on Transfers";
                 var setInServiceDate = view.FindViewById<CheckBox>(Resource.Id.chbx_setInService);
                 setInServiceDate.Checked = IC_Settings.SetInServiceDateOnTransfer;
