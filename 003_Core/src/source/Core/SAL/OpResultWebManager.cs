@@ -93,6 +93,12 @@ namespace Core.SAL
 
             bool uploaded = await Sync2IcOnline_WebManager.UploadOpResultsCompleted(WebService, Database, ClientUID, opResult,
                 Database.GetOpResultDetailsByOpResultGUID(OpResultsGUID), opResultFiles, syncID, Key);
+            if (uploaded)
+            {
+                // the rows came back with the server's ids, as in the sync's UploadOpResultsComplete
+                Database.DeleteOpResultDetailsWithNegativeID(OpResultsGUID);
+                Database.DeleteOpResultFilesWithNegativeID(OpResultsGUID);
+            }
 
             // a sub-form's save also sets its master form's result and status (OperationForm.SaveFormData): that row goes up with it
             OpResult masterForm = String.IsNullOrEmpty(opResult.MasterFormOpResultsGUID) ? null : Database.GetOpResultByOpResultsGUID(opResult.MasterFormOpResultsGUID);
