@@ -151,18 +151,24 @@ namespace Com.Alien.Rfid
                 DateTime end = DateTime.UtcNow.AddSeconds(3);
                 while (_epcs.Count == 0 && stops == _stops && DateTime.UtcNow < end)
                     Monitor.Wait(_epcs, end - DateTime.UtcNow);
-                IsRunning = false;
+                IsRunning = _inventory != null;
                 return new RFIDResult(_epcs.Count > 0 ? new Tag(_epcs.Dequeue()) : null);
             }
         }
 
+        /// <summary>Runs until Stop: every tag in the field, those already waiting first, reaches the callback.</summary>
         public void Inventory(IRFIDCallback callback)
         {
+            string[] waiting;
             lock (_epcs)
             {
                 _inventory = callback;
                 IsRunning = true;
+                waiting = _epcs.ToArray();
+                _epcs.Clear();
             }
+            foreach (string epc in waiting)
+                callback.OnTagRead(new Tag(epc));
         }
 
         public void Stop()
@@ -245,6 +251,69 @@ namespace Com.Alien.Barcode
             Stop();
             if (cb != null)
                 cb.OnBarcodeRead(barcode);
+        }
+    }
+}
+
+namespace Com.Cysalia
+{
+    /// <summary>
+    /// The IvrJack reader's service, the SDK's Java side that 004_IvfLib binds no further than its adapter and status.
+    /// Opened with the reader in the jack (--jack), it tells its IvrJackAdapter that the reader connected and, while it
+    /// reads EPCs, hands it the chips the host feeds, calling the adapter's Java methods on the main thread.
+    /// </summary>
+    public class IvrJackService : Java.Lang.Object
+    {
+        internal static IvrJackService Opened;
+        IJavaObject _adapter;
+        bool _connected, _reading;
+
+        public int Open(Context context, IJavaObject adapter)
+        {
+            if (!Devices.HasJackReader)
+                return -1;
+            _adapter = adapter;
+            Opened = this;
+            Looper.Post(() =>
+            {
+                _connected = Opened == this;
+                if (_connected)
+                    Call("onConnect", "IvrJack UHF reader");
+            });
+            return 0;
+        }
+
+        public void Close()
+        {
+            _connected = _reading = false;
+            if (Opened == this)
+                Opened = null;
+        }
+
+        /// <summary>Starts (true) or stops (false) reading EPCs; -1 while no reader is connected.</summary>
+        public int ReadEPC(bool start)
+        {
+            if (!_connected)
+                return -1;
+            _reading = start;
+            return 0;
+        }
+
+        /// <summary>A chip in the reader's field: to the adapter's onInventory while reading.</summary>
+        internal bool Read(string epc)
+        {
+            if (!_reading)
+                return false;
+            Call("onInventory", epc);
+            return true;
+        }
+
+        void Call(string javaMethod, params object[] args)
+        {
+            foreach (Type i in _adapter.GetType().GetInterfaces())
+                foreach (System.Reflection.MethodInfo m in i.GetMethods())
+                    if (m.GetCustomAttributes(typeof(RegisterAttribute), false).Cast<RegisterAttribute>().Any(r => r.Name == javaMethod))
+                        m.Invoke(_adapter, args);
         }
     }
 }
@@ -398,28 +467,28 @@ namespace Android.Host
         public static string Epc(string epc)
         {
             if (HasJackReader)
-                return Looper.Invoke(() =>
-                {
-                    Activity a = Launcher.Top;
-                    System.Reflection.MethodInfo m = a == null ? null : a.GetType().GetInterface("Com.Cysalia.IIvrJackAdapter")?.GetMethod("OnInventory");
-                    if (m == null)
-                        return "the screen does not listen to the headphone-jack reader";
-                    m.Invoke(a, new object[] { epc });
-                    return null;
-                });
+            {
+                Com.Cysalia.IvrJackService jack = Com.Cysalia.IvrJackService.Opened;
+                if (jack == null)
+                    return "the app has not opened the headphone-jack reader";
+                return Looper.Invoke(() => jack.Read(epc)) ? null : "the headphone-jack reader is not reading";
+            }
             if (_alien == null)
                 return HasAlienReader ? "the app has not opened the Alien reader" : "no RFID reader (start with --alien or --jack)";
             if (_alien.Feed(epc))
                 return null;
-            Launcher.Key(Keycode.F9);
-            for (int i = 0; i < 50 && _alien.Pending; i++)
-                Thread.Sleep(20);
+            // the trigger is held, as a user holds it, until the reader has the chip and is running (at most 3 s)
+            Launcher.Key(Keycode.F9, () => _alien.Pending || !_alien.IsRunning);
             return _alien.Unread() ? "nobody read the chip" : null;
         }
 
         /// <summary>A barcode in front of the open camera scanner, or of the Alien barcode engine.</summary>
         public static string Barcode(string text)
         {
+            // the Alien engine is started on a thread of the app's: a moment for it to start
+            for (int i = 0; i < 50 && HasAlienReader && Com.Alien.Barcode.BarcodeReader.Running == null
+                && !Looper.Invoke(() => Launcher.Dialogs.OfType<ZXing.Mobile.ScannerWindow>().Any()); i++)
+                Thread.Sleep(20);
             return Looper.Invoke(() =>
             {
                 ZXing.Mobile.ScannerWindow w = Launcher.Dialogs.OfType<ZXing.Mobile.ScannerWindow>().LastOrDefault();
@@ -431,7 +500,7 @@ namespace Android.Host
                 Com.Alien.Barcode.BarcodeReader r = Com.Alien.Barcode.BarcodeReader.Running;
                 if (r == null)
                     return "no barcode scanner is scanning";
-                new Thread(() => r.Read(text)).Start();
+                r.Read(text);
                 return null;
             });
         }

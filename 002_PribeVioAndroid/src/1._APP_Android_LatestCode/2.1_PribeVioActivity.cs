@@ -341,7 +341,7 @@ namespace PribeVio.AL
         }
 
         private const string BARCODE_TRIMMED = "Removed incompatible characters from scanned code";
-        private void BarcodeScanner_OnScanComplete(object sender, ScanCompleteEventArgs e)
+        protected void BarcodeScanner_OnScanComplete(object sender, ScanCompleteEventArgs e)
         {
             if (e.BarcodeFound)
             {

@@ -237,25 +237,30 @@ namespace Android.Host
             a.OnCreateOptionsMenu(m);
         }
 
-        /// <summary>A hardware key pressed and let go: to the focused view's key listener, else the activity.</summary>
-        public static void Key(Keycode code)
+        /// <summary>
+        /// A hardware key pressed and let go: to the focused view's key listener, else the activity. While held()
+        /// says so (at most 3 s) the key stays down between the two, as a user holds a reader's trigger.
+        /// </summary>
+        public static void Key(Keycode code, Func<bool> held = null)
         {
-            Looper.Invoke(() =>
+            Activity a = Looper.Invoke(() => Top);
+            if (a == null)
+                return;
+            foreach (KeyEventActions action in new[] { KeyEventActions.Down, KeyEventActions.Up })
             {
-                Activity a = Top;
-                if (a == null)
-                    return;
-                foreach (KeyEventActions action in new[] { KeyEventActions.Down, KeyEventActions.Up })
+                for (int i = 0; action == KeyEventActions.Up && held != null && i < 150 && held(); i++)
+                    System.Threading.Thread.Sleep(20);
+                Looper.Invoke(() =>
                 {
                     KeyEvent e = new KeyEvent(action, code);
                     if (a.CurrentFocus != null && a.CurrentFocus.DispatchKey(e))
-                        continue;
+                        return;
                     if (action == KeyEventActions.Down)
                         a.OnKeyDown(code, e);
                     else
                         a.OnKeyUp(code, e);
-                }
-            });
+                });
+            }
         }
     }
 

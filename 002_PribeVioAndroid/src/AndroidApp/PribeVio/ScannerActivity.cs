@@ -43,6 +43,11 @@ namespace PribeVio.AL
             mAdapter = NfcAdapter.GetDefaultAdapter(this);
             AudioJackReader = (Application as AppExtension.PribeVioApplication).JackReader;
             _alienReader = (Application as AppExtension.PribeVioApplication).AlienReader;
+            if (_alienReader != null && _alienReader.isActive())
+            {
+                BarcodeScanner = new AlienBarcodeReader(this);
+                BarcodeScanner.OnScanComplete += _barcodeScanner_OnScanComplete;
+            }
             IsJackReaderAutoTriggered = true;
         }
 
@@ -73,6 +78,8 @@ namespace PribeVio.AL
 
         void _barcodeScanner_OnScanComplete(object sender, ScanCompleteEventArgs e)
         {
+            BarcodeScanner_OnScanComplete(sender, e);
+            BarcodeScanner = sender as IBarcodeScanner;
         }
 
         public bool NfcEnabled
