@@ -28,6 +28,7 @@ click btnOk
 wait
 menu menu_action_sync
 wait
+wait Sync Complete
 ";
 
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
