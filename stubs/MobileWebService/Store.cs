@@ -119,7 +119,7 @@ namespace MobileWebServiceStandIn
             }
             stored.Row = row;
             stored.Xml = row.ToString(SaveOptions.DisableFormatting);
-            _db.InsertOrReplace(stored);
+            _db.Insert(stored, stored.Id == 0 ? string.Empty : "OR REPLACE"); // a new row gets its own id
             return row;
         }
 
