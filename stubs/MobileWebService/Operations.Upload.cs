@@ -11,6 +11,7 @@ namespace MobileWebServiceStandIn
     {
         const int ChipIdLength = 32; // ChipsOnItem.ChipID's MaxLength
         const int ChipInUse = -1; // ChipsOnItem.Error.InUse
+        const string NoChipId = "NOCHIPID"; // the client's placeholder of an asset without a chip
 
         // gives a row without a server id (none, zero or negative) the table's next id
         XElement Identify(string table, XElement row, string column)
@@ -20,6 +21,12 @@ namespace MobileWebServiceStandIn
                 row.SetElementValue(column, _store.NextId(table));
             }
             return row;
+        }
+
+        // the chip the server makes for an asset without one, "IC" and hex digits as IC_SharedFunctions checks a ChipID
+        static string ChipId(string chipID, string itemUID)
+        {
+            return chipID == NoChipId ? "IC" + int.Parse(itemUID).ToString("X14") : chipID;
         }
 
         static List<XElement> List(byte[] data)
@@ -65,7 +72,7 @@ namespace MobileWebServiceStandIn
                 foreach (string chip in chips)
                 {
                     var row = new XElement(Store.ChipsOnItems, new XElement("ChipsOnItemsID", _store.NextId(Store.ChipsOnItems)),
-                        new XElement("ChipID", chip), new XElement("ItemUID", (string)stored.Element("ItemUID")), new XElement("Status", "A"));
+                        new XElement("ChipID", ChipId(chip, (string)stored.Element("ItemUID"))), new XElement("ItemUID", (string)stored.Element("ItemUID")), new XElement("Status", "A"));
                     _store.Save(Store.ChipsOnItems, row);
                 }
             }
@@ -147,6 +154,7 @@ namespace MobileWebServiceStandIn
                     missingItem = true;
                     continue;
                 }
+                chip.SetElementValue("ChipID", ChipId((string)chip.Element("ChipID"), (string)chip.Element("ItemUID")));
                 int error = 0;
                 if ((Store.Int(chip, "ChipsOnItemsID") ?? 0) <= 0 && (string)chip.Element("Status") != "D" && _store.Rows(Store.ChipsOnItems).Any(c =>
                     (string)c.Element("ChipID") == (string)chip.Element("ChipID") && (string)c.Element("ItemUID") != (string)chip.Element("ItemUID") && (string)c.Element("Status") != "D"))
