@@ -225,7 +225,14 @@ namespace MobileWebServiceStandIn
                 {
                     location.SetElementValue("LocationID", (string)existing.Element("LocationID"));
                 }
-                return Document(new[] { _store.Save(Store.Locations, Identify(Store.Locations, location, "LocationID")) });
+                Identify(Store.Locations, location, "LocationID");
+                // the client's ValuePath (ids from the top location down) ends in its temporary id; Level counts the ids
+                string[] path = ((string)location.Element("ValuePath") ?? string.Empty).Split('/');
+                path[path.Length - 1] = (string)location.Element("LocationID");
+                location.SetElementValue("ValuePath", string.Join("/", path));
+                location.Elements("Level").Remove(); // the client sends it nil
+                location.Add(new XElement("Level", path.Length));
+                return Document(new[] { _store.Save(Store.Locations, location) });
             }
             catch (Exception e)
             {
