@@ -291,12 +291,17 @@ namespace MobileWebServiceStandIn
             return Document(reply);
         }
 
-        /// <summary>Marks the client's forms with these reference numbers deleted</summary>
+        /// <summary>
+        /// Marks deleted the client's UTIs (OperationID -1) with these reference numbers that are redundant: their asset has
+        /// another form with the same number (the sync sends the numbers of the forms it uploads)
+        /// </summary>
         public byte[] deleteRedundantUTIs(int clientUID, string refNums, string key)
         {
             HashSet<int> owners = Allowed(Client(key, clientUID));
             var numbers = new HashSet<string>((refNums ?? string.Empty).Split(',').Select(n => n.Trim()));
-            foreach (XElement opResult in _store.Select(Store.OpResults, owners, DateTime.MinValue).Where(r => numbers.Contains((string)r.Element("RefNum"))))
+            List<XElement> numbered = _store.Select(Store.OpResults, owners, DateTime.MinValue).Where(r => numbers.Contains((string)r.Element("RefNum"))).ToList();
+            foreach (XElement opResult in numbered.Where(r => (string)r.Element("OperationID") == "-1" && numbered.Any(o => (string)o.Element("OperationID") != "-1"
+                && (string)o.Element("ItemUID") == (string)r.Element("ItemUID") && (string)o.Element("RefNum") == (string)r.Element("RefNum"))))
             {
                 opResult.SetElementValue("Status", "D");
                 _store.Save(Store.OpResults, opResult);

@@ -101,6 +101,7 @@ wait Inspection result
 screen");
 
             XElement form = ServerRows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "401");
+            Assert.Equal("A", (string)form.Element("Status"));
             Dictionary<string, string> answers = ServerRows("pribevio1_OpResultsDetails").Where(d => (string)d.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID"))
                 .ToDictionary(d => (string)d.Element("TaskID"), d => (string)d.Element("Data"));
             Assert.Equal("Worn link on leg 2", answers["510"]);
@@ -205,6 +206,7 @@ wait Operation Saved
             Assert.Equal(new[] { "1001", "1002" }, utis.Select(r => (string)r.Element("ItemUID")).OrderBy(x => x));
             Assert.False(string.IsNullOrEmpty((string)utis[0].Element("MultiItemOpGUID")));
             Assert.Equal((string)utis[0].Element("MultiItemOpGUID"), (string)utis[1].Element("MultiItemOpGUID"));
+            Assert.All(utis, r => Assert.Equal("A", (string)r.Element("Status")));
             Assert.DoesNotContain("crash", output);
         }
     }
