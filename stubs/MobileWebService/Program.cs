@@ -45,7 +45,8 @@ namespace MobileWebServiceStandIn
             {
                 store.Seed(settings["seed"]);
             }
-            ServiceProxy.Handlers = new Operations(store, data);
+            MobileWebService service = DispatchProxy.Create<MobileWebService, ServiceProxy>();
+            ((ServiceProxy)(object)service).Handlers = new Operations(store, data);
 
             builder.WebHost.ConfigureKestrel(kestrel =>
             {
@@ -53,7 +54,7 @@ namespace MobileWebServiceStandIn
                 kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = X509Certificate2.CreateFromPemFile(cert, certKey));
             });
             builder.Services.AddSoapCore();
-            builder.Services.AddSingleton<MobileWebService>(DispatchProxy.Create<MobileWebService, ServiceProxy>());
+            builder.Services.AddSingleton<MobileWebService>(service);
             builder.Services.AddSingleton<IOperationInvoker, ApmInvoker>();
             builder.Services.AddSoapServiceOperationTuner(new ApmTuner());
 

@@ -13,7 +13,7 @@ namespace MobileWebServiceStandIn
     /// <summary>The service object behind the contract: BeginX runs Operations.X, EndX hands back its result</summary>
     public class ServiceProxy : DispatchProxy
     {
-        public static Operations Handlers;
+        public Operations Handlers;
         static readonly object Lock = new object();
 
         protected override object Invoke(MethodInfo method, object[] args)
