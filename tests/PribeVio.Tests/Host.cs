@@ -25,8 +25,7 @@ type txtPassword inspect123
 click btnLogin
 wait btnOk
 click btnOk
-wait
-menu menu_action_sync
+wait ""Sync Complete""
 wait
 ";
 

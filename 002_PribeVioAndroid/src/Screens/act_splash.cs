@@ -353,6 +353,11 @@ namespace PribeVio.Screens
                                         // unlock recovery bit is set (1); check the subsequent bit first to see if the local database should be restored
                                         restoreLocalDb = ((flags & RECOVER_INTERNAL_DB) == RECOVER_INTERNAL_DB);
                                     }
+                                    if ((flags & UNLOCK_SUPPORT_TOOLS) == UNLOCK_SUPPORT_TOOLS)
+                                    {
+                                        // unlock support tools bit is set; check the start bit to see if the support tools screen should open
+                                        beginSupportToolsActivity = ((flags & START_SUPPORT_ACTIVITY) == START_SUPPORT_ACTIVITY);
+                                    }
                                 }
                             }
                             catch (Exception ex)

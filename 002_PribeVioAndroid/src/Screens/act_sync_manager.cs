@@ -491,6 +491,10 @@ namespace PribeVio.Screens
 
 
 			IC_Tips.ShowTipDialog (IC_Tips.TipEnum.TEST, this, false, true);
+
+			// Sync On Startup
+			if (_activityStartedFromLogin && IC_Settings.AutoStartSync)
+				StartActivity (new Intent (this, typeof(act_sync_progress)));
 		}
 
 		

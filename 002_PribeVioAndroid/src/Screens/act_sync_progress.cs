@@ -156,7 +156,9 @@ namespace PribeVio.Screens
                 {
                     Log.e(TAG, "Sync incomplete", syncException);
                     txtSyncStatus.Text = "Sync Incomplete";
-                    IC_Common_Android.ShowAlert(this, "Sync Incomplete", syncException.Message).DialogDismissed += (s, a) => Finish();
+                    IC_Common_Android.AlertDialogFragment alert = IC_Common_Android.NotifyUserOfException(syncException, this) as IC_Common_Android.AlertDialogFragment;
+                    if (alert != null)
+                        alert.DialogDismissed += (s, a) => Finish();
                 }
             });
         }

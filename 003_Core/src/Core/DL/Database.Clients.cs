@@ -83,6 +83,8 @@ namespace Core.DL
 
         public void deleteClientsForSync()
         {
+            // the downloaded rows come without the device's selection: put it back before the copy goes
+            Execute("UPDATE ClientsCustomer SET SelectedForDataSync = 1 WHERE CustomersClientUID IN (SELECT ClientUID FROM ClientsForSync)");
             ClearTable<ClientsForSync>();
         }
 

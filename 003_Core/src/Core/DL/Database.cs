@@ -35,10 +35,16 @@ namespace Core.DL
 
         public Connection database { get; private set; }
 
+        private static string filePath;
+
         /// <summary>
-        /// Full path of the database file last opened.
+        /// Full path of the database file last opened; before one is opened, the app's database path.
         /// </summary>
-        public static string DatabaseFilePath { get; private set; }
+        public static string DatabaseFilePath
+        {
+            get { return filePath ?? IC_SharedFunctions.DatabaseFilePathFull; }
+            private set { filePath = value; }
+        }
 
         #endregion
 

@@ -144,7 +144,7 @@ namespace PribeVio.Screens
                 return;
             }
             print(String.Format("creating key with UserID {0} and ClientUID {1}", userId, clientUid));
-            byte[] key = IC_Common_Android.GenerateKey(userId, clientUid); ;
+            byte[] key = IC_Common_Android.GenerateKey(clientUid, userId); ;
 
             print("applying key");
             byte[] dbBytes = null;
