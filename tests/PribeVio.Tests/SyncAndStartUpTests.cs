@@ -88,7 +88,7 @@ wait
         public void SyncWithTheServerStoppedShowsTheAppsMessage()
         {
             string folder = Host.NewDataFolder();
-            var server = new ServerStandIn(Host.ExampleSeed);
+            var server = new ExampleServer();
             Host.Run(server, folder, Host.LogOnAndSync);
             server.Dispose();
 
