@@ -27,7 +27,6 @@ wait btnOk
 click btnOk
 wait ""Sync Complete""
 wait
-wait Sync Complete
 ";
 
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
