@@ -252,6 +252,38 @@ namespace PribeVio.Screens
             _dateTimePicker.Show();
         }
 
+        private void _btnCalcNextCertDate_Click(object sender, EventArgs e)
+        {
+            int interval = 0;
+
+            if (int.TryParse(_txtCertInterval.Text, out interval) && interval > 0)
+            {
+                DateTime date = IC_SharedFunctions.GetNextCertInspDate(this._completeItem.Item.LastCertDate, interval, _spnCertIntervalUnits.SelectedItem.ToString().Trim());
+                _btnNextCertDate.Text = date.ToString("yyyy-MM-dd");
+                this._completeItem.Item.NextCertDate = date;
+            }
+            else
+            {
+                Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_certIntervalNumeric, ToastLength.Short).Show();
+            }
+        }
+
+        private void _btnCalcNextInspDate_Click(object sender, EventArgs e)
+        {
+            int interval = 0;
+
+            if (int.TryParse(_txtInspInterval.Text, out interval) && interval > 0)
+            {
+                DateTime date = IC_SharedFunctions.GetNextCertInspDate(this._completeItem.Item.LastInspectionDate, interval, _spnInspIntervalUnits.SelectedItem.ToString().Trim());
+                _btnNextInspDate.Text = date.ToString("yyyy-MM-dd");
+                this._completeItem.Item.NextInspectionDate = date;
+            }
+            else
+            {
+                Toast.MakeText(this, StringLiterals.AssetEdit.DialogStrings.message_inspIntervalNumeric, ToastLength.Short).Show();
+            }
+        }
+
         private void _btnLastInspDate_Click(object sender, EventArgs e)
         {
             string dateValue = string.Empty;
@@ -381,6 +413,7 @@ namespace PribeVio.Screens
                     List<string> modelNames = _models.Where(x => x.Status != "D").OrderBy(x => x.ModelName).Select(x => x.ModelName).Distinct().ToList();
                     _modelAdapter = new IC_Common_Android.IC_DropDownAdapter(this, modelNames, true);
                     this._spnModel.Adapter = _modelAdapter;
+                    this._spnModel.SetSelection(Math.Max(0, modelNames.IndexOf(this._completeItem.Item.Model)));
                 }
             }
         }
@@ -553,7 +586,7 @@ namespace PribeVio.Screens
             }
             else if (_activityMode == ActivityMode.EDIT)
             {
-                updateMethod = new ThreadStart(this.UpdateItem);
+                updateMethod = new ThreadStart(this.UpdateAsset);
             }
 
             if (condition)
@@ -711,6 +744,19 @@ namespace PribeVio.Screens
             } while (++itemCounter < _multiAssetEntries.Count);
             this.dismissProgressDialog();
             this.OnSaveComplete(this, null);
+        }
+
+        /// <summary>
+        /// Saves the edited asset through the parent/child agent: it asks whether its parent and children follow a new location, owner or status
+        /// </summary>
+        async void UpdateAsset()
+        {
+            PribeVioActivity.AssetUpdateDialog assetUpdateDialog = new PribeVioActivity.AssetUpdateDialog(this);
+            assetUpdateDialog.DeletingChild = _completeItem.Item.Status == "D";
+            _assetUpdateAgent = new MobileAssetUpdateAgent(_completeItem, assetUpdateDialog, new MobileAssetDataSource(MyDBConnection.database));
+            await _assetUpdateAgent.InitilizeAgent();
+            _assetUpdateAgent.OnSaveAssetComplete += _assetUpdateAgent_OnSaveAssetComplete;
+            _assetUpdateAgent.UpdateAsset(false);
         }
 
         async void UpdateItem()

@@ -169,7 +169,7 @@ namespace Core.SAL
                 if (ExistingSyncBookmark == SyncBookmark.Model)
                 {
                     IC_Online_Sync.webServiceMethod = Core.SL.Sync2IcOnline_WebManager.downloadModel;
-                    models = true;
+                    models = await IC_Online_Sync.downloadTable(myParams);
                     ExistingSyncBookmark = SyncBookmark.Operations;
                 }
 

@@ -126,6 +126,9 @@ namespace PribeVio.Screens
 			_btnCategory.Text = "Select Category";
 			_txtAttributesPlaceholder.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_BlankAttributesPlaceholder;
 			_txtAttachmentsPlaceholder.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_BlankAttachmentsPlaceholder;
+			_btnCalcNextCertDate.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_calcNextCertDate;
+			_btnCalcNextInspDate.Text = StringLiterals.AssetEdit.UserInterfaceItems.label_calcNextInspDate;
+			_btnAddAttachments.Text = StringLiterals.AssetEdit.UserInterfaceItems.button_AttachPicture;
 
 			_spnStatus.Adapter = new IC_Common_Android.IC_DropDownAdapter(this, _statusArray, true);
 			_spnStatus.SetSelection(Math.Max(0, Array.IndexOf(STATUS_CODES, item.Status)));
@@ -150,11 +153,15 @@ namespace PribeVio.Screens
 			_btnNextCertDate.Click += _btnNextCertDate_Click;
 			_btnLastInspDate.Click += _btnLastInspDate_Click;
 			_btnNextInspDate.Click += _btnNextInspDate_Click;
+			_btnCalcNextCertDate.Click += _btnCalcNextCertDate_Click;
+			_btnCalcNextInspDate.Click += _btnCalcNextInspDate_Click;
+			_btnAddAttachments.Click += _btnAddAttachments_Click;
 			_spnOwnedBy.ItemSelected += _spnOwnedBy_ItemSelected;
 			_spnStatus.ItemSelected += (sender, e) => { _completeItem.Item.Status = STATUS_CODES[e.Position]; };
 			_spnCertStatus.ItemSelected += (sender, e) => { _completeItem.Item.CertStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
 			_spnInspStatus.ItemSelected += (sender, e) => { _completeItem.Item.InspectionStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
 			_spnKits.ItemSelected += (sender, e) => { _completeItem.Item.KitID = e.Position > 0 ? _myKits[e.Position - 1].KitID : (int?)null; };
+			_spnModel.ItemSelected += (sender, e) => { _completeItem.Item.Model = _spnModel.SelectedItem.ToString(); };
 			_txtAssetNumber.BeforeTextChanged += (sender, e) => { _assetnumberBeforeTextChanged = string.Format("{0}", e.Text); };
 			_txtAssetNumber.TextChanged += (sender, e) =>
 			{
@@ -166,12 +173,17 @@ namespace PribeVio.Screens
 			};
 			OnSaveComplete += act_asset_create_edit_v2_OnSaveComplete;
 			CompleteItem_Loaded += act_asset_create_edit_v2_CompleteItem_Loaded;
+			OnFileProcessingComplete += act_asset_create_edit_v2_OnFileProcessingComplete;
 
 			loadCompleteItem();
 		}
 
 		protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
 		{
+			if (requestCode == ActivityRequestCode.CAMERA && resultCode == Result.Ok && App._file.Length() > 0)
+			{
+				HandleCameraFile(App._dir.AbsolutePath, App._file.Name, App._file.Length());
+			}
 			if (resultCode == Result.Ok && data != null)
 			{
 				switch (requestCode)
@@ -260,6 +272,41 @@ namespace PribeVio.Screens
 			StartActivityForResult(chipIntent, ActivityRequestCode.CHIPID);
 		}
 
+		private void _btnAddAttachments_Click(object sender, EventArgs e)
+		{
+			if (IC_Common_Android.IsThereAnAppToTakePictures(this))
+			{
+				Intent intent = new Intent(MediaStore.ActionImageCapture);
+				App._file = new Java.IO.File(App._dir, string.Format("{0}.jpg", Guid.NewGuid().ToString()));
+				intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(App._file));
+				StartActivityForResult(intent, ActivityRequestCode.CAMERA);
+			}
+			else
+			{
+				Toast.MakeText(this, NO_CAMERA_APP, ToastLength.Short).Show();
+			}
+		}
+
+		/// <summary>
+		/// The taken picture goes with the asset (each asset, when several are made) and is saved with it
+		/// </summary>
+		private void act_asset_create_edit_v2_OnFileProcessingComplete(object sender, FileProcessingCompleteEventArgs e)
+		{
+			if (_attachments == null)
+			{
+				_attachments = Enumerable.Range(0, Math.Max(1, _multiAssetEntries.Count)).Select(x => new List<IC_Attachment>()).ToArray();
+			}
+			foreach (List<IC_Attachment> attachments in _attachments)
+			{
+				attachments.Add(new IC_Attachment(e.Directory, e.FileName));
+			}
+
+			TextView txtAttachment = new TextView(this);
+			txtAttachment.Text = e.FileName;
+			_attachmentsLayout.AddView(txtAttachment);
+			_txtAttachmentsPlaceholder.Visibility = ViewStates.Gone;
+		}
+
 		private async void act_asset_create_edit_v2_OnSaveComplete(object sender, EventArgs e)
 		{
 			if (IC_Settings.AutoSync)
@@ -288,6 +335,10 @@ namespace PribeVio.Screens
 						fillForm.PutExtra("ItemUID", _newItemUIDs);
 						StartActivity(fillForm);
 					}
+				}
+				else
+				{
+					SetResult(Result.Ok, new Intent().PutExtra("ParentItemUID", _completeItem.Item.ParentItemUID ?? 0).PutExtra("ChooseNewChild", _navigateToChooseChild));
 				}
 				Finish();
 			});
