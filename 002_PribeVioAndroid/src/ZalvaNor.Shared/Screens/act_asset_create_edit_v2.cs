@@ -411,6 +411,7 @@ namespace PribeVio.Screens
                 if (_models.Count > 0)
                 {
                     List<string> modelNames = _models.Where(x => x.Status != "D").OrderBy(x => x.ModelName).Select(x => x.ModelName).Distinct().ToList();
+                    modelNames.Insert(0, string.Empty);
                     _modelAdapter = new IC_Common_Android.IC_DropDownAdapter(this, modelNames, true);
                     this._spnModel.Adapter = _modelAdapter;
                     this._spnModel.SetSelection(Math.Max(0, modelNames.IndexOf(this._completeItem.Item.Model)));

@@ -161,7 +161,7 @@ namespace PribeVio.Screens
 			_spnCertStatus.ItemSelected += (sender, e) => { _completeItem.Item.CertStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
 			_spnInspStatus.ItemSelected += (sender, e) => { _completeItem.Item.InspectionStatus = e.Position > 0 ? _certInspStatusArray[e.Position] : null; };
 			_spnKits.ItemSelected += (sender, e) => { _completeItem.Item.KitID = e.Position > 0 ? _myKits[e.Position - 1].KitID : (int?)null; };
-			_spnModel.ItemSelected += (sender, e) => { _completeItem.Item.Model = _spnModel.SelectedItem.ToString(); };
+			_spnModel.ItemSelected += (sender, e) => { _completeItem.Item.Model = e.Position > 0 ? _spnModel.SelectedItem.ToString() : null; };
 			_txtAssetNumber.BeforeTextChanged += (sender, e) => { _assetnumberBeforeTextChanged = string.Format("{0}", e.Text); };
 			_txtAssetNumber.TextChanged += (sender, e) =>
 			{
