@@ -25,10 +25,8 @@ type txtPassword inspect123
 click btnLogin
 wait btnOk
 click btnOk
+wait ""Sync Complete""
 wait
-menu menu_action_sync
-wait
-wait Sync Complete
 ";
 
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
