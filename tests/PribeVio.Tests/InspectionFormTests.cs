@@ -3,16 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace PribeVio.Tests
 {
-    public class InspectionFormTests : IClassFixture<MultiPartFormsServer>
+    public class InspectionFormTests : IClassFixture<ExampleServer>
     {
-        readonly MultiPartFormsServer _server;
+        readonly ExampleServer _server;
 
-        public InspectionFormTests(MultiPartFormsServer server)
+        public InspectionFormTests(ExampleServer server)
         {
             _server = server;
         }
@@ -210,26 +209,6 @@ wait Operation Saved
             Assert.Equal((string)utis[0].Element("MultiItemOpGUID"), (string)utis[1].Element("MultiItemOpGUID"));
             Assert.All(utis, r => Assert.Equal("A", (string)r.Element("Status")));
             Assert.DoesNotContain("crash", output);
-        }
-    }
-
-    /// <summary>
-    /// The README's example seed with the module SHOWMULTIPARTFORMS for client 1, which puts "Forms In Progress" in the
-    /// drawer (second row: Sync and Settings move down one)
-    /// </summary>
-    public class MultiPartFormsServer : ServerStandIn
-    {
-        public MultiPartFormsServer() : base(SeedWithModule())
-        {
-        }
-
-        static string SeedWithModule()
-        {
-            JObject seed = JObject.Parse(File.ReadAllText(Host.ExampleSeed));
-            ((JArray)seed["pribevio1_ClientsModules"]).Add(JObject.FromObject(new { ClientsModulesID = 2, ClientUID = 1, ModuleID = "SHOWMULTIPARTFORMS", Status = "A" }));
-            string file = Path.Combine(Path.GetTempPath(), "pribevio-seed-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(file, seed.ToString());
-            return file;
         }
     }
 }

@@ -30,7 +30,7 @@ click btnContinue
 wait
 click btnDialogOK
 wait 3 Chips removed
-item left_drawer 1
+item left_drawer 2
 wait
 menu menu_action_sync
 wait Sync Complete

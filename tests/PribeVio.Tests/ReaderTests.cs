@@ -55,7 +55,7 @@ wait
 epc E200341201FA0001
 wait
 screen
-item left_drawer 2
+item left_drawer 3
 wait
 click enablejackreader_chbx
 item left_drawer 0

@@ -92,7 +92,7 @@ wait
             Host.Run(server, folder, Host.LogOnAndSync);
             server.Dispose();
 
-            string output = Host.Run(server, folder, LogOn + "wait act_assets\nitem left_drawer 1\nwait\n" + Sync + "wait Weak\nscreen");
+            string output = Host.Run(server, folder, LogOn + "wait act_assets\nitem left_drawer 2\nwait\n" + Sync + "wait Weak\nscreen");
             Assert.Contains("Weak Internet Connection", output);
             Assert.DoesNotContain("was thrown", output);
         }
