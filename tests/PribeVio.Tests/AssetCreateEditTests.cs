@@ -17,8 +17,7 @@ namespace PribeVio.Tests
         public void EditingAParentsLocationAsksAboutItsChildAndMovesBoth()
         {
             string data = Host.NewDataFolder();
-            string output = Host.Run(_server, data, Host.LogOnAndSync + @"wait Sync Complete
-item left_drawer 0
+            string output = Host.Run(_server, data, Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
 nfc E0040150A1B2C3E5
 wait NW-1004

@@ -16,8 +16,7 @@ namespace PribeVio.Tests
         [Fact]
         public void FilterByLocationNarrowsTheListAndResetFilterBringsItBack()
         {
-            string[] screens = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"wait Sync Complete
-item left_drawer 0
+            string[] screens = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
 click btn_search
 wait

@@ -16,8 +16,7 @@ namespace PribeVio.Tests
         [Fact]
         public void TypedAssetNumberIsListedAfterExpandingTheSearch()
         {
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"wait Sync Complete
-item left_drawer 0
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
 type input_search NW-1000
 click btn_search

@@ -28,7 +28,7 @@ namespace PribeVio.Tests
         const string Sync = @"item left_drawer 2
 wait
 menu menu_action_sync
-wait Sync Complete
+wait ""Sync Complete""
 ";
 
         const string GoOnline = @"item left_drawer 3

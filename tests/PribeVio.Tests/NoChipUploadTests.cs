@@ -15,8 +15,7 @@ namespace PribeVio.Tests
         [Fact]
         public void AssetsLeftWithoutChipsAllUploadOnTheNextSync()
         {
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"wait Sync Complete
-item left_drawer 0
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
 wait
 menu remove_chips
 wait
@@ -33,7 +32,7 @@ wait 3 Chips removed
 item left_drawer 2
 wait
 menu menu_action_sync
-wait Sync Complete
+wait ""Sync Complete""
 screen");
 
             string secondSync = output.Substring(output.IndexOf("3 Chips removed"));
