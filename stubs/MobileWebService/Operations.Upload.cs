@@ -268,6 +268,17 @@ namespace MobileWebServiceStandIn
                 return Text("SaveFailed");
             }
             var reply = new List<XElement> { _store.Save(Store.OpResults, opResult) };
+            // a Scrap releases the asset's chips, its placeholder chip aside, as OpResultManager.TouchItem does on the device
+            string itemUID = (string)opResult.Element("ItemUID");
+            if ((string)opResult.Element("OperationID") == "-2")
+            {
+                foreach (XElement chip in _store.Rows(Store.ChipsOnItems).Where(c => (string)c.Element("ItemUID") == itemUID
+                    && (string)c.Element("ChipID") != ChipId(NoChipId, itemUID) && (string)c.Element("Status") != "D").ToList())
+                {
+                    chip.SetElementValue("Status", "D");
+                    _store.Save(Store.ChipsOnItems, chip);
+                }
+            }
             foreach (XElement detail in details)
             {
                 XElement existing = _store.Rows(Store.OpResultsDetails).FirstOrDefault(d => (Store.Int(detail, "OpResultsDetailsID") ?? 0) <= 0
