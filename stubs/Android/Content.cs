@@ -25,6 +25,7 @@ namespace Android.Content
         public const string ConnectivityService = "connectivity";
         public const string InputMethodService = "input_method";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string LocationService = "location";
         public const string NotificationService = "notification";
         public const string WindowService = "window";
 
@@ -60,6 +61,7 @@ namespace Android.Content
                 case ConnectivityService: return new Android.Net.ConnectivityManager();
                 case InputMethodService: return new InputMethodManager();
                 case LayoutInflaterService: return LayoutInflater.From(this);
+                case LocationService: return Android.Locations.LocationManager.Instance;
                 case NotificationService: return new NotificationManager();
                 case WindowService: return new Display();
             }

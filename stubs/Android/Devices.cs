@@ -1,7 +1,8 @@
 // Stand-in for the device hardware and its SDKs: NFC (Android.Nfc), Bluetooth SPP (Android.Bluetooth), the Alien
 // handheld's RFID reader (Java side of com.alien.rfid, and its binding types the app names) and barcode reader
 // (Com.Alien.Barcode), the IvrJack headphone-jack reader (Java side of com.cysalia), the ZXing camera scanner
-// (ZXing.Mobile over the ZXing.Net package), Picasso and PhotoView. Nothing is read until the host feeds it.
+// (ZXing.Mobile over the ZXing.Net package), GPS (Android.Locations), Picasso and PhotoView. Nothing is read until
+// the host feeds it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,6 +45,25 @@ namespace Android.Nfc
             if (Dispatch == activity)
                 Dispatch = null;
         }
+    }
+}
+
+namespace Android.Locations
+{
+    public class Location : Java.Lang.Object
+    {
+        internal Location(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+        public double Latitude { get; }
+        public double Longitude { get; }
+    }
+
+    /// <summary>The location service: the last known position is the one the host last gave with "gps"; none before.</summary>
+    public class LocationManager : Java.Lang.Object
+    {
+        public const string GpsProvider = "gps";
+        internal static readonly LocationManager Instance = new LocationManager();
+        internal Location Last;
+        public Location GetLastKnownLocation(string provider) { return Last; }
     }
 }
 
@@ -461,6 +481,18 @@ namespace Android.Host
                 Launcher.NewIntent(a, i);
                 return null;
             });
+        }
+
+        /// <summary>A GPS fix at "latitude,longitude" in decimal degrees: the location service's last known position from now on.</summary>
+        public static string Gps(string coords)
+        {
+            string[] p = coords.Split(',');
+            double lat, lon;
+            if (p.Length != 2 || !double.TryParse(p[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat)
+                || !double.TryParse(p[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lon))
+                return "gps LATITUDE,LONGITUDE";
+            Android.Locations.LocationManager.Instance.Last = new Android.Locations.Location(lat, lon);
+            return null;
         }
 
         /// <summary>A chip read by the Alien reader (trigger pressed) or the headphone-jack reader.</summary>

@@ -281,7 +281,6 @@ namespace Android.Provider
 namespace Android.Database { internal sealed class Dummy { } }
 namespace Android.Hardware { internal sealed class Dummy { } }
 namespace Android.Hardware.Usb { internal sealed class Dummy { } }
-namespace Android.Locations { internal sealed class Dummy { } }
 namespace Android.Telephony { internal sealed class Dummy { } }
 namespace Android.Preferences { internal sealed class Dummy { } }
 namespace Android.Nfc.Tech { internal sealed class Dummy { } }

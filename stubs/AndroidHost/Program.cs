@@ -108,13 +108,14 @@ namespace AndroidHost
                 case "barcode": return Devices.Barcode(rest);
                 case "bt": return Devices.Bluetooth(rest);
                 case "photo": return Devices.Photo(rest);
+                case "gps": return Devices.Gps(rest);
                 case "wait":
                     int seconds;
                     if (rest.Length == 0 || int.TryParse(rest, out seconds))
                         return Ui.Wait(rest.Length == 0 ? 30 : int.Parse(rest)) ? null : "still busy";
                     return Ui.WaitFor(rest, 30) ? null : "not on screen after 30 s: " + rest;
             }
-            return "unknown command " + cmd + " (screen, type, click, touch, item, longitem, menu, dialog, back, key, nfc, epc, barcode, bt, photo, wait, quit)";
+            return "unknown command " + cmd + " (screen, type, click, touch, item, longitem, menu, dialog, back, key, nfc, epc, barcode, bt, photo, gps, wait, quit)";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace PribeVio.Tests
@@ -69,6 +70,25 @@ screen", "--jack");
             Assert.Contains("[0] NW-1000 | Slings | Chain sling 4 leg", output);
             Assert.DoesNotContain("dialog \"Scan Chip\"", output);
             Assert.DoesNotContain("crash", output);
+        }
+
+        // a GPS fix, then a chip read on the Assets screen: the asset takes the position, no "Location Service" warning
+        [Fact]
+        public void ChipReadStampsTheGpsPosition()
+        {
+            string data = Host.NewDataFolder();
+            string output = Host.Run(_server, data, Host.LogOnAndSync + @"gps 51.5074,-0.1278
+item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3D4
+wait NW-1000 |
+wait");
+
+            using (var db = new SQLite.SQLiteConnection(Path.Combine(data, "Documents", "PribeVio.db3")))
+            {
+                Assert.Equal("51.5074,-0.1278", db.ExecuteScalar<string>("SELECT GpsCoordinates FROM Item WHERE ItemUID = 1000"));
+            }
+            Assert.DoesNotContain("Location Service is not enabled", output);
         }
     }
 }

@@ -1,5 +1,8 @@
+using System.Globalization;
 using System.Threading.Tasks;
 
+using Android.Content;
+using Android.Locations;
 using Core.BL;
 using PribeVio.AL.DataManagers;
 
@@ -17,7 +20,8 @@ namespace PribeVio.AL
         /// </summary>
         protected string getGpsCoordinates()
         {
-            return NO_COORDS;
+            var loc = ((LocationManager)GetSystemService(Context.LocationService)).GetLastKnownLocation(LocationManager.GpsProvider);
+            return loc == null ? NO_COORDS : string.Format(CultureInfo.InvariantCulture, "{0},{1}", loc.Latitude, loc.Longitude);
         }
 
         /// <summary>
