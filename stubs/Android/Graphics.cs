@@ -1,5 +1,6 @@
 // Stand-in for android.graphics (Android.Graphics, Android.Graphics.Drawables): colours; bitmaps that carry the
-// bytes of the image file they were decoded from (size read from the JPEG/PNG header); drawing is not rendered.
+// bytes of the image file they were decoded from (size read from the JPEG/PNG header); a created bitmap holds ARGB
+// pixels that its canvas fills and marks (colour, points, circles) and that Compress writes as a grey PNG.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -47,10 +48,12 @@ namespace Android.Graphics
     public sealed class Bitmap : Java.Lang.Object
     {
         internal readonly byte[] Data;
+        internal readonly int[] Pixels;
 
-        internal Bitmap(byte[] data, int width, int height)
+        internal Bitmap(byte[] data, int width, int height, int[] pixels = null)
         {
             Data = data;
+            Pixels = pixels;
             Width = width;
             Height = height;
         }
@@ -60,15 +63,15 @@ namespace Android.Graphics
 
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
-            byte[] d = Data ?? WhitePng(Width, Height);
+            byte[] d = Data ?? GreyPng(Width, Height, Pixels);
             stream.Write(d, 0, d.Length);
             return true;
         }
 
         public void Recycle() { }
 
-        public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(null, width, height); }
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) { return new Bitmap(src.Data, dstWidth, dstHeight); }
+        public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(null, width, height, new int[width * height]); }
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) { return new Bitmap(src.Data, dstWidth, dstHeight, src.Pixels); }
         public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter) { return new Bitmap(source.Data, width, height); }
 
         /// <summary>Width and height from a JPEG (SOFn marker) or PNG (IHDR) header; null if the bytes are neither.</summary>
@@ -90,8 +93,8 @@ namespace Android.Graphics
             return null;
         }
 
-        /// <summary>A white grayscale PNG of the given size: what a drawn bitmap is written as.</summary>
-        static byte[] WhitePng(int width, int height)
+        /// <summary>A grayscale PNG of the ARGB pixels (each pixel's luminance): what a drawn bitmap is written as.</summary>
+        static byte[] GreyPng(int width, int height, int[] pixels)
         {
             MemoryStream raw = new MemoryStream();
             using (ZLibStream z = new ZLibStream(raw, CompressionLevel.Optimal, true))
@@ -99,7 +102,10 @@ namespace Android.Graphics
                 {
                     z.WriteByte(0);
                     for (int x = 0; x < width; x++)
-                        z.WriteByte(255);
+                    {
+                        int p = pixels[y * width + x];
+                        z.WriteByte((byte)((((p >> 16) & 0xff) * 299 + ((p >> 8) & 0xff) * 587 + (p & 0xff) * 114) / 1000));
+                    }
                 }
             MemoryStream png = new MemoryStream();
             png.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10 }, 0, 8);
@@ -188,11 +194,23 @@ namespace Android.Graphics
 
     public class Canvas : Java.Lang.Object
     {
-        public Canvas(Bitmap bitmap) { }
-        public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
-        public void DrawPoint(float x, float y, Paint paint) { }
+        readonly Bitmap _bitmap;
+
+        public Canvas(Bitmap bitmap) { _bitmap = bitmap; }
+        public void DrawCircle(float cx, float cy, float radius, Paint paint) { Fill(cx, cy, radius, paint.Color); }
+        public void DrawPoint(float x, float y, Paint paint) { Fill(x, y, paint.StrokeWidth / 2, paint.Color); }
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
-        public void DrawColor(Color color) { }
+        public void DrawColor(Color color) { Array.Fill(_bitmap.Pixels, color.ToArgb()); }
+
+        /// <summary>Sets to the colour the bitmap's pixels whose centres lie within radius (plus half a pixel) of (cx, cy).</summary>
+        void Fill(float cx, float cy, float radius, int argb)
+        {
+            for (int y = (int)(cy - radius); y <= (int)(cy + radius); y++)
+                for (int x = (int)(cx - radius); x <= (int)(cx + radius); x++)
+                    if (x >= 0 && y >= 0 && x < _bitmap.Width && y < _bitmap.Height
+                        && (x + 0.5f - cx) * (x + 0.5f - cx) + (y + 0.5f - cy) * (y + 0.5f - cy) <= (radius + 0.5f) * (radius + 0.5f))
+                        _bitmap.Pixels[y * _bitmap.Width + x] = argb;
+        }
     }
 
     [Flags]
@@ -200,13 +218,16 @@ namespace Android.Graphics
 
     public class Paint : Java.Lang.Object
     {
+        float _strokeWidth;
+
         public Paint() { }
         public Paint(PaintFlags flags) { }
         public Color Color { get; set; }
         public bool AntiAlias { get; set; }
         public Join StrokeJoin { get; set; }
         public Cap StrokeCap { get; set; }
-        public float StrokeWidth { get; set; }
+        /// <summary>As on Android, a width that is not 0 or more (negative, NaN) is ignored and the last one kept.</summary>
+        public float StrokeWidth { get { return _strokeWidth; } set { if (value >= 0) _strokeWidth = value; } }
         public void SetStyle(Style style) { }
 
         public sealed class Style : Java.Lang.Object
