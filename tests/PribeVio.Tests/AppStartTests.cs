@@ -5,6 +5,7 @@ using Xunit;
 
 namespace PribeVio.Tests
 {
+    [Collection("server")] // the app sets the process's Database.DatabaseFilePath (act_splash): not beside DatabaseTests
     public class AppStartTests
     {
         // the app as the host starts it: licence first, the database made, then the scanning screen and log-on

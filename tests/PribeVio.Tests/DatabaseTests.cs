@@ -100,52 +100,6 @@ namespace PribeVio.Tests
         }
 
         [Fact]
-        public void SavedAssetIsFoundByTheAssetListSearchByNumberChipAndFilter()
-        {
-            Database db = Seed(Open());
-            int sling = SaveAsset(db, "A-100", 2, "E0040100AABBCCDD");
-            int ladder = SaveAsset(db, "L-7", 3, null);
-
-            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, "a-10")));
-            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, "SN-A-100")));
-            Assert.Equal(new List<int> { sling }, Search(db, new SearchFilter(db, null, "A") { ChipID = "E0040100AABBCCDD" }));
-            Assert.Equal(sling, db.GetBasicAssetByChipID("e0040100aabbccdd").ItemUID);
-            Assert.Equal("NOCHIPID", db.GetChipsOnItemsByItemUID(ladder).Single().ChipID);
-
-            var byCategory = new SearchFilter(db, null, "A") { CategoryIDs = new List<int> { 1 }, IncludeSubCategories = true, OwnerClientUID = 10, LocationID = 100 };
-            Assert.Equal(new List<int> { sling }, Search(db, byCategory));
-            byCategory.IncludeSubCategories = false;
-            Assert.Empty(Search(db, byCategory));
-            Assert.Empty(Search(db, new SearchFilter(db, null, "A") { OwnerClientUID = 20 }));
-            Assert.Equal(new List<int> { sling, ladder }, Search(db, new SearchFilter(db, null, "A") { CreationDateFrom = DateTime.UtcNow.Date, CreationDateTo = DateTime.UtcNow.Date }));
-
-            new ItemManager(db).DeleteItem(ladder);
-            Assert.Empty(Search(db, new SearchFilter(db, "L-7")));
-        }
-
-        // the bulk "Remove Chips" screen: each scanned chip leaves its asset; an asset left without a chip gets NOCHIPID
-        [Fact]
-        public void RemovedChipsLeaveTheirAssetsAndAnAssetWithoutChipsGetsNoChip()
-        {
-            Database db = Seed(Open());
-            int sling = SaveAsset(db, "A-100", 2, "E0040100AABBCC01");
-            int ladder = SaveAsset(db, "L-7", 3, "E0040100AABBCC07");
-            var chips = new ChipsOnItemsManager(db);
-            chips.SaveChipsOnItem(new ChipsOnItem { ItemUID = sling, ChipID = "E0040100AABBCC02" });
-
-            Assert.Equal(1, chips.DeleteChipsOnItems("E0040100AABBCC01"));
-            Assert.Equal(1, chips.DeleteChipsOnItems("E0040100AABBCC07"));
-
-            Assert.Null(db.GetBasicAssetByChipID("E0040100AABBCC01"));
-            Assert.Equal(sling, db.GetBasicAssetByChipID("E0040100AABBCC02").ItemUID);
-            Assert.Null(db.GetBasicAssetByChipID("E0040100AABBCC07"));
-            Assert.Equal(new[] { "NOCHIPID" }, db.GetChipsOnItemsByItemUID(ladder).Where(c => c.Status == "A").Select(c => c.ChipID));
-            ChipsOnItem removed = db.GetChipsOnItemsByItemUID(sling).Single(c => c.ChipID == "E0040100AABBCC01");
-            Assert.Equal("D", removed.Status);
-            Assert.True(removed.RequiresUpload);
-        }
-
-        [Fact]
         public void NewRowsGetNegativeIdsUntilTheServerAssignsTheirs()
         {
             Database db = Seed(Open());

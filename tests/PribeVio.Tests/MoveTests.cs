@@ -21,7 +21,76 @@ wait ""Sync Complete""
 wait
 ";
 
-        // NW-1000's Move: the location tree's Create New Location under Workshop; NW-1000 moves there and, after the
+        // the server's stored row of an asset
+        XElement ServerItem(int itemUID)
+        {
+            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
+            {
+                return db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_Items").ToList()
+                    .Select(r => XElement.Parse(r.Xml)).Single(i => (int)i.Element("ItemUID") == itemUID);
+            }
+        }
+
+        // NW-1000's Transfer to the customer Harbour Cranes at its Pier 4: the server holds the new owner and location after the sync
+        [Fact]
+        public void TransferredAssetHasItsNewOwnerAndLocationOnTheServer()
+        {
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3D4
+wait NW-1000 |
+longitem lv_foundAssets 0
+click item#5
+wait spinner_owner
+wait
+item spinner_owner 1
+wait
+click btn_locations
+wait Pier 4
+click Pier 4
+click btn_save
+wait dialogNo
+click No
+wait activity act_assets
+wait
+" + Sync);
+
+            XElement item = ServerItem(1000);
+            Assert.Equal(2, (int)item.Element("OwnerClientUID"));
+            Assert.Equal(101, (int)item.Element("LocationID"));
+            Assert.DoesNotContain("crash", output);
+        }
+
+        // the assets list's two Harbour Cranes assets selected and moved together to Pier 5 (act_bulk_input): both are there on the server
+        [Fact]
+        public void BulkMoveOfTwoAssetsLandsBothAtTheNewLocation()
+        {
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+wait input_search
+click btn_search
+wait HC-1002
+longitem lv_foundAssets 0
+click Select
+longitem lv_foundAssets 1
+click Select
+click btnAssetToolbarBtn2
+wait lbl_selectedAssetsCount
+wait
+click btnContinue
+wait btnTreeViewNode
+click Pier 5
+wait Move 2 Assets to Harbour Cranes pier 5?
+click btnDialogOK
+wait activity act_assets
+wait
+" + Sync);
+
+            Assert.Equal(102, (int)ServerItem(1001).Element("LocationID"));
+            Assert.Equal(102, (int)ServerItem(1002).Element("LocationID"));
+            Assert.DoesNotContain("crash", output);
+        }
+
+        // NW-1004's Move: the location tree's Create New Location under Workshop; NW-1004 alone moves there and, after the
         // sync, the location has its server id, ValuePath and Level on the device and the server
         [Fact]
         public void ANewLocationUnderWorkshopGetsItsServerIdAndValuePathOnTheSync()
@@ -29,8 +98,8 @@ wait
             string data = Host.NewDataFolder();
             string output = Host.Run(_server, data, Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
-nfc E0040150A1B2C3D4
-wait NW-1000 |
+nfc E0040150A1B2C3E5
+wait NW-1004 |
 longitem lv_foundAssets 0
 click item#2
 wait btn_locations
@@ -48,6 +117,8 @@ click btnSave
 wait activity act_change_owner
 wait
 click btn_save
+wait Only Update This Asset
+click btnDialogNoOneButton
 wait activity act_assets
 wait
 " + Sync);
@@ -65,7 +136,7 @@ wait
             using (var db = new SQLite.SQLiteConnection(Path.Combine(data, "Documents", "PribeVio.db3")))
             {
                 Assert.Equal("100/103/" + id, db.ExecuteScalar<string>("SELECT ValuePath FROM Location WHERE ShortDescription = 'Container 7'"));
-                Assert.Equal(id, db.ExecuteScalar<int>("SELECT LocationID FROM Item WHERE ItemUID = 1000"));
+                Assert.Equal(id, db.ExecuteScalar<int>("SELECT LocationID FROM Item WHERE ItemUID = 1004"));
             }
             Assert.DoesNotContain("crash", output);
         }
