@@ -1,0 +1,58 @@
+using Xunit;
+
+namespace PribeVio.Tests
+{
+    public class SyncHistoryTests : IClassFixture<ExampleServer>
+    {
+        readonly ExampleServer _server;
+
+        public SyncHistoryTests(ExampleServer server)
+        {
+            _server = server;
+        }
+
+        const string Sync = @"item left_drawer 2
+wait
+menu menu_action_sync
+wait ""Sync Complete""
+wait
+";
+
+        // device A synced; device B then edits NW-1004 and syncs it up; A's next sync brings that one asset, and
+        // Last Sync Results shows 1 for Items of that sync beside the 6 on the device
+        [Fact]
+        public void LastSyncResultsShowTheCountsOfTheLastSync()
+        {
+            string deviceA = Host.NewDataFolder();
+            Host.Run(_server, deviceA, Host.LogOnAndSync);
+            Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3E5
+wait NW-1004
+longitem lv_foundAssets 0
+click item#6
+wait Spreader beam
+wait
+type txtDescrip Spreader beam 5 t
+click btnSaveOrDone_createEdit
+wait activity act_assets
+wait
+" + Sync);
+
+            string output = Host.Run(_server, deviceA, @"wait btn_logon_v2_not_registered
+click btn_logon_v2_not_registered
+wait btnLogin
+type txtUsername inspector
+type txtPassword inspect123
+click btnLogin
+wait
+" + Sync + @"click sync_btnOpMasterSync
+wait activity act_tables
+wait
+screen");
+
+            Assert.Contains("table_name#19 TextView \"Items\"\n  table_lastsync#19 TextView \"1\"\n  table_current#19 TextView \"6\"", output);
+            Assert.Contains("table_name#20 TextView \"Locations\"\n  table_lastsync#20 TextView \"0\"\n  table_current#20 TextView \"4\"", output);
+        }
+    }
+}
