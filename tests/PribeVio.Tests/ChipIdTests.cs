@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Xunit;
+
+namespace PribeVio.Tests
+{
+    public class ChipIdTests : IClassFixture<ExampleServer>
+    {
+        readonly ExampleServer _server;
+
+        public ChipIdTests(ExampleServer server)
+        {
+            _server = server;
+        }
+
+        // NW-1004's Edit ChipIDs: a new chip added, NW-1000's chip refused, NW-1004's own chip removed; saved and synced,
+        // the server holds the new chip on NW-1004 and the removed one deleted
+        [Fact]
+        public void EditChipIdsAddsOneRemovesOneRefusesAnotherAssetsChipAndTheServerHoldsIt()
+        {
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3E5
+wait NW-1004
+longitem lv_foundAssets 0
+click item#6
+wait Spreader beam
+wait
+click btn_addChipId
+wait activity act_chipid_v2
+wait
+nfc E0040150A1B2C3F6
+wait
+nfc E0040150A1B2C3D4
+wait
+click DelInputBtn#1
+wait
+click btn_Save
+wait activity act_asset_create_edit_v2
+wait
+screen
+click btnSaveOrDone_createEdit
+wait activity act_assets
+wait
+item left_drawer 2
+wait
+menu menu_action_sync
+wait ""Sync Complete""
+wait
+");
+
+            Assert.Contains("toast: This chipID is already assigned to an Asset.", output);
+            Assert.Contains("txt_chipID TextView \"E0040150A1B2C3F6\"", output);
+            List<XElement> chips;
+            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
+            {
+                chips = db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_ChipsOnItems").ToList().Select(r => XElement.Parse(r.Xml)).ToList();
+            }
+            Dictionary<string, string> status = chips.ToDictionary(c => (string)c.Element("ChipID"), c => (string)c.Element("ItemUID") + " " + (string)c.Element("Status"));
+            Assert.Equal("1004 A", status["E0040150A1B2C3F6"]);
+            Assert.Equal("1004 D", status["E0040150A1B2C3E5"]);
+            Assert.Equal("1000 A", status["E0040150A1B2C3D4"]);
+            Assert.DoesNotContain("crash", output);
+        }
+    }
+}
