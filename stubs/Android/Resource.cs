@@ -12,6 +12,7 @@ namespace Android
 
         public sealed class Layout
         {
+            public const int SimpleDropDownItem1Line = 0x0109000a;
             public const int SimpleListItem1 = 0x01090003;
             public const int SimpleListItemMultipleChoice = 0x01090010;
             public const int SimpleSpinnerDropDownItem = 0x01090009;

@@ -209,6 +209,7 @@ namespace Android.Views
             if (child.Parent != null)
                 throw new InvalidOperationException("The specified child already has a parent.");
             child.Parent = this;
+            child.LayoutParameters = child.LayoutParameters ?? new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
             _children.Add(child);
         }
 

@@ -18,8 +18,12 @@ namespace Android.Widget
 {
     public class TextView : View
     {
+        // the stand-in draws nothing: a compound drawable takes this many pixels at its side
+        const int DrawableSize = 48;
+
         string _text = "";
         IInputFilter[] _filters = new IInputFilter[0];
+        Drawable[] _drawables = new Drawable[4];
 
         public TextView(Context context) : base(context) { }
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -54,7 +58,12 @@ namespace Android.Widget
         public void SetFilters(IInputFilter[] filters) { _filters = filters ?? new IInputFilter[0]; }
         public void SetTextColor(Color color) { }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
-        public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
+        public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { _drawables = new[] { left, top, right, bottom }; }
+        public Drawable[] GetCompoundDrawables() { return (Drawable[])_drawables.Clone(); }
+        public int TotalPaddingLeft { get { return _drawables[0] == null ? 0 : DrawableSize; } }
+        public int TotalPaddingTop { get { return _drawables[1] == null ? 0 : DrawableSize; } }
+        public int TotalPaddingRight { get { return _drawables[2] == null ? 0 : DrawableSize; } }
+        public int TotalPaddingBottom { get { return _drawables[3] == null ? 0 : DrawableSize; } }
         public void SetSingleLine(bool singleLine) { }
     }
 
@@ -64,6 +73,22 @@ namespace Android.Widget
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public EditText(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
         public void SetSelection(int index) { }
+    }
+
+    /// <summary>A text field that offers its adapter's rows in a drop-down; a picked row's text becomes the field's.</summary>
+    public class AutoCompleteTextView : EditText
+    {
+        public AutoCompleteTextView(Context context) : base(context) { }
+        public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public IListAdapter Adapter { get; set; }
+        internal bool IsPopupShowing { get; private set; }
+        public void ShowDropDown() { IsPopupShowing = Adapter != null; }
+
+        internal void Pick(int position)
+        {
+            Text = Adapter.GetItem(position).ToString();
+            IsPopupShowing = false;
+        }
     }
 
     public class Button : TextView

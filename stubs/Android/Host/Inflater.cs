@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
+using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -98,6 +99,12 @@ namespace Android.Host
                 t.Text = ResTable.Text(s);
             if (t != null && (s = ResTable.Attr(e, "hint")) != null)
                 t.Hint = ResTable.Text(s);
+            string[] sides = { "drawableLeft", "drawableTop", "drawableRight", "drawableBottom" };
+            if (t != null && sides.Any(d => ResTable.Attr(e, d) != null))
+            {
+                Drawable[] d = sides.Select(n => ResTable.Attr(e, n) == null ? null : new Drawable()).ToArray();
+                t.SetCompoundDrawables(d[0], d[1], d[2], d[3]);
+            }
             if (v is CompoundButton && (s = ResTable.Attr(e, "checked")) != null)
                 ((CompoundButton)v).Checked = s == "true";
             if (v is LinearLayout && (s = ResTable.Attr(e, "orientation")) != null)

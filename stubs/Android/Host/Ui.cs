@@ -141,14 +141,22 @@ namespace Android.Host
             return Run(() =>
             {
                 string error;
-                AdapterView v = Find(target, out error) as AdapterView;
-                if (v == null)
-                    return error ?? target + " is not a list";
-                int n = v.RawAdapter == null ? 0 : v.RawAdapter.Count;
+                View found = Find(target, out error);
+                AutoCompleteTextView c = found as AutoCompleteTextView;
+                AdapterView v = found as AdapterView;
+                if (v == null && (c == null || !c.IsPopupShowing))
+                    return error ?? target + (c != null ? " shows no choices (tap it)" : " is not a list");
+                IAdapter adapter = v != null ? v.RawAdapter : c.Adapter;
+                int n = adapter == null ? 0 : adapter.Count;
                 if (position < 0 || position >= n)
                     return target + " has no row " + position + " (" + n + " rows)";
-                if (!v.Enabled)
+                if (!found.Enabled)
                     return target + " is disabled";
+                if (c != null)
+                {
+                    c.Pick(position);
+                    return null;
+                }
                 AbsSpinner s = v as AbsSpinner;
                 if (s != null)
                 {
@@ -355,6 +363,10 @@ namespace Android.Host
             }
             if (v.Id != 0 || (v is TextView && ((TextView)v).Text.Length > 0))
                 sb.Append(indent).Append(Describe(v)).Append('\n');
+            AutoCompleteTextView combo = v as AutoCompleteTextView;
+            if (combo != null && combo.IsPopupShowing)
+                for (int i = 0; i < combo.Adapter.Count && i < MaxRows; i++)
+                    sb.Append(indent).Append("  [").Append(i).Append("] ").Append(RowText(combo.Adapter.GetView(i, null, null))).Append('\n');
         }
 
         static void List(StringBuilder sb, AdapterView list, string indent)

@@ -10,7 +10,7 @@ namespace PribeVio.AL
     /// <summary>
     /// A text field whose value may be typed or picked from a list of choices
     /// </summary>
-    public class IC_ComboBox : EditText
+    public class IC_ComboBox : AutoCompleteTextView
     {
         private int _maxLength;
         private string[] _choices;
@@ -30,16 +30,19 @@ namespace PribeVio.AL
         public IC_ComboBox(Context context) : base(context)
         {
             TextChanged += (sender, e) => cmboxTextChanged(this, EventArgs.Empty);
+            Click += (sender, e) => ShowDropDown();
         }
 
         public IC_ComboBox(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             TextChanged += (sender, e) => cmboxTextChanged(this, EventArgs.Empty);
+            Click += (sender, e) => ShowDropDown();
         }
 
         public void SetAdaptor(string[] choices)
         {
             _choices = choices;
+            Adapter = new ArrayAdapter<string>(Context, Android.Resource.Layout.SimpleDropDownItem1Line, _choices);
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 
 using Android.Content;
+using Android.Graphics.Drawables;
 using Android.Util;
+using Android.Views;
 using Android.Widget;
 
 namespace PribeVio.AL
@@ -29,6 +31,31 @@ namespace PribeVio.AL
 
         public IC_EditText(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+        }
+
+        /// <summary>
+        /// a touch that ends on one of the compound drawables raises OnDrawableTouched with its side
+        /// </summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Up)
+            {
+                Drawable[] drawables = GetCompoundDrawables();
+                DrawableTouchedEventArgs.DrawableArea? area = null;
+
+                if (drawables[0] != null && e.GetX() <= TotalPaddingLeft)
+                    area = DrawableTouchedEventArgs.DrawableArea.LEFT;
+                else if (drawables[1] != null && e.GetY() <= TotalPaddingTop)
+                    area = DrawableTouchedEventArgs.DrawableArea.TOP;
+                else if (drawables[2] != null && e.GetX() >= Width - TotalPaddingRight)
+                    area = DrawableTouchedEventArgs.DrawableArea.RIGHT;
+                else if (drawables[3] != null && e.GetY() >= Height - TotalPaddingBottom)
+                    area = DrawableTouchedEventArgs.DrawableArea.BOTTOM;
+
+                if (area != null)
+                    OnDrawableTouched(this, new DrawableTouchedEventArgs { TouchedArea = area.Value });
+            }
+            return base.OnTouchEvent(e);
         }
     }
 }
