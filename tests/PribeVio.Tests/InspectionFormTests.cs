@@ -45,7 +45,8 @@ click btnLogin
 wait
 ";
 
-        // the form with every task type on NW-1000: typed, chosen, signed, a task photo; saved, synced; then its Edit
+        // the form with every task type on NW-1000: typed, chosen, picked, signed, a task photo; saved, synced; then its
+        // Edit, saved with one other change and synced, keeps the work order's answers
         [Fact]
         public void EveryTaskTypesAnswerReachesTheServerAndEditShowsItOnce()
         {
@@ -79,6 +80,10 @@ type et_longText#10 Sling in service
 item et_longText#11 1
 type et_longText#12 R-100
 item et_longText#14 1
+click et_comboBox
+item et_comboBox 1
+item et_longText#15 1
+item et_longText#16 2
 click img_comments#1
 click Attach New Picture
 photo " + photo + @"
@@ -99,14 +104,22 @@ item lv_completedWork 0
 wait menu_completed_form_edit
 menu menu_completed_form_edit
 wait Inspection result
-screen");
+screen
+type et_longText#3 T-4472
+click btn_save
+click yes_button
+wait act_completed_form
+wait
+back
+wait
+" + Sync);
 
             XElement form = ServerRows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "401");
             Assert.Equal("A", (string)form.Element("Status"));
             Dictionary<string, string> answers = ServerRows("pribevio1_OpResultsDetails").Where(d => (string)d.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID"))
                 .ToDictionary(d => (string)d.Element("TaskID"), d => (string)d.Element("Data"));
             Assert.Equal("Worn link on leg 2", answers["510"]);
-            Assert.Equal("T-4471", answers["511"]);
+            Assert.Equal("T-4472", answers["511"]);
             Assert.Equal("8000", answers["512"]);
             Assert.Equal("PASS", answers["513"]);
             Assert.Equal("G100", answers["514"]);
@@ -117,6 +130,10 @@ screen");
             Assert.Equal("YES", answers["519"]);
             Assert.Equal("R-100", answers["520"]);
             Assert.Equal("PASS", answers["522"]);
+            Assert.Equal("Blue", answers["523"]);
+            Assert.Equal("COMPLETE", answers["524"]);
+            Assert.Equal("TRUE", answers["525"]);
+            Assert.Equal("true", (string)form.Element("GenerateWorkOrder"));
             Assert.Equal(2, ServerRows("pribevio1_OpResultsFiles").Count(f => (string)f.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID")));
             // Edit: the saved instruction N/A is selected in its list, not added to it again
             Assert.Contains("et_longText#13 Spinner 0 of 3", output);

@@ -2139,7 +2139,7 @@ namespace PribeVio.Screens
                             if (!string.IsNullOrEmpty(task.Attachment.LocalFileName))
                                 view.FindViewById<ImageView>(Resource.Id.img_comments2).Visibility = ViewStates.Visible;
 
-                            if (task.TaskType == "GENERATEWORKORDER")
+                            if (task.TaskType == "GENERATEWORKORDER" && !(_editMode && !string.IsNullOrEmpty(task.Data)))
                             {
                                 typeSpinner.SetSelection(1);
                             }
@@ -2195,15 +2195,6 @@ namespace PribeVio.Screens
 
 
                             MyStringAdapter woAdapter;
-                            if (_editMode && !string.IsNullOrEmpty(task.Data))
-                            {
-                                if (_wo_closed_values.Contains(task.Data))
-                                {
-                                    int wocl_index = Array.FindIndex(_wo_closed_values, x => x == task.Data);
-                                    woSpinner.SetSelection(wocl_index);
-                                }
-                            }
-
                             if (task.TaskType == "WOCLOSED")
                             {
                                 woAdapter = new MyStringAdapter(this, SPINNER_LAYOUT, _wo_closed_values);
@@ -2214,6 +2205,15 @@ namespace PribeVio.Screens
                             }
                             woAdapter.SetDropDownViewResource(SPINNER_DROPDOWN_LAYOUT);
                             woSpinner.Adapter = woAdapter;
+
+                            if (_editMode && !string.IsNullOrEmpty(task.Data))
+                            {
+                                if (woAdapter.Items.Contains(task.Data))
+                                {
+                                    int wocl_index = woAdapter.Items.FindIndex(x => x == task.Data);
+                                    woSpinner.SetSelection(wocl_index);
+                                }
+                            }
 
                             woSpinner.ItemSelected += delegate
                             {
