@@ -2320,6 +2320,7 @@ namespace PribeVio.Screens
                                 {
 
                                     string tempFilePath = System.IO.Path.Combine(IC_Common_Android.PRIBEVIO_PUBLIC_PICTURES_FOLDER.AbsolutePath, task.Data);
+                                    IC_Common_Android.CreateDirectoryForPictures();
                                     if (!System.IO.File.Exists(tempFilePath))
                                         System.IO.File.Copy(filenameWoExt, tempFilePath);
 
