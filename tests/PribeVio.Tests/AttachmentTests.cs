@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Xml.Linq;
 using Xunit;
 
 namespace PribeVio.Tests
@@ -38,22 +37,13 @@ wait .jpg
 click btnSaveOrDone_createEdit
 wait activity act_assets
 wait
-item left_drawer 2
-wait
-menu menu_action_sync
-wait ""Sync Complete""
-wait
-");
+" + Host.Sync);
 
             string files = Path.Combine(_server.Folder, "files");
             Assert.True(Directory.Exists(files), output);
             byte[] taken = File.ReadAllBytes(photo);
             string stored = Assert.Single(Directory.GetFiles(files, "*", SearchOption.AllDirectories), f => File.ReadAllBytes(f).SequenceEqual(taken));
-            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
-            {
-                Assert.Contains(db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_ItemsFiles").ToList().Select(r => XElement.Parse(r.Xml)),
-                    f => (string)f.Element("ItemUID") == "1004" && (string)f.Element("FileGUID") == Path.GetFileName(stored));
-            }
+            Assert.Contains(_server.Rows("pribevio1_ItemsFiles"), f => (string)f.Element("ItemUID") == "1004" && (string)f.Element("FileGUID") == Path.GetFileName(stored));
             Assert.DoesNotContain("crash", output);
         }
     }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Xml.Linq;
 using Xunit;
 
 namespace PribeVio.Tests
@@ -44,21 +42,11 @@ screen
 click btnSaveOrDone_createEdit
 wait activity act_assets
 wait
-item left_drawer 2
-wait
-menu menu_action_sync
-wait ""Sync Complete""
-wait
-");
+" + Host.Sync);
 
             Assert.Contains("toast: This chipID is already assigned to an Asset.", output);
             Assert.Contains("txt_chipID TextView \"E0040150A1B2C3F6\"", output);
-            List<XElement> chips;
-            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
-            {
-                chips = db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_ChipsOnItems").ToList().Select(r => XElement.Parse(r.Xml)).ToList();
-            }
-            Dictionary<string, string> status = chips.ToDictionary(c => (string)c.Element("ChipID"), c => (string)c.Element("ItemUID") + " " + (string)c.Element("Status"));
+            Dictionary<string, string> status = _server.Rows("pribevio1_ChipsOnItems").ToDictionary(c => (string)c.Element("ChipID"), c => (string)c.Element("ItemUID") + " " + (string)c.Element("Status"));
             Assert.Equal("1004 A", status["E0040150A1B2C3F6"]);
             Assert.Equal("1004 D", status["E0040150A1B2C3E5"]);
             Assert.Equal("1000 A", status["E0040150A1B2C3D4"]);

@@ -29,6 +29,24 @@ wait ""Sync Complete""
 wait
 ";
 
+        /// <summary>A sync from the drawer's Sync Manager, waited for to its end.</summary>
+        public const string Sync = @"item left_drawer 2
+wait
+menu menu_action_sync
+wait ""Sync Complete""
+wait
+";
+
+        /// <summary>The log-on of a later start, on a device that is registered and synced.</summary>
+        public const string LogInAgain = @"wait btn_logon_v2_not_registered
+click btn_logon_v2_not_registered
+wait btnLogin
+type txtUsername inspector
+type txtPassword inspect123
+click btnLogin
+wait
+";
+
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
         public static string ExampleSeed
         {

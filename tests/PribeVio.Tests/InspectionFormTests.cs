@@ -16,33 +16,9 @@ namespace PribeVio.Tests
             _server = server;
         }
 
-        // the rows the server stand-in has stored in a table
-        List<XElement> ServerRows(string table)
-        {
-            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
-            {
-                return db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == table).ToList().Select(r => XElement.Parse(r.Xml)).ToList();
-            }
-        }
-
-        const string Sync = @"item left_drawer 2
-wait
-menu menu_action_sync
-wait ""Sync Complete""
-";
-
         const string GoOnline = @"item left_drawer 3
 wait chbx_auto_sync
 click chbx_auto_sync
-";
-
-        const string LogInAgain = @"wait btn_logon_v2_not_registered
-click btn_logon_v2_not_registered
-wait btnLogin
-type txtUsername inspector
-type txtPassword inspect123
-click btnLogin
-wait
 ";
 
         // the form with every task type on NW-1000: typed, chosen, picked, signed, a task photo; saved, synced; then its
@@ -91,7 +67,7 @@ wait img_comments2
 click btn_save
 click yes_button
 wait Operation Saved
-" + Sync + @"item left_drawer 0
+" + Host.Sync + @"item left_drawer 0
 wait input_search
 nfc E0040150A1B2C3D4
 wait NW-1000 |
@@ -112,11 +88,11 @@ wait act_completed_form
 wait
 back
 wait
-" + Sync);
+" + Host.Sync);
 
-            XElement form = ServerRows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "401");
+            XElement form = _server.Rows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "401");
             Assert.Equal("A", (string)form.Element("Status"));
-            Dictionary<string, string> answers = ServerRows("pribevio1_OpResultsDetails").Where(d => (string)d.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID"))
+            Dictionary<string, string> answers = _server.Rows("pribevio1_OpResultsDetails").Where(d => (string)d.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID"))
                 .ToDictionary(d => (string)d.Element("TaskID"), d => (string)d.Element("Data"));
             Assert.Equal("Worn link on leg 2", answers["510"]);
             Assert.Equal("T-4472", answers["511"]);
@@ -134,7 +110,7 @@ wait
             Assert.Equal("COMPLETE", answers["524"]);
             Assert.Equal("TRUE", answers["525"]);
             Assert.Equal("true", (string)form.Element("GenerateWorkOrder"));
-            Assert.Equal(2, ServerRows("pribevio1_OpResultsFiles").Count(f => (string)f.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID")));
+            Assert.Equal(2, _server.Rows("pribevio1_OpResultsFiles").Count(f => (string)f.Element("OpResultsGUID") == (string)form.Element("OpResultsGUID")));
             // Edit: the saved instruction N/A is selected in its list, not added to it again
             Assert.Contains("et_longText#13 Spinner 0 of 3", output);
             Assert.DoesNotContain("crash", output);
@@ -162,10 +138,10 @@ click btn_save
 click yes_button
 wait txtOpformOpresult#2
 wait");
-            XElement master = ServerRows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "402");
+            XElement master = _server.Rows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "402");
             Assert.Equal("P", (string)master.Element("Status"));
 
-            string output = Host.Run(_server, deviceB, LogInAgain + GoOnline + @"item left_drawer 1
+            string output = Host.Run(_server, deviceB, Host.LogInAgain + GoOnline + @"item left_drawer 1
 wait lvFormsInProgress
 wait
 screen
@@ -196,7 +172,7 @@ screen");
 
             Assert.Contains("Crane survey | Crane 7 survey | R-200", output.Substring(0, output.IndexOf("> item lvFormsInProgress 0")));
             Assert.Contains("lvFormsInProgress ListView 0 rows", output.Substring(output.LastIndexOf("> screen")));
-            master = ServerRows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "402");
+            master = _server.Rows("pribevio1_OpResults").Single(r => (string)r.Element("OperationID") == "402");
             Assert.Equal("A", (string)master.Element("Status"));
             Assert.Equal("PASS", (string)master.Element("OperationResult"));
             Assert.DoesNotContain("crash", output);
@@ -218,9 +194,9 @@ type et_longText#2 U-1
 click btn_save
 click yes_button
 wait Operation Saved
-" + Sync);
+" + Host.Sync);
 
-            List<XElement> utis = ServerRows("pribevio1_OpResults").Where(r => (string)r.Element("OperationID") == "-1").ToList();
+            List<XElement> utis = _server.Rows("pribevio1_OpResults").Where(r => (string)r.Element("OperationID") == "-1").ToList();
             Assert.Equal(new[] { "1001", "1002" }, utis.Select(r => (string)r.Element("ItemUID")).OrderBy(x => x));
             Assert.False(string.IsNullOrEmpty((string)utis[0].Element("MultiItemOpGUID")));
             Assert.Equal((string)utis[0].Element("MultiItemOpGUID"), (string)utis[1].Element("MultiItemOpGUID"));

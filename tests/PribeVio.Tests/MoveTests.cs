@@ -14,23 +14,6 @@ namespace PribeVio.Tests
             _server = server;
         }
 
-        const string Sync = @"item left_drawer 2
-wait
-menu menu_action_sync
-wait ""Sync Complete""
-wait
-";
-
-        // the server's stored row of an asset
-        XElement ServerItem(int itemUID)
-        {
-            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
-            {
-                return db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_Items").ToList()
-                    .Select(r => XElement.Parse(r.Xml)).Single(i => (int)i.Element("ItemUID") == itemUID);
-            }
-        }
-
         // NW-1000's Transfer to the customer Harbour Cranes at its Pier 4: the server holds the new owner and location after the sync
         [Fact]
         public void TransferredAssetHasItsNewOwnerAndLocationOnTheServer()
@@ -53,9 +36,9 @@ wait dialogNo
 click No
 wait activity act_assets
 wait
-" + Sync);
+" + Host.Sync);
 
-            XElement item = ServerItem(1000);
+            XElement item = _server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1000);
             Assert.Equal(2, (int)item.Element("OwnerClientUID"));
             Assert.Equal(101, (int)item.Element("LocationID"));
             Assert.DoesNotContain("crash", output);
@@ -83,10 +66,10 @@ wait Move 2 Assets to Harbour Cranes pier 5?
 click btnDialogOK
 wait activity act_assets
 wait
-" + Sync);
+" + Host.Sync);
 
-            Assert.Equal(102, (int)ServerItem(1001).Element("LocationID"));
-            Assert.Equal(102, (int)ServerItem(1002).Element("LocationID"));
+            Assert.Equal(102, (int)_server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1001).Element("LocationID"));
+            Assert.Equal(102, (int)_server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1002).Element("LocationID"));
             Assert.DoesNotContain("crash", output);
         }
 
@@ -121,14 +104,9 @@ wait Only Update This Asset
 click btnDialogNoOneButton
 wait activity act_assets
 wait
-" + Sync);
+" + Host.Sync);
 
-            XElement location;
-            using (var db = new SQLite.SQLiteConnection(Path.Combine(_server.Folder, "server.db")))
-            {
-                location = db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == "pribevio1_Locations").ToList()
-                    .Select(r => XElement.Parse(r.Xml)).Single(l => (string)l.Element("ShortDescription") == "Container 7");
-            }
+            XElement location = _server.Rows("pribevio1_Locations").Single(l => (string)l.Element("ShortDescription") == "Container 7");
             int id = (int)location.Element("LocationID");
             Assert.True(id > 0);
             Assert.Equal("100/103/" + id, (string)location.Element("ValuePath"));

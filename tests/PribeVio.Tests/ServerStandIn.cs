@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
@@ -77,6 +78,15 @@ namespace PribeVio.Tests
         }
 
         public string Folder { get { return _data; } }
+
+        /// <summary>The rows the server has stored in a table</summary>
+        public System.Collections.Generic.List<System.Xml.Linq.XElement> Rows(string table)
+        {
+            using (var db = new SQLite.SQLiteConnection(Path.Combine(_data, "server.db")))
+            {
+                return db.Table<MobileWebServiceStandIn.StoredRow>().Where(r => r.Tbl == table).ToList().Select(r => System.Xml.Linq.XElement.Parse(r.Xml)).ToList();
+            }
+        }
 
         /// <summary>A new local database, as the app creates it on first start</summary>
         public Core.DL.Database NewDatabase()

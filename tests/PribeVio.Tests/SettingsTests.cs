@@ -22,14 +22,7 @@ type edtxt_numberDaysForGreenInsp 14
 click showDatesInSearch_chbx
 wait");
 
-            string output = Host.Run(_server, data, @"wait btn_logon_v2_not_registered
-click btn_logon_v2_not_registered
-wait btnLogin
-type txtUsername inspector
-type txtPassword inspect123
-click btnLogin
-wait
-item left_drawer 3
+            string output = Host.Run(_server, data, Host.LogInAgain + @"item left_drawer 3
 wait edtxt_numberDaysForGreenInsp
 screen
 click btnRestoreDefaultSettings

@@ -11,13 +11,6 @@ namespace PribeVio.Tests
             _server = server;
         }
 
-        const string Sync = @"item left_drawer 2
-wait
-menu menu_action_sync
-wait ""Sync Complete""
-wait
-";
-
         // device A synced; device B then edits NW-1004 and syncs it up; A's next sync brings that one asset, and
         // Last Sync Results shows 1 for Items of that sync beside the 6 on the device
         [Fact]
@@ -37,16 +30,9 @@ type txtDescrip Spreader beam 5 t
 click btnSaveOrDone_createEdit
 wait activity act_assets
 wait
-" + Sync);
+" + Host.Sync);
 
-            string output = Host.Run(_server, deviceA, @"wait btn_logon_v2_not_registered
-click btn_logon_v2_not_registered
-wait btnLogin
-type txtUsername inspector
-type txtPassword inspect123
-click btnLogin
-wait
-" + Sync + @"click sync_btnOpMasterSync
+            string output = Host.Run(_server, deviceA, Host.LogInAgain + Host.Sync + @"click sync_btnOpMasterSync
 wait activity act_tables
 wait
 screen");
