@@ -17,14 +17,7 @@ namespace PribeVio.Tests
         public void EditingAParentsLocationAsksAboutItsChildAndMovesBoth()
         {
             string data = Host.NewDataFolder();
-            string output = Host.Run(_server, data, Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3E5
-wait NW-1004
-longitem lv_foundAssets 0
-click item#6
-wait Spreader beam
-click btn_location
+            string output = Host.Run(_server, data, Host.LogOnAndSync + Host.EditNW1004 + @"click btn_location
 wait Workshop
 click Workshop
 click btnSaveOrDone_createEdit

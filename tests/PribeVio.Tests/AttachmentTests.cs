@@ -23,15 +23,7 @@ namespace PribeVio.Tests
                 image[10, 20] = new SixLabors.ImageSharp.PixelFormats.Rgb24(200, 40, 40);
                 SixLabors.ImageSharp.ImageExtensions.SaveAsJpeg(image, photo);
             }
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3E5
-wait NW-1004
-longitem lv_foundAssets 0
-click item#6
-wait Spreader beam
-wait
-click btn_addAttachments
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + Host.EditNW1004 + @"click btn_addAttachments
 photo " + photo + @"
 wait .jpg
 click btnSaveOrDone_createEdit

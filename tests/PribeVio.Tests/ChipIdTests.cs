@@ -18,15 +18,7 @@ namespace PribeVio.Tests
         [Fact]
         public void EditChipIdsAddsOneRemovesOneRefusesAnotherAssetsChipAndTheServerHoldsIt()
         {
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3E5
-wait NW-1004
-longitem lv_foundAssets 0
-click item#6
-wait Spreader beam
-wait
-click btn_addChipId
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + Host.EditNW1004 + @"click btn_addChipId
 wait activity act_chipid_v2
 wait
 nfc E0040150A1B2C3F6

@@ -47,6 +47,17 @@ click btnLogin
 wait
 ";
 
+        /// <summary>From the drawer: NW-1004 found by its NFC tag and opened with the long-tap menu's Edit Asset.</summary>
+        public const string EditNW1004 = @"item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3E5
+wait NW-1004
+longitem lv_foundAssets 0
+click item#6
+wait Spreader beam
+wait
+";
+
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
         public static string ExampleSeed
         {

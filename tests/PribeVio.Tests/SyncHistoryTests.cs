@@ -18,15 +18,7 @@ namespace PribeVio.Tests
         {
             string deviceA = Host.NewDataFolder();
             Host.Run(_server, deviceA, Host.LogOnAndSync);
-            Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3E5
-wait NW-1004
-longitem lv_foundAssets 0
-click item#6
-wait Spreader beam
-wait
-type txtDescrip Spreader beam 5 t
+            Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + Host.EditNW1004 + @"type txtDescrip Spreader beam 5 t
 click btnSaveOrDone_createEdit
 wait activity act_assets
 wait

@@ -44,17 +44,28 @@ namespace PribeVio.AL
                 DrawableTouchedEventArgs.DrawableArea? area = null;
 
                 if (drawables[0] != null && e.GetX() <= TotalPaddingLeft)
+                {
                     area = DrawableTouchedEventArgs.DrawableArea.LEFT;
+                }
                 else if (drawables[1] != null && e.GetY() <= TotalPaddingTop)
+                {
                     area = DrawableTouchedEventArgs.DrawableArea.TOP;
+                }
                 else if (drawables[2] != null && e.GetX() >= Width - TotalPaddingRight)
+                {
                     area = DrawableTouchedEventArgs.DrawableArea.RIGHT;
+                }
                 else if (drawables[3] != null && e.GetY() >= Height - TotalPaddingBottom)
+                {
                     area = DrawableTouchedEventArgs.DrawableArea.BOTTOM;
+                }
 
                 if (area != null)
+                {
                     OnDrawableTouched(this, new DrawableTouchedEventArgs { TouchedArea = area.Value });
+                }
             }
+
             return base.OnTouchEvent(e);
         }
     }
