@@ -75,7 +75,7 @@ namespace ParentChild
         {
             get
             {
-                string.IsNullOrEmpty(_gpsCoordinates);
+                if (string.IsNullOrEmpty(_gpsCoordinates)) return _item.GpsCoordinates;
                 return _gpsCoordinates;
             }
             set

@@ -44,14 +44,22 @@ wait
             Assert.DoesNotContain("crash", output);
         }
 
-        // the assets list's two Harbour Cranes assets selected and moved together to Pier 5 (act_bulk_input): both are there on the server
+        // NW-1000 and NW-1004, listed by the filter's owner Northwind Rigging, selected and moved together to Workshop
+        // (act_bulk_input) after a GPS fix, NW-1004 with its child NW-1005: all three are there on the server, the child
+        // with the fix; on a server of its own, as the Transfer gives NW-1000 to Harbour Cranes
         [Fact]
         public void BulkMoveOfTwoAssetsLandsBothAtTheNewLocation()
         {
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+            using var server = new ExampleServer();
+            string output = Host.Run(server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
-click btn_search
-wait HC-1002
+menu filter
+wait rd_inspection
+wait
+item spinner_owner 1
+click btn_save
+wait NW-1004
+wait
 longitem lv_foundAssets 0
 click Select
 longitem lv_foundAssets 1
@@ -61,15 +69,19 @@ wait lbl_selectedAssetsCount
 wait
 click btnContinue
 wait btnTreeViewNode
-click Pier 5
-wait Move 2 Assets to Harbour Cranes pier 5?
+click Workshop
+wait Move 2 Assets to Northwind workshop?
+gps 48.8566,2.3522
 click btnDialogOK
+wait Update All Related Assets
+click btnDialogYesOneButton
 wait activity act_assets
 wait
 " + Host.Sync);
 
-            Assert.Equal(102, (int)_server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1001).Element("LocationID"));
-            Assert.Equal(102, (int)_server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1002).Element("LocationID"));
+            foreach (int itemUid in new[] { 1000, 1004, 1005 })
+                Assert.Equal(103, (int)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == itemUid).Element("LocationID"));
+            Assert.Equal("48.8566,2.3522", (string)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1005).Element("GpsCoordinates"));
             Assert.DoesNotContain("crash", output);
         }
 
