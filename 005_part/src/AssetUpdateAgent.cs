@@ -75,7 +75,8 @@ namespace ParentChild
         {
             get
             {
-                if (string.IsNullOrEmpty(_gpsCoordinates)) return _item.GpsCoordinates;
+                if (string.IsNullOrEmpty(_gpsCoordinates))
+                    return _item.GpsCoordinates;
                 return _gpsCoordinates;
             }
             set

@@ -50,8 +50,9 @@ wait
         [Fact]
         public void BulkMoveOfTwoAssetsLandsBothAtTheNewLocation()
         {
-            using var server = new ExampleServer();
-            string output = Host.Run(server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
+            using (var server = new ExampleServer())
+            {
+                string output = Host.Run(server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
 wait input_search
 menu filter
 wait rd_inspection
@@ -79,10 +80,11 @@ wait activity act_assets
 wait
 " + Host.Sync);
 
-            foreach (int itemUid in new[] { 1000, 1004, 1005 })
-                Assert.Equal(103, (int)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == itemUid).Element("LocationID"));
-            Assert.Equal("48.8566,2.3522", (string)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1005).Element("GpsCoordinates"));
-            Assert.DoesNotContain("crash", output);
+                foreach (int itemUid in new[] { 1000, 1004, 1005 })
+                    Assert.Equal(103, (int)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == itemUid).Element("LocationID"));
+                Assert.Equal("48.8566,2.3522", (string)server.Rows("pribevio1_Items").Single(i => (int)i.Element("ItemUID") == 1005).Element("GpsCoordinates"));
+                Assert.DoesNotContain("crash", output);
+            }
         }
 
         // NW-1004's Move: the location tree's Create New Location under Workshop; NW-1004 alone moves there and, after the
