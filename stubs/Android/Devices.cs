@@ -154,7 +154,7 @@ namespace Com.Alien.Rfid
     {
         readonly Queue<string> _epcs = new Queue<string>();
         IRFIDCallback _inventory;
-        int _stops;
+        int _stops, _delivering;
 
         internal RFIDReader() { }
 
@@ -186,9 +186,12 @@ namespace Com.Alien.Rfid
                 IsRunning = true;
                 waiting = _epcs.ToArray();
                 _epcs.Clear();
+                _delivering += waiting.Length;
             }
             foreach (string epc in waiting)
                 callback.OnTagRead(new Tag(epc));
+            lock (_epcs)
+                _delivering -= waiting.Length;
         }
 
         public void Stop()
@@ -220,7 +223,8 @@ namespace Com.Alien.Rfid
             return cb != null;
         }
 
-        internal bool Pending { get { lock (_epcs) return _epcs.Count > 0; } }
+        /// <summary>A tag waits for a reader, or an inventory is still handing one to the app.</summary>
+        internal bool Pending { get { lock (_epcs) return _epcs.Count > 0 || _delivering > 0; } }
 
         /// <summary>Takes back an EPC nobody read.</summary>
         internal bool Unread()
