@@ -17,13 +17,7 @@ namespace PribeVio.Tests
         [Fact]
         public void AttributesCertInspAndCompletedWorkShowTheAssetsOwnRows()
         {
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3D4
-wait NW-1000 |
-longitem lv_foundAssets 0
-click Fill Form
-wait Sling inspection
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + Host.FillFormOnNW1000 + @"wait Sling inspection
 item List 5
 wait Hooks and latches intact
 item et_longText#2 1

@@ -58,6 +58,15 @@ wait Spreader beam
 wait
 ";
 
+        /// <summary>From the drawer: NW-1000 found by its NFC tag and its long-tap menu's Fill Form opened.</summary>
+        public const string FillFormOnNW1000 = @"item left_drawer 0
+wait input_search
+nfc E0040150A1B2C3D4
+wait NW-1000 |
+longitem lv_foundAssets 0
+click Fill Form
+";
+
         /// <summary>The README's example seed (stubs/MobileWebService/example-seed.json).</summary>
         public static string ExampleSeed
         {

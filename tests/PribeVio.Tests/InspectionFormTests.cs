@@ -31,13 +31,7 @@ click chbx_auto_sync
             {
                 SixLabors.ImageSharp.ImageExtensions.SaveAsJpeg(image, photo);
             }
-            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3D4
-wait NW-1000 |
-longitem lv_foundAssets 0
-click Fill Form
-wait Full sling inspection
+            string output = Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + Host.FillFormOnNW1000 + @"wait Full sling inspection
 item List 3
 wait Inspection result
 type et_longText#2 Worn link on leg 2
@@ -123,13 +117,7 @@ wait
         {
             string deviceB = Host.NewDataFolder();
             Host.Run(_server, deviceB, Host.LogOnAndSync);
-            Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + GoOnline + @"item left_drawer 0
-wait input_search
-nfc E0040150A1B2C3D4
-wait NW-1000 |
-longitem lv_foundAssets 0
-click Fill Form
-wait Crane survey
+            Host.Run(_server, Host.NewDataFolder(), Host.LogOnAndSync + GoOnline + Host.FillFormOnNW1000 + @"wait Crane survey
 item List 2
 wait Master-Form Name
 type et_longText#2 Crane 7 survey
