@@ -145,6 +145,7 @@ namespace PribeVio.AL
                         IC_Common_Android.ShowAlert(this, "Error!", "Your device does not have enough memory to handle this file");
                         return;
                     });
+                    return;
                 }
                 catch (Exception ex)
                 {
@@ -154,6 +155,7 @@ namespace PribeVio.AL
                         IC_Common_Android.ShowAlert(this, "Error!", "Unable to Process file");
                         return;
                     });
+                    return;
                 }
                 if (IC_Common_Android.CopyFileToAppDataDir(folderPath, fileName))
                     folderPath = IC_Common_Android.PRIBEVIO_DATA_FOLDER_FILES;
@@ -843,14 +845,12 @@ namespace PribeVio.AL
                     eventArgs.Response = UserResponse.SAVE_NEW;
                     eventArgs.FilePath = _signatureBox.SaveImageFile();
                 }
-                OnDialogDismissed(this, eventArgs);
                 Dismiss();
             }
 
             private void btnCancel_Click(object sender, EventArgs e)
             {
                 eventArgs.Response = UserResponse.CANCEL;
-                OnDialogDismissed(this, eventArgs);
                 Dismiss();
             }
 
