@@ -65,6 +65,11 @@ namespace PribeVio.AL
                         _showTip = ShowTestNewTip;    //Need to remember the current state of the tip.
                         ShowTestNewTip = !defaultDoNotAllow_Checked;   //Use the "Default don't allow checked" value to turn off the associated tip too.
                         break;
+                    case TipEnum.LARGE_FILE_WARNING:
+                        _msg = LARGE_FILE_WARNING;
+                        _showTip = ShowLargeFileWarning;
+                        ShowLargeFileWarning = !defaultDoNotAllow_Checked;   //Use the "Default don't allow checked" value to turn off the associated tip too.
+                        break;
                     case TipEnum.TEST:
                         _msg = MSG_TEST;
                         _showTip = ShowTestTip;   
@@ -122,6 +127,7 @@ namespace PribeVio.AL
                         ShowOnDemandDisabled = isOn;
                         break;
                     case TipEnum.LARGE_FILE_WARNING:
+                        ShowLargeFileWarning = isOn;
                         break;
                     default:
                         break;
