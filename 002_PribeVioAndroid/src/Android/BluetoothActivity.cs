@@ -214,6 +214,8 @@ namespace AndroidBluetooth
 				BluetoothReader.setNewBatteryTimer();
 
 				BluetoothReader.OnTagRead += new AndroidReader.TagRead(mReader_OnTagRead);
+				BluetoothReader.OnStateChanged += new AndroidReader.StateChanged(mReader_OnStateChanged);
+				BluetoothReader.OnReaderError += new AndroidReader.ReaderError(mReader_OnReaderError);
 				OnReaderConnected(this, null);
 				return;
 			}
