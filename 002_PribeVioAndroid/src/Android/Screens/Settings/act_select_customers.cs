@@ -356,6 +356,8 @@ namespace PribeVio.Screens
 
                     _customers[position].SelectedForDataSync = cb.Checked;
 
+                    _a.FindViewById<ListView>(Resource.Id.lvCustomers).SetItemChecked(position, cb.Checked);
+
                     _a.FullClientsList
                         .Where(x => x.CustomersClientUID == _customers[position].CustomersClientUID)
                         .FirstOrDefault().SelectedForDataSync = cb.Checked;
