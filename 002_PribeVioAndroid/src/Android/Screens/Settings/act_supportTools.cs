@@ -143,6 +143,12 @@ namespace PribeVio.Screens
                 print("aborting...");
                 return;
             }
+            catch (System.UnauthorizedAccessException e)
+            {
+                print("PribeVio does not have permission to open this file");
+                print("aborting...");
+                return;
+            }
             print(String.Format("creating key with UserID {0} and ClientUID {1}", userId, clientUid));
             byte[] key = IC_Common_Android.GenerateKey(clientUid, userId); ;
 
@@ -176,14 +182,28 @@ namespace PribeVio.Screens
 
                 string fileName = String.Format("PribeVio_{0}.db3", clientUid);
                 string destFilePath = Path.Combine(IC_Common_Android.DIRECTORY_DOCUMENTS, fileName);
-                if (File.Exists(destFilePath))
+                try
                 {
-                    print(String.Format("file {0} already exists. File will now be overwritten",fileName) );
-                    File.Delete(destFilePath);
-                }
+                    if (File.Exists(destFilePath))
+                    {
+                        print(String.Format("file {0} already exists. File will now be overwritten",fileName) );
+                        File.Delete(destFilePath);
+                    }
 
-                print(String.Format("creating file: {0}",fileName));
-                File.WriteAllBytes(destFilePath, dbBytes);
+                    print(String.Format("creating file: {0}",fileName));
+                    File.WriteAllBytes(destFilePath, dbBytes);
+                }
+                catch (System.IO.IOException e)
+                {
+                    print("Could not write database file...aborting");
+                    return;
+                }
+                catch (System.UnauthorizedAccessException e)
+                {
+                    print("PribeVio does not have permission to write this file");
+                    print("aborting...");
+                    return;
+                }
                 print("successfully created new database file");
                 print("restore complete!");
             }
