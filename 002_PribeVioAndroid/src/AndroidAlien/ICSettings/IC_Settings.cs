@@ -720,7 +720,7 @@ namespace PribeVio.AL
             {
                 // deserialize from json file                
                 string json = File.ReadAllText(_filePath);
-                settings = JsonConvert.DeserializeObject<Settings>(json);
+                settings = JsonConvert.DeserializeObject<Settings>(json) ?? new Settings();
             }
 
             return settings;
