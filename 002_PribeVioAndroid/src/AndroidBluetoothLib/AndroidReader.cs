@@ -306,6 +306,7 @@ namespace AndroidBluetooth
         public void writeOutgoingMessage(string message)
         {
             bool retryOnException;
+            bool retried = false;
             do
             {
                 retryOnException = false;
@@ -323,7 +324,8 @@ namespace AndroidBluetooth
                 }
                 catch (System.Exception e)
                 {
-                    retryOnException = true; //Attempt to write again
+                    retryOnException = !retried; //Attempt to write again once
+                    retried = true;
                     Log.e(TAG, string.Format("writeOutgoingMessage({0})", message), e);
                 }
             } while (retryOnException);
