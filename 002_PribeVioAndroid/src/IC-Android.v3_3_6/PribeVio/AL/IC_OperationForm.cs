@@ -136,7 +136,7 @@ namespace PribeVio.AL
                 PromptUser(Core.BL.OperationForm.PromptUserMessage.SAVE_FAILED);
             };
 
-            if (ItemUIDs.Count() <= 1 && operationID != -1)
+            if (ItemUIDs != null && ItemUIDs.Length == 1 && operationID != -1)
             {
                 loadAssetDiagrams(ItemUIDs[0]);
             }
