@@ -228,7 +228,7 @@ namespace PribeVio.Screens
 
         private void tab_assetDetails_TabSelected(object sender, ActionBar.TabEventArgs e)
         {
-            if (_clientItemsList != null)
+            if (_clientItemsList != null && _clientItemsList.Count > 0)
             {
                 var itm = _clientItemsList.FirstOrDefault();
                 this.txtAssetNumber.Text = itm.AssetNumber;
