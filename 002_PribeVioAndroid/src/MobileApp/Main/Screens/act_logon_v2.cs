@@ -270,7 +270,7 @@ namespace PribeVio.Screens {
             }
 
             private void btnOk_Click(object sender, EventArgs e) {
-                this.MyOkDialog_DismissEvent(null, null);
+                Dismiss();
             }
 
             public void setTitle(string title) {
