@@ -387,10 +387,10 @@ namespace PribeVio.AL
             System.Security.Cryptography.CryptoStream decryptStream
                = new System.Security.Cryptography.CryptoStream(
                                     new System.IO.MemoryStream(encrypted), decryptor, System.Security.Cryptography.CryptoStreamMode.Read);
-            byte[] unencrypted = new byte[encrypted.Length];
-            decryptStream.Read(unencrypted, 0, unencrypted.Length);
+            System.IO.MemoryStream unencrypted = new System.IO.MemoryStream();
+            decryptStream.CopyTo(unencrypted);
             decryptStream.Close();
-            return unencrypted;
+            return unencrypted.ToArray();
         }
 
         public static string copyImageInAppData(string fileName)
@@ -1256,7 +1256,7 @@ namespace PribeVio.AL
                 var completeItem = itemMgr.GetItemByItemUID(itemUID);
 
                 var opMgr = new MyOperationsManager();
-                var operation = opMgr.GetOperationByOperationID(-1);
+                var operation = opMgr.GetOperationByOperationID(-2);
 
 
                 var clientsOpsTasksManager = new MyClientsOpsTasksViewManager();
