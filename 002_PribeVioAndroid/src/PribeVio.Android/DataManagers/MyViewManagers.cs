@@ -166,9 +166,9 @@ namespace PribeVio.AL.DataManagers
         public async override System.Threading.Tasks.Task<bool> GetLatestPartialOpsAdhoc(int clientUID, Func<int, bool> sleep)
         {
             Core.SAL.UpdateManager.LowBandwidth = IC_Settings.EnableLowBandwidthSync;
-            base.GetLatestPartialOpsAdhoc(clientUID, sleep);
+            bool result = await base.GetLatestPartialOpsAdhoc(clientUID, sleep);
             GetLatestPartialOpData_Completed(null, null);
-            return true;
+            return result;
         }
     }
 
