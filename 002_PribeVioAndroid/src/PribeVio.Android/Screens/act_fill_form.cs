@@ -588,8 +588,8 @@ namespace PribeVio.Screens
                             OperationFormTask task = _operationForm.OperationFormTasks.Where(x => { return x.TaskID == detail.TaskID; }).FirstOrDefault();
 
                             View view = new View(this);
-                            if (_taskViewMap.TryGetValue(detail.TaskID, out view)
-                                && task != null)
+                            if (task != null
+                                && _taskViewMap.TryGetValue(task.ID, out view))
                             {
                                 task.Data = detail.Data;
 
@@ -1780,7 +1780,7 @@ namespace PribeVio.Screens
                             {
                                 maxLength = 50;
                                 //if job is alerted and has ref num set the entry value to the reference number
-                                if (_operationForm.IsSubForm && !string.IsNullOrEmpty(_masterCustRefNum))
+                                if (_operationForm.IsSubForm && !string.IsNullOrEmpty(_masterRefNum))
                                 {
                                     et.Text = _masterRefNum;
                                     addViewToWindow = false;
@@ -2125,7 +2125,7 @@ namespace PribeVio.Screens
                             }
                             else if (adaptorValues.Length == 1)
                             {
-                                typeSpinner.SetSelection(1);
+                                typeSpinner.SetSelection(0);
                             }
 
 
