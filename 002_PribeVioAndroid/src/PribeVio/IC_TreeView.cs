@@ -148,6 +148,13 @@ namespace PribeVio.AL
             {
                 base.OnCreateDialog(savedInstanceState);
 
+                //the tree views are built by the caller and cannot be rebuilt after the fragment is recreated
+                if (rootDialogView == null || rootViews == null)
+                {
+                    Dismiss();
+                    return base.OnCreateDialog(savedInstanceState);
+                }
+
                 Android.App.Dialog dialog = new Android.App.Dialog(Activity);
                 dialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
                 dialog.SetContentView(rootDialogView);
