@@ -238,7 +238,7 @@ namespace Android.Media
         public int GetAttributeInt(string tag, int defaultValue) { return defaultValue; }
     }
 
-    public enum Stream { Notification = 5 }
+    public enum Stream { Music = 3, Notification = 5 }
 
     public class SoundPool : Java.Lang.Object
     {

@@ -32,6 +32,7 @@ namespace PribeVio.AL
 		public AlienAHRReader( Context context)
 		{
 			_context = context;
+			mSoundPool = new SoundPool(SOUNDPOOL_MAX_STREAMS, Android.Media.Stream.Music, 0);
 			try {
 				reader = (Com.Alien.Rfid.RFIDReader)Com.Alien.Rfid.RFID.Open();
 
