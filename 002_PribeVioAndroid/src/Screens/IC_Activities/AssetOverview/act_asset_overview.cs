@@ -390,7 +390,7 @@ namespace PribeVio.Screens {
 
 		private bool hasAccess() {
 			if (IC_Config.LastLoggedUserRole == Roles.Restricted) {
-				return true;
+				return false;
 			} else {
 				return (IC_Config.LastLoggedUserRole >= Roles.Write || (IC_HasModule.AllowReportUsersEditLocation && IC_Config.LastLoggedUserRole >= Roles.Restricted));
 			}
@@ -1303,7 +1303,7 @@ namespace PribeVio.Screens {
 			RunOnUiThread(() => { pd.Show(); });
 
 			bool pdReplaced = false;
-			IC_Common_Android.MySyncManager.FileUploadProgressUpdated += (object sender, SyncManager.FileUploadProgressUpdateEventArgs e) => {
+			void onParentUploadProgress(object sender, SyncManager.FileUploadProgressUpdateEventArgs e) {
 				RunOnUiThread(() =>{
 					if (!pdReplaced) {
 						pd.Dismiss();
@@ -1314,7 +1314,8 @@ namespace PribeVio.Screens {
 					}
 					pd.Progress = e.StreamPercent;
 				});
-			};
+			}
+			IC_Common_Android.MySyncManager.FileUploadProgressUpdated += onParentUploadProgress;
 
 			var thread = new Thread(async () => {
 				try {
@@ -1323,6 +1324,7 @@ namespace PribeVio.Screens {
 				} catch (Exception ex) {
 					Log.e(TAG, string.Format("Getting latest on item {0}", itemUID.ToString()), ex);
 				}
+				IC_Common_Android.MySyncManager.FileUploadProgressUpdated -= onParentUploadProgress;
 				GetItemDataAdhoc_Complete(null, null);
 				RunOnUiThread(() => {
 					pd.Dismiss();
@@ -1437,6 +1439,15 @@ namespace PribeVio.Screens {
 				MyProgressDialog myPageDialog = null;
 				MyUploadAgent uploadAgent = new MyUploadAgent(this);
 
+				void onFullSyncUploadProgress(object sender, SyncManager.FileUploadProgressUpdateEventArgs e) {
+					RunOnUiThread(() => {
+						if (e.StreamPercent == 100) {
+							myPageDialog.Dismiss();
+						}
+						myPageDialog.Progress = e.StreamPercent;
+					});
+				}
+
 				RunOnUiThread(() => {
 					myPageDialog = new MyProgressDialog(this, "Auto-syncing", "Updating online records");
 					myPageDialog.SetCancelable(false);
@@ -1447,13 +1458,7 @@ namespace PribeVio.Screens {
 							RunOnUiThread(() => {myPageDialog.Dismiss();});
 						};
 
-						IC_Common_Android.MySyncManager.FileUploadProgressUpdated += (object sender, SyncManager.FileUploadProgressUpdateEventArgs e) =>
-						RunOnUiThread(() => {
-							if (e.StreamPercent == 100) {
-								myPageDialog.Dismiss();
-							}
-							myPageDialog.Progress = e.StreamPercent;
-						});
+						IC_Common_Android.MySyncManager.FileUploadProgressUpdated += onFullSyncUploadProgress;
 						uploadAgent.UploadDataMethod = uploadAgent.AutoSyncFullItem;
 					} else {
 						uploadAgent.UploadDataMethod = uploadAgent.AutoSyncItem;
@@ -1472,6 +1477,7 @@ namespace PribeVio.Screens {
 					});
 				}
 
+				IC_Common_Android.MySyncManager.FileUploadProgressUpdated -= onFullSyncUploadProgress;
 				RunOnUiThread(() => {myPageDialog.Dismiss(); myPageDialog = null; });
 			}
 		}
