@@ -131,7 +131,7 @@ namespace PribeVio.Screens
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (_drawerToggle.OnOptionsItemSelected(item))
+            if (_drawerToggle?.OnOptionsItemSelected(item) == true)
             {
                 return true;
             }
@@ -406,7 +406,7 @@ namespace PribeVio.Screens
 
                 _completeItem.Item.LocationID = LocationID;
                 _completeItem.Item.OwnerClientUID = OwnerClientUID;
-                if (_completeItem.Item.InServiceDate == null && IC_Settings.ShowInServicePromptOnTransfer && _transferMode == TransferMode.CHANGE_OWNER)
+                if (_completeItem.Item.InServiceDate == null && _transferMode == TransferMode.CHANGE_OWNER)
                 {
                     PromptUserForResponse();
                 }
