@@ -284,6 +284,7 @@ namespace PribeVio.Screens
                             File.Delete(Database.DatabaseFilePath);
                         }
                         File.Copy(supportDatabase, Database.DatabaseFilePath);
+                        File.Delete(supportDatabase);
 
                         // external database file copied, return false
                         loadDatabase = false;
