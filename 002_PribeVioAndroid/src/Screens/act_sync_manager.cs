@@ -271,14 +271,26 @@ namespace PribeVio.Screens
                     {
                         Thread thread = new Thread(() =>
                         {
-                            Core.SAL.UpdateManager.UploadDatabaseArchive(
-                                    MyWSConnection.webService_connection,
-                                    MyDBConnection.database,
-                                    IC_Common_Android.CurrentLoggedInClientUID,
-                                    IC_Common_Android.READERID,
-                                    getCompressedDatabase(),
-                                    fileUploader,
-                                    key);
+                            try
+                            {
+                                Core.SAL.UpdateManager.UploadDatabaseArchive(
+                                        MyWSConnection.webService_connection,
+                                        MyDBConnection.database,
+                                        IC_Common_Android.CurrentLoggedInClientUID,
+                                        IC_Common_Android.READERID,
+                                        getCompressedDatabase(),
+                                        fileUploader,
+                                        key);
+                            }
+                            catch (Exception)
+                            {
+                                _syncIconEnabled = true;
+                                RunOnUiThread(() =>
+                                {
+                                    recoveryUploadLinearLayout.Visibility = Android.Views.ViewStates.Gone;
+                                    IC_Common_Android.ShowAlert(this, "Error", "PribeVio encountered an error while uploading your data. In order to prevent data loss, the local database will not be cleared at this time. Please ensure you have a stable internet connection and try again. Please contact PribeVio Support if you require assistance.");
+                                });
+                            }
                         });
                         thread.Start();
                     }
