@@ -23,6 +23,7 @@ namespace PribeVio.Screens
 
         private SyncManager _syncManager;
         private bool _syncing;
+        private static bool _syncRunning;
 
         protected override EmployeeRoles.Roles MinimumEmployeeRoleToAccess
         {
@@ -70,7 +71,28 @@ namespace PribeVio.Screens
             UpdateManager.OnDownloadFileProgressUpdated += UpdateManager_OnDownloadFileProgressUpdated;
 
             _syncing = true;
-            _syncManager.BeginSync();
+            if (!_syncRunning)
+            {
+                _syncRunning = true;
+                _syncManager.BeginSync();
+            }
+        }
+
+        protected override void OnDestroy()
+        {
+            _syncManager.Sync_Complete -= syncManager_Sync_Complete;
+            _syncManager.FileUploadProgressUpdated -= syncManager_FileUploadProgressUpdated;
+            _syncManager.ClientData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.ItemData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.LocationData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.CategoryData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.OperationsData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.OpsOnItemsData_TableUpdated -= syncManager_TableUpdated;
+            _syncManager.OpResultsData_TableUpdated -= syncManager_TableUpdated;
+            UpdateManager.SyncUpdateNotification -= UpdateManager_SyncUpdateNotification;
+            UpdateManager.UploadProgress_Updated -= UpdateManager_UploadProgress_Updated;
+            UpdateManager.OnDownloadFileProgressUpdated -= UpdateManager_OnDownloadFileProgressUpdated;
+            base.OnDestroy();
         }
 
         public override void OnBackPressed()
@@ -143,6 +165,7 @@ namespace PribeVio.Screens
             UpdateManager.UploadProgress_Updated -= UpdateManager_UploadProgress_Updated;
             UpdateManager.OnDownloadFileProgressUpdated -= UpdateManager_OnDownloadFileProgressUpdated;
 
+            _syncRunning = false;
             Exception syncException = _syncManager.MySyncExecutionResult == null ? null : _syncManager.MySyncExecutionResult.SyncException;
             RunOnUiThread(() =>
             {
