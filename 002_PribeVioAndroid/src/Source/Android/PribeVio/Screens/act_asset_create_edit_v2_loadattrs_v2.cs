@@ -195,7 +195,7 @@ namespace PribeVio.Screens
                         //we know that there are attributes to be copied from the previous item.
                         //In this case, we want to prefill any matching attributes
                         //with the proper data
-                        EIA.Data = _myPrefillsDetails.Where(x => x.AttributeID == EIA.AttributeID).Select(x => x.Data).FirstOrDefault();
+                        EIA.Data = _myPrefillsDetails.Where(x => x.AttributeID == EIA.AttributeID).Select(x => x.Data).FirstOrDefault() ?? EIA.Data;
                     }
 
                     View myView = new View(this);
