@@ -348,7 +348,15 @@ namespace PribeVio.Screens
 
                     if (search_cas && IsConnectedToInternet)
                     {
-                        List<vw_BasicAsset> tempItems = await new MyItemWebManager(WebServiceToken).searchOnlineCasAssets(myChipID, IC_Config.LastLoggedClientUID, true);
+                        List<vw_BasicAsset> tempItems = null;
+                        try
+                        {
+                            tempItems = await new MyItemWebManager(WebServiceToken).searchOnlineCasAssets(myChipID, IC_Config.LastLoggedClientUID, true);
+                        }
+                        catch (Exception ex)
+                        {
+                            IC_Common_Android.NotifyUserOfException(ex, this);
+                        }
                         if (tempItems != null && tempItems.Count > 0)
                         {
                             await updateGpsOnChipScan(cGPS_Coordinates, tempItems[0].ItemUID);
