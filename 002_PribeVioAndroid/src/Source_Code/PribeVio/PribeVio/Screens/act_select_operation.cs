@@ -77,18 +77,27 @@ namespace PribeVio.Screens
 
 		private async void loadAllOperations()
 		{
-			if (_allOps == null) 
+			try
 			{
-                var allOps = await new MyOperationsManager().GetOperationsByClientUID(IC_Config.LastLoggedClientUID, false);
-                _allOps = allOps.Where (x => x.Status == "A").OrderBy(x => x.ShortDescription).ToList ();
+				if (_allOps == null) 
+				{
+                    var allOps = await new MyOperationsManager().GetOperationsByClientUID(IC_Config.LastLoggedClientUID, false);
+                    _allOps = allOps.Where (x => x.Status == "A").OrderBy(x => x.ShortDescription).ToList ();
+				}
+				string[] arrOpDescs = _allOps.Select (x => x.ShortDescription).ToArray ();
+
+				this.ListAdapter = new ArrayAdapter<string> ( this, 
+					Android.Resource.Layout.SimpleListItem1, arrOpDescs );
+
+				_switchIcon.SetEnabled (true);
+				ActionBar.Title = "Showing All";
 			}
-			string[] arrOpDescs = _allOps.Select (x => x.ShortDescription).ToArray ();
-
-			this.ListAdapter = new ArrayAdapter<string> ( this, 
-				Android.Resource.Layout.SimpleListItem1, arrOpDescs );
-
-			_switchIcon.SetEnabled (true);
-			ActionBar.Title = "Showing All";
+			catch (Exception)
+			{
+				_showingDefaults = true;
+				ActionBar.Title = "Showing Defaults";
+				_switchIcon.SetEnabled (true);
+			}
 		}
 
 
@@ -129,6 +138,8 @@ namespace PribeVio.Screens
 			if (_showingDefaults) {
 				intentFillForm.PutExtra ("OperationID", position);
 			} else {
+				if (_allOps == null)
+					return;
 				int opID = _allOps [position].OperationID;
 				intentFillForm.PutExtra ("OperationID", opID);
 			}
