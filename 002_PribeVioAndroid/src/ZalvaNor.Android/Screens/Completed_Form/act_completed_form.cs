@@ -506,12 +506,15 @@ namespace PribeVio.Screens
 			if (System.IO.File.Exists(localPath))
 			{
 				//set the image, lock the adapter while updating it
-				lock (this.lvDetails.Adapter)
+				RunOnUiThread(() =>
 				{
-					var fileUri = Android.Net.Uri.FromFile(new Java.IO.File(localPath));
-					((this.lvDetails.Adapter as OpResultsDetailsAdaptor))
-						.SetTaskImageSource(taskID, fileUri);
-				}
+					lock (this.lvDetails.Adapter)
+					{
+						var fileUri = Android.Net.Uri.FromFile(new Java.IO.File(localPath));
+						((this.lvDetails.Adapter as OpResultsDetailsAdaptor))
+							.SetTaskImageSource(taskID, fileUri);
+					}
+				});
 			}
 			else
 			{
