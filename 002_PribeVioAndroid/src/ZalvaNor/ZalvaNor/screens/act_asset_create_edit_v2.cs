@@ -239,7 +239,10 @@ namespace PribeVio.Screens
                     _btnLocation.Text = _multiAssetEntries.FirstOrDefault().LocationDescription;
                     MyClientManager myClientMan = new MyClientManager();                    
                     Client c = myClientMan.getClientByName(ownerName);
-                    _completeItem.Item.OwnerClientUID = c.ClientUID;
+                    if (c != null)
+                    {
+                        _completeItem.Item.OwnerClientUID = c.ClientUID;
+                    }
                     _completeItem.Item.LocationID = _multiAssetEntries.FirstOrDefault().LocationID;
                 }
                 else
@@ -362,6 +365,7 @@ namespace PribeVio.Screens
                 });
 
                 _prefillsAdapter = new IC_DropDownAdapter(this, prefillList, true);
+                _spnPrefills.ItemSelected -= _spnPrefills_ItemSelected;
                 _spnPrefills.ItemSelected += _spnPrefills_ItemSelected;
 
                 _spnPrefills.Enabled = true;
