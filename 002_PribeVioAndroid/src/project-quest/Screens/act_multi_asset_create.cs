@@ -146,7 +146,7 @@ namespace PribeVio.Screens
                 case 13:
                     {
                         //New location was created...
-                        int locationID = data.GetIntExtra("LocationID", 0);
+                        int locationID = data?.GetIntExtra("LocationID", 0) ?? 0;
                         if (locationID != 0)
                         {
                             Location loc = new MyLocationManager().GetLocationByLocationID(locationID);
@@ -405,7 +405,7 @@ namespace PribeVio.Screens
                 notifyUserOfError("Chip ID already in list");
                 return;
             }
-            if (!IC_HasModule.AllowDuplicateAssetNumbers && _addedAssetNums.Contains(_txtAssetNumber.Text.Trim()))
+            if (!IC_HasModule.AllowDuplicateAssetNumbers && !string.IsNullOrEmpty(_txtAssetNumber.Text.Trim()) && _addedAssetNums.Contains(_txtAssetNumber.Text.Trim()))
             {
                 notifyUserOfError("Asset Number already in list");
                 return;
