@@ -112,7 +112,7 @@ namespace Core.SAL
 
                 completed = true;
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             return completed;
         }
