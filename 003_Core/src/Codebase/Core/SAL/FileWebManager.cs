@@ -216,12 +216,23 @@ namespace Core.SAL
                             Error = ImageDownloadError.Unknown
                         };
                     }
+
+                    OnImageDownloadComplete.Invoke(this, _eventArgs);
                 }
             }
             else
             {
                     _eventArgs.ImageData = _data;
                     _eventArgs.DownloadException = null;
+                    if (e.Error != null)
+                    {
+                        _eventArgs.ImageData = null;
+                        _eventArgs.DownloadException = new ImageDownloadException()
+                        {
+                            Error = IsConnected == null ? ImageDownloadError.Unknown
+                                : (!IsConnected.Invoke() ? ImageDownloadError.LostConnection : ImageDownloadError.ImageNotFound)
+                        };
+                    }
 
                 OnImageDownloadComplete.Invoke(this, _eventArgs);
             }
