@@ -294,6 +294,8 @@ namespace Core.BL.Authentication
                 // to attempt authentication offline;
             }
 
+            _requiresOverwritePermission = false;
+            _requiresSync = false;
             if (setEmployee() && isPasswordMatch() && _employee.RoleID != EmployeeRoles.HEADOFFICE_ROLEID)
             {
                 _authorized = true;
