@@ -126,7 +126,7 @@ namespace Core.BL
         {
             try
             {
-                string tableName = typeof(T).ToString();
+                string tableName = db.database.GetMapping(typeof(T)).TableName;
                 string tempTableName = "temp" + tableName;
 
                 String sql = String.Format("create table {0} as select * from {1}; drop table {1};", tempTableName, tableName);
