@@ -17,7 +17,7 @@ namespace Core.BL
 
 		public MedianCalculator()
 		{
-			_storage = new double[1];
+			_storage = new double[0];
 		}
 
 		public void AddValue(double value)
