@@ -446,11 +446,16 @@ namespace Core.BL
 
             try
             {
-                saveFilter = (SearchFilter)obj;
+                saveFilter = obj as SearchFilter;
             }
             catch (Exception)
             {
                 throw new ArgumentException("Comparison object is not the correct type");
+            }
+
+            if (saveFilter == null)
+            {
+                return false;
             }
 
             if (this.AssetDescription == saveFilter.AssetDescription &&
