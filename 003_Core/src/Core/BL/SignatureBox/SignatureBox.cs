@@ -41,7 +41,7 @@ namespace Core.BL.SignatureBox
 
         public float VelocityFrom(Point start)
         {
-            return DistanceTo(start) / (time - start.time);
+            return DistanceTo(start) / (time == start.time ? 1 : time - start.time);
         }
     }
 
