@@ -132,7 +132,7 @@ namespace Core.SAL
                                 if (ia != null)
                                 {
                                     var iaCountTemp = ia.Where(x => x.RequiresUpload).ToList();
-                                    if (iaCountTemp == null)
+                                    if (iaCountTemp.Count == 0)
                                     {
                                         cullItems.Add(ItemUID);
                                     }
@@ -1005,6 +1005,10 @@ namespace Core.SAL
                     {
                         retry = IC_Online_Sync.threadSleep(IC_Online_Sync.SLEEPTIME);
 
+                    }
+                    else
+                    {
+                        throw;
                     }
 
                 }
