@@ -528,6 +528,8 @@ namespace Core.SAL
             }
             catch (Exception ex)
             {
+                if (SyncExecutionResult == null)
+                    throw;
                 SyncExecutionResult._SyncException = IC_Tools.GenerateSyncException(ex);
             }
             return SyncExecutionResult;
