@@ -70,7 +70,7 @@ namespace Core.DAL
         {
             return await Task.Factory.StartNew<List<Category>>(() =>
             {
-                return db.GetCategories();
+                return db.getCategoriesWithAssets();
             });
         }
         public List<int> GetCategoriesCSV(int categoryID)
