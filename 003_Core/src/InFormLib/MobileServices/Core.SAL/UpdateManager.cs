@@ -57,7 +57,7 @@ namespace Core.SAL
                 if (this.ExistingSyncBookmark == default(SyncBookmark))
                 {
                     IC_Online_Sync.webServiceMethod = Sync2IcOnline_WebManager.downloadClientData;
-                    downloadSuccess = await IC_Online_Sync.downloadTable(syncParams);
+                    downloadSuccess &= await IC_Online_Sync.downloadTable(syncParams);
                 }
                 if (this.ExistingSyncBookmark < SyncBookmark.Clients)
                 {
@@ -69,7 +69,7 @@ namespace Core.SAL
                 if (this.ExistingSyncBookmark == SyncBookmark.Clients)
                 {
                     IC_Online_Sync.webServiceMethod = Sync2IcOnline_WebManager.downloadClients;
-                    downloadSuccess = await IC_Online_Sync.downloadTable(syncParams);
+                    downloadSuccess &= await IC_Online_Sync.downloadTable(syncParams);
                 }
                 if (this.ExistingSyncBookmark < SyncBookmark.ClientsCustomers)
                 {
@@ -81,7 +81,7 @@ namespace Core.SAL
                 if (this.ExistingSyncBookmark == SyncBookmark.ClientsCustomers)
                 {
                     IC_Online_Sync.webServiceMethod = Sync2IcOnline_WebManager.downloadClientsCustomers;
-                    downloadSuccess = await IC_Online_Sync.downloadTable(syncParams);
+                    downloadSuccess &= await IC_Online_Sync.downloadTable(syncParams);
                 }
                 if (this.ExistingSyncBookmark < SyncBookmark.ClientsContacts)
                 {
@@ -93,7 +93,7 @@ namespace Core.SAL
                 if (this.ExistingSyncBookmark == SyncBookmark.ClientsContacts)
                 {
                     IC_Online_Sync.webServiceMethod = Sync2IcOnline_WebManager.downloadClientsContacts;
-                    downloadSuccess = await IC_Online_Sync.downloadTable(syncParams);
+                    downloadSuccess &= await IC_Online_Sync.downloadTable(syncParams);
                 }
                 if (this.ExistingSyncBookmark < SyncBookmark.Items)
                 {
