@@ -199,7 +199,9 @@ namespace Core.SL
 				    }
 			    }
 
-			    if ((syncParams.ReturnedRecords == MAXRECORDS))
+			    if (failures > 0)
+				    keepLooping = false;
+			    else if ((syncParams.ReturnedRecords == MAXRECORDS))
 			    {
 				    syncParams.StartingIndex += MAXRECORDS;
 				    UpdateSavedIndex(syncParams.db, syncParams.StartingIndex); 
@@ -370,7 +372,7 @@ namespace Core.SL
             foreach (File f in diagramList)
             {
                 string localFilePath = fileContract.PathCombine(fileContract.ImageStorageDirectory, f.FilesystemFileName);
-                string onlineFilePath = f.FilesystemFolder + f.FilesystemFileName;
+                string onlineFilePath = fileContract.PathCombine(f.FilesystemFolder, f.FilesystemFileName);
                 long fileSize = 0;
 
                 try
@@ -814,6 +816,7 @@ namespace Core.SL
 				 List<ItemAttributeHistory> allHistoryRecords = await iHistMgr.GetItemAttributeHistorysAsync();
 
                  historyRecords = allHistoryRecords.Where(x => x.ItemUID > 0).ToList();
+                 bool allBlocksUploaded = true;
 
                 if ((historyRecords != null && historyRecords.Count > 0))
                 {
@@ -830,6 +833,7 @@ namespace Core.SL
                             keepLooping = false;
                         }
                         List<ItemAttributeHistory> tempList = new List<ItemAttributeHistory>();
+                        retVal = false;
 
                         tempList.AddRange(historyRecords.GetRange(startindex, blockSize));
 
@@ -881,10 +885,11 @@ namespace Core.SL
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += tempList.Count;
                         UploadProgress_Upload(null, null);
 
+                        allBlocksUploaded = allBlocksUploaded && retVal;
                         startindex += blockSize;
                     } while (keepLooping);
 
-                    if (retVal)
+                    if (allBlocksUploaded)
                     {
                         db.DeleteItemAttributeHistory();
 
@@ -1117,6 +1122,7 @@ namespace Core.SL
             {
                 List<ChipOnItemHistory> historyRecords = new List<ChipOnItemHistory>();
                 historyRecords = db.GetChipOnItemHistoriesForUpload();
+                bool allBlocksUploaded = true;
 
                 if ((historyRecords != null && historyRecords.Count > 0))
                 {
@@ -1133,6 +1139,7 @@ namespace Core.SL
                             keepLooping = false;
                         }
                         List<ChipOnItemHistory> tempList = new List<ChipOnItemHistory>();
+                        retVal = false;
 
                         tempList.AddRange(historyRecords.GetRange(startindex, blockSize));
                         
@@ -1181,9 +1188,10 @@ namespace Core.SL
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += tempList.Count;
                         UploadProgress_Upload(null, null);
 
+                        allBlocksUploaded = allBlocksUploaded && retVal;
                         startindex += blockSize;
                     } while (keepLooping);
-                    if (retVal)
+                    if (allBlocksUploaded)
                     {
                         db.DeleteChipsOnItemsHistory();
                     }
@@ -1417,6 +1425,7 @@ namespace Core.SL
                 ItemHistoryManager iHistMgr = new ItemHistoryManager(db);
                 List<ItemHistory> itemHistories = await iHistMgr.GetItemHistories();
                 historyRecords = itemHistories.Where(x => x.ItemUID > 0).ToList();
+                bool allBlocksUploaded = true;
 
                 if ((historyRecords != null && historyRecords.Count > 0))
                 {
@@ -1433,6 +1442,7 @@ namespace Core.SL
                             keepLooping = false;
                         }
                         List<ItemHistory> tempList = new List<ItemHistory>();
+                        retVal = false;
 
                         tempList.AddRange(historyRecords.GetRange(startindex, blockSize));
 
@@ -1482,10 +1492,11 @@ namespace Core.SL
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += tempList.Count;
                         UploadProgress_Upload(null, null);
 
+                        allBlocksUploaded = allBlocksUploaded && retVal;
                         startindex += blockSize;
                     } while (keepLooping);
 
-                    if (retVal)
+                    if (allBlocksUploaded)
                     {
                         db.DeleteItemsHistory();
 
@@ -1936,6 +1947,7 @@ namespace Core.SL
                 List<OpResultDetailHistory> opResultDetailsHistory = new List<OpResultDetailHistory>();
                 OpResultDetailsHistoryManager opResHistMgr = new  OpResultDetailsHistoryManager(db);
                 opResultDetailsHistory = await opResHistMgr.GetOpResultDetailHistoryAsync();
+                bool allBlocksUploaded = true;
 
                 if ((opResultDetailsHistory != null) && (opResultDetailsHistory.Count > 0))
                 {
@@ -1952,6 +1964,7 @@ namespace Core.SL
                             keepLooping = false;
                         }
                         List<OpResultDetailHistory> tempList = new List<OpResultDetailHistory>();
+                        retVal = false;
 
                         tempList.AddRange(opResultDetailsHistory.GetRange(startindex, blockSize));
 
@@ -1999,9 +2012,10 @@ namespace Core.SL
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += tempList.Count;
                         UploadProgress_Upload(null, null);
 
+                        allBlocksUploaded = allBlocksUploaded && retVal;
                         startindex += blockSize;
                     } while (keepLooping);
-                    if (retVal)
+                    if (allBlocksUploaded)
                     {
                         db.DeleteOpResultDetailsHistory();
 
@@ -2029,6 +2043,7 @@ namespace Core.SL
                 List<OpResultHistory> opResultsHistory = new List<OpResultHistory>();
                 OpResultHistorysManager opResHistMgr = new  OpResultHistorysManager(db);
                 opResultsHistory = await opResHistMgr.GetOpResultHistorysAsync();
+                bool allBlocksUploaded = true;
 
                 if ((opResultsHistory != null) && (opResultsHistory.Count > 0))
                 {
@@ -2045,6 +2060,7 @@ namespace Core.SL
                             keepLooping = false;
                         }
                         List<OpResultHistory> tempList = new List<OpResultHistory>();
+                        retVal = false;
 
                         tempList.AddRange(opResultsHistory.GetRange(startindex, blockSize));
 
@@ -2092,10 +2108,11 @@ namespace Core.SL
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += tempList.Count;
                         UploadProgress_Upload(null, null);
 
+                        allBlocksUploaded = allBlocksUploaded && retVal;
                         startindex += blockSize;
                     } while (keepLooping);
 
-                    if (retVal)
+                    if (allBlocksUploaded)
                     {
                         db.DeleteOpResultHistory();
                         UpdateManager.SyncProgressData.ProgressUploadRecordCount += opResultsHistory.Count;
