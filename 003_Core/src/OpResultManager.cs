@@ -63,7 +63,7 @@ namespace Core.DAL
                     opResult.Status = "A";
 
                 //parse time from completed date
-                if (opResult.CompletedDate.Hour == 0 && opResult.CompletedDate.Minute == 0 && opResult.CompletedDate.Second == 0)
+                if (opResult.CompletedDate != DateTime.MinValue && opResult.CompletedDate.Hour == 0 && opResult.CompletedDate.Minute == 0 && opResult.CompletedDate.Second == 0)
                 {
                     opResult.CompletedDate = opResult.CompletedDate.AddHours(DateTime.Now.Hour);
                     opResult.CompletedDate = opResult.CompletedDate.AddMinutes(DateTime.Now.Minute);
