@@ -375,6 +375,7 @@ namespace Core.SAL
             };
             UploadForRecovery_ProgressNotification(null, progressEventArgs);
 
+            bool progressHandlerAdded = false;
             if (files != null && files.Count > 0)
                 foreach (File file in files)
                 {
@@ -383,6 +384,7 @@ namespace Core.SAL
 
                         string localFileFolderPath = file.FilesystemFolder + "/" + file.OrigFileName;
 
+                        if (!progressHandlerAdded)
                         FileUploader.OnFileUploadProgressUpdated += delegate(FileUploadedProgressUpdatedEventArgs e)
                         {
                             dataProgress += e.BufferSize;
@@ -394,6 +396,7 @@ namespace Core.SAL
 
                             return;
                         };
+                        progressHandlerAdded = true;
                         FileUploader.UploadFile(localFileFolderPath, file.FileGUID);
                     }
                     catch(Exception e)
@@ -435,7 +438,12 @@ namespace Core.SAL
                 ws.uploadCompressedArchiveDataCompleted += wcfAsyncWrapper.Event;
                 ws.uploadCompressedArchiveDataAsync(dataBlocks[i], clientUID, deviceID, recoveryID, key);
 
-                await wcfAsyncWrapper.Task;
+                bool blockSuccess = await wcfAsyncWrapper.Task;
+                if (wcfAsyncWrapper.Exception != null || !blockSuccess)
+                {
+                    UploadForRecovery_Complete(null, new UploadForRecoveryCompleteEventArgs() { Successful = false });
+                    return false;
+                }
 
                 dataProgress = dataProgress + dataBlocks[i].Length;
                 progressEventArgs = new UploadForRecoveryProgressEventArgs()
@@ -488,7 +496,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(chipsOnItemsData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ChipsOnItem", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ChipsOnItem", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 5;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -500,7 +508,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(chipOnItemHistoryData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ChipOnItemHistory", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ChipOnItemHistory", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 10;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -517,7 +525,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(itemsData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "Item", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "Item", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 15;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -529,7 +537,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(itemHistoryData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemHistory", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemHistory", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 20;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -541,7 +549,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(ItemAttributesData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemAttribute", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemAttribute", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 25;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -553,7 +561,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(ItemAttributeHistoryData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemAttributeHistory", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemAttributeHistory", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 30;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -565,7 +573,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(itemFilesData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemFile", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "ItemFile", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 35;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -577,7 +585,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(locationData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "Location", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "Location", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 40;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -589,7 +597,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(opResultData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResult", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResult", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 45;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -601,7 +609,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(opResultDetailData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultDetail", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultDetail", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 50;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -613,7 +621,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(opResultFileData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultFile", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultFile", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 55;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -625,7 +633,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(opResultHistoryData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultHistory", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultHistory", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 60;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -637,7 +645,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(opResultDetailHistoryData);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultDetailHistory", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "OpResultDetailHistory", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 65;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -649,7 +657,7 @@ namespace Core.SAL
                 {
                     string serialzedData = XmlSerializer.GetXml(files);
 
-                    await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "File", serialzedData, key);
+                    if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "File", serialzedData, key)) throw new InvalidOperationException("Recovery data was not saved.");
                 }
                 progressEventArgs.PercentComplete = 70;
                 UploadForRecovery_ProgressNotification(null, progressEventArgs);
@@ -661,7 +669,7 @@ namespace Core.SAL
                         try
                         {
                             string localFileFolderPath = file.FilesystemFolder + "/" + file.OrigFileName;
-                            uploadFileToFtp(localFileFolderPath, file.FileGUID);
+                            if (!uploadFileToFtp(localFileFolderPath, file.FileGUID)) throw new InvalidOperationException("Recovery file was not transferred.");
                         }
                         catch (Exception e)
                         {
@@ -676,7 +684,7 @@ namespace Core.SAL
                     }
 
                 //UPLOAD DATA FOR generateEmail NEXT
-                await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "generateEmail", string.Empty, key);
+                if (!await saveUploadDataForRecovery(connection, clientUID, deviceID, recoveryID, "generateEmail", string.Empty, key)) throw new InvalidOperationException("Recovery data was not saved.");
 
                 success = true;
             }
