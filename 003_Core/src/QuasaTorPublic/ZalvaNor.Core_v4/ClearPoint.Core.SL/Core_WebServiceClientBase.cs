@@ -58,8 +58,9 @@ namespace Core.SL
                     _taskCompletionSource.SetResult(result);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _taskCompletionSource.TrySetException(ex);
             }
         }
 
