@@ -220,6 +220,7 @@ namespace Core.DAL
 
                     for (int i = 1; i < clientItem.ChipsOnItems.Count; i++)
                     {
+                        ci = getClientsItemFromItem(clientItem.Item, loc, client, cat);
                         ci.ChipID = clientItem.ChipsOnItems[i].ChipID;
                         ci.ChipsOnItemStatus = clientItem.ChipsOnItems[i].Status;
                         ClientItems.Add(ci);
