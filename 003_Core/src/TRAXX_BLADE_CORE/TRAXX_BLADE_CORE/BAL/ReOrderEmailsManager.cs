@@ -18,7 +18,7 @@ namespace Core.DAL
         {
             get
             {
-                return db.UnitsCount;
+                return db.GetReOrderEmails().Count;
             }
         }
 
