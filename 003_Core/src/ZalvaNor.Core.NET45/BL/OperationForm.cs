@@ -528,7 +528,7 @@ namespace Core.BL
                     createOpResultSignal = false;
                     if (InspectionInstruction == SCRAP || InspectionInstruction == REPAIR)
                     {
-                        Item item = _db.GetItemByItemUID(this.ItemUID);
+                        Item item = _db.GetItemByItemUID(ItemUID);
                         if (item != null)
                         {
                             if (InspectionInstruction == SCRAP && item.Status != "S")
@@ -1167,6 +1167,7 @@ namespace Core.BL
             catch(Exception ex)
             {
                 string message = ex.Message;
+                this.SaveFailed(null, null);
             }
             return retVal;
         }
