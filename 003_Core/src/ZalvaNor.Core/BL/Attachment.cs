@@ -335,7 +335,11 @@ namespace Core.BL
   
             if (!string.IsNullOrEmpty(this._file.FileGUID))
             {
-                this._itemFile = new ItemFilesManager(this._db).GetItemFileByFileGUID(this._file.FileGUID, this._itemUID);
+                ItemFile existingItemFile = new ItemFilesManager(this._db).GetItemFileByFileGUID(this._file.FileGUID, this._itemUID);
+                if (existingItemFile != null)
+                {
+                    this._itemFile = existingItemFile;
+                }
             }
 
             if (!this.Save().Equals("Error"))
@@ -413,7 +417,7 @@ namespace Core.BL
             }
 
             // Figure out type from local file name extension.
-            string extension = System.IO.Path.GetExtension(this.LocalFileSystemName).ToUpper();
+            string extension = System.IO.Path.GetExtension(this.LocalFileSystemName ?? this._file.FilesystemFileName).ToUpper();
             extension = extension.Substring(1);
 
             // Need to upload files.
