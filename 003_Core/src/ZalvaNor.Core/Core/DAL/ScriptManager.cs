@@ -522,7 +522,7 @@ namespace Core.DAL
                                     FieldName("Employee","Description","EmployeeDescription"),
                                     FieldName("Employee","ManagerEmployeeID"),
                                     FieldName("Client","Name","OwnerClientName"),
-                                    FieldName("Client","CustomerID","OwnerClientUID"),
+                                    FieldName("Client","CustomerID","OwnerCustomerID"),
                                     FieldName("ChipsOnItem","ChipID"),
                                     FieldName("ChipsOnItem","Status","ChipsOnItemsStatus"),
                                     FieldName("Location","LocationID"),
