@@ -213,18 +213,20 @@ namespace Core.DAL
 
         public Task<int> SaveItemAttributesAllAsync(IEnumerable<ItemAttribute> itemAttributeRecords)
         {
-            if (itemAttributeRecords.FirstOrDefault() != null)
+            Task<int> t = Task.Factory.StartNew(() =>
             {
-                Task historyTask = Task.Factory.StartNew(() => this.CreateHistories(itemAttributeRecords));
-            }
-
-            Task<int> t = Task.Factory.StartNew(() => db.SaveRows<ItemAttribute>(itemAttributeRecords));
+                if (itemAttributeRecords.FirstOrDefault() != null)
+                {
+                    this.CreateHistories(itemAttributeRecords);
+                }
+                return db.SaveRows<ItemAttribute>(itemAttributeRecords);
+            });
 
 
             return t;
         }
 
-        private async void CreateHistories(IEnumerable<ItemAttribute> itemAttributeRecords)
+        private void CreateHistories(IEnumerable<ItemAttribute> itemAttributeRecords)
         {
             // Get original ItemAttributes
             List<ItemAttribute> originalItemAttribute = db.GetItemAttributesByItemUID(itemAttributeRecords.FirstOrDefault().ItemUID);
@@ -258,6 +260,7 @@ namespace Core.DAL
             {
                 ItemAttribute itemAttribute = GetItemAttributeByItemAttributeID(ItemAttributeID);
                 itemAttribute.Status = "D";
+                itemAttribute.RequiresUpload = true;
                 affectedRows = this.db.SaveRow(itemAttribute);
             }
             catch (Exception)
