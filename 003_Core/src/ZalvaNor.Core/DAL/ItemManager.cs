@@ -190,7 +190,7 @@ namespace Core.DAL
                         itemHistoryManager.CreateNewHistory(item, origItem, thisEmployee.EmployeeID, config.ReaderID, false);
                     }
 
-                    if (item.Status == "D" || item.Status == "S")
+                    if ((item.Status == "D" || item.Status == "S") && theseChips != null)
                     {
                         //let's also mark chip on item as deleted (except for "NOCHIPID")
                         
