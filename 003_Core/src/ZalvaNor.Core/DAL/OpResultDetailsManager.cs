@@ -69,6 +69,7 @@ namespace Core.DAL
 
                     // if no data, call delete.
                     db.database.Delete(opResultDetail);
+                    return 1;
                 }
                 if (opResultDetail.RecordedDate == default(DateTime))
                 {
@@ -170,7 +171,7 @@ namespace Core.DAL
                     return db.SaveRows<OpResultDetail>(opResultsDetails);
                 });
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return taskResult;
         }
 
