@@ -92,6 +92,7 @@ namespace Core.DAL
             {
                 OpResultFile opResultFile = GetOpResultFileByOpResultsFilesID(OpResultsFilesID);
                 opResultFile.Status = "D";
+                opResultFile.RequiresUpload = true;
                 returnInt = db.SaveRow<OpResultFile>(opResultFile);
             }
             catch (Exception /*ex*/) { throw; }
