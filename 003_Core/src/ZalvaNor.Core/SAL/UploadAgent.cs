@@ -189,6 +189,8 @@ namespace Core.SAL
 
             if (!success)
             {
+                if (eventArgs == null)
+                    eventArgs = new UploadFailedEventArgs { ClientUID = parameters.ClientUID, PrimaryKey = parameters.PrimaryKey, ErrorMessage = UploadFailureMessages.MAX_RETRIES_REACHED };
                 this.OnUploadFailed(this, eventArgs);
             }
 
@@ -248,8 +250,11 @@ namespace Core.SAL
                         BL.File file = db.GetFileByFileGUID(f.FileGUID);
                         if (file.RequiresUpload)
                         {
-                            files.Add(file);
-                            await Task.Factory.StartNew(() => UploadAttachmentMethod(file.FilesystemFolder + "/" + file.OrigFileName, file.FileGUID));
+                            bool attachmentUploaded = await Task.Factory.StartNew(() => UploadAttachmentMethod(file.FilesystemFolder + "/" + file.OrigFileName, file.FileGUID));
+                            if (attachmentUploaded)
+                                files.Add(file);
+                            else
+                                noErrors = false;
                         }
                         //increment events as we're uploading the attachments
                         progressEventArgs.CompletedEvents++;
@@ -287,8 +292,11 @@ namespace Core.SAL
                 //1 for the base item + the number of chips on that item is how many events we've completed
                 progressEventArgs.CompletedEvents += chips.Count(c => c.RequiresUpload) + 1;
                 noErrors = newItemUID > 0;
-                db.UpdateNewItemUID(itemUID, newItemUID);
-                itemUID = newItemUID;
+                if (noErrors)
+                {
+                    db.UpdateNewItemUID(itemUID, newItemUID);
+                    itemUID = newItemUID;
+                }
             }
             else if (item.RequiresUpload)
             {
@@ -307,6 +315,7 @@ namespace Core.SAL
                 }
                 catch (Exception ex)
                 {
+                    noErrors = false;
                 }
             }
                     
@@ -315,7 +324,7 @@ namespace Core.SAL
             if (newItemUID == 0)
             {
                 //if newItemUID is not 0 then the chips upload was already done as part of the item upload so we don't need to do it again
-                chips = chips.Where(x => x.RequiresUpload == true).ToList();
+                chips = chips != null ? chips.Where(x => x.RequiresUpload == true).ToList() : null;
                 bool chipsUploaded = chips != null && chips.Count > 0;
                 if (chipsUploaded)
                 {
@@ -386,7 +395,7 @@ namespace Core.SAL
 
             if (newItemUID > 0)
                 itemFiles = db.GetItemFileByItemUID(itemUID);
-            itemFiles = itemFiles.Where(x => x.RequiresUpload == true).ToList();
+            itemFiles = itemFiles != null ? itemFiles.Where(x => x.RequiresUpload == true).ToList() : null;
             
             if (itemFiles != null && itemFiles.Count > 0)
             {
@@ -486,6 +495,12 @@ namespace Core.SAL
                 string sql = string.Format("UPDATE {0} SET {1} = {2} WHERE {1} ={3}", tableValues);
                 var command = Database.database.CreateCommand(sql);
                 command.ExecuteNonQuery();
+
+                //also replace any reference to that location in Item with the new location
+                string[] tableValues2 = { "Item", "LocationID", Convert.ToString(newLocation.LocationID), Convert.ToString(item.LocationID) };
+                string sql2 = string.Format("UPDATE {0} SET {1} = {2} WHERE {1} = {3}", tableValues2);
+                var command2 = Database.database.CreateCommand(sql2);
+                command2.ExecuteNonQuery();
                 item.LocationID = newLocation.LocationID;
                 db.SaveRow(item);
 
