@@ -87,6 +87,7 @@ namespace Core.BL
 		{
 			try
 			{
+				ValidationFinished -= ClickAndPass_ValidationFinished;
 				ValidationFinished += ClickAndPass_ValidationFinished;
 
 				Validate();
@@ -221,6 +222,16 @@ namespace Core.BL
 						args.OpResultsGUID = opResultsGUID;
 
 						ClickAndPassFinished(this, args); //send results back to caller.
+					}).Unwrap().ContinueWith(t =>
+					{
+						if (t.IsFaulted)
+						{
+							var failArgs = new ClickAndPassFinishedEventArgs();
+							failArgs.Success = false;
+							failArgs.Message = t.Exception.GetBaseException().Message;
+							failArgs.ItemUID = _itemUID;
+							ClickAndPassFinished(this, failArgs); //send results back to caller.
+						}
 					});
 				}
 				else
@@ -301,6 +312,15 @@ namespace Core.BL
 				catch (Exception ex)
 				{
 					throw new Exception("Error in Validate().", ex);
+				}
+			}).Unwrap().ContinueWith(t =>
+			{
+				if (t.IsFaulted)
+				{
+					var failArgs = new ClickAndPassFinishedEventArgs();
+					failArgs.Success = false;
+					failArgs.Message = t.Exception.GetBaseException().Message;
+					ValidationFinished(this, failArgs);
 				}
 			});
 		}
