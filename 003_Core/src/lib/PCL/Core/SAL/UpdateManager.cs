@@ -122,6 +122,7 @@ namespace Core.SAL
            while (retry && failures <= IC_Online_Sync.RETRIES);
 
         //ItemsAttributes Record Count
+           failures = 0;
            do
            {
                int results;
@@ -171,6 +172,7 @@ namespace Core.SAL
            while (retry && failures <= IC_Online_Sync.RETRIES);
 
            //ChipsOnItems Record Count
+           failures = 0;
            do
            {
                int results;
@@ -220,6 +222,7 @@ namespace Core.SAL
            while (retry && failures <= IC_Online_Sync.RETRIES);
 
            // ItemsFiles Files Record Count
+           failures = 0;
            do
            {
                int results;
@@ -269,6 +272,7 @@ namespace Core.SAL
            while (retry && failures <= IC_Online_Sync.RETRIES);
           
            // ItemsAssets Photos Record Count
+           failures = 0;
            do
            {
                int results;
