@@ -544,7 +544,7 @@ namespace Core.SAL
 				}
 				catch (Exception ex)
 				{
-					IsUpdatingOperationsOnItems = true;
+					IsUpdatingOperationsOnItems = false;
 					result._SyncException = IC_Tools.GenerateSyncException(ex);
 					return result;
 				}
