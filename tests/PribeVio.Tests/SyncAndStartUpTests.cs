@@ -126,6 +126,7 @@ wait
                 db.Execute("DELETE FROM Item");
             Assert.Contains("External Database Loaded: client 1", Host.Run(_server, folder, "wait Log in\nscreen"));
             Assert.Empty(Query(database, "SELECT ItemUID FROM Item"));
+            Assert.False(File.Exists(Path.Combine(documents, "PribeVioExt.db3")));
         }
 
         // a support file with the support-tools flags opens Support Tools, which turns the export back into a database
@@ -135,6 +136,7 @@ wait
             string folder = Host.NewDataFolder();
             string flags = Path.Combine(folder, "sdcard", "PribeVio", "PribeVioSupportTools.txt");
             Host.Run(_server, folder, Host.LogOnAndSync);
+            long exported = new FileInfo(Path.Combine(folder, "Documents", "PribeVio.db3")).Length;
             File.WriteAllText(flags, "10000000101");
             Host.Run(_server, folder, "wait Log in");
 
@@ -142,6 +144,7 @@ wait
             string output = Host.Run(_server, folder, "wait btnContinue\ntype edtxtUserId 10\ntype edtxtClientUid 1\nclick btnContinue\nwait restore complete\nscreen");
             Assert.Contains("activity act_supportTools", output);
             Assert.Equal(new[] { 1000 }, Query(Path.Combine(folder, "sdcard", "PribeVio", "PribeVio_1.db3"), "SELECT ItemUID FROM Item"));
+            Assert.Equal(exported, new FileInfo(Path.Combine(folder, "sdcard", "PribeVio", "PribeVio_1.db3")).Length);
         }
     }
 }
