@@ -442,16 +442,7 @@ namespace Core.BL
 
         public override bool Equals(object obj)
         {
-            SearchFilter saveFilter;
-
-            try
-            {
-                saveFilter = obj as SearchFilter;
-            }
-            catch (Exception)
-            {
-                throw new ArgumentException("Comparison object is not the correct type");
-            }
+            SearchFilter saveFilter = obj as SearchFilter;
 
             if (saveFilter == null)
             {
