@@ -388,9 +388,9 @@ namespace PribeVio.Screens
             {
                 if (_activityMode == ActivityMode.CREATE)
                 {
-                    MyPribeVioDialog confirmApplyUnusedBalance = new MyPribeVioDialog(this, "Warning", "Choosing a Prefill will overwrite any Attribute data below and this Asset's Description.", false);
-                    confirmApplyUnusedBalance.OnUserConfirmationRecieved += ucd_OnUserConfirmationRecieved;
-                    confirmApplyUnusedBalance.Show();
+                    MyPribeVioDialog confirmApplyPrefill = new MyPribeVioDialog(this, "Warning", "Choosing a Prefill will overwrite any Attribute data below and this Asset's Description.", false);
+                    confirmApplyPrefill.OnUserConfirmationRecieved += ucd_OnUserConfirmationRecieved;
+                    confirmApplyPrefill.Show();
                 }
                 else
                 {
