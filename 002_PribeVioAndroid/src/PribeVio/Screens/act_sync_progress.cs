@@ -80,18 +80,7 @@ namespace PribeVio.Screens
 
         protected override void OnDestroy()
         {
-            _syncManager.Sync_Complete -= syncManager_Sync_Complete;
-            _syncManager.FileUploadProgressUpdated -= syncManager_FileUploadProgressUpdated;
-            _syncManager.ClientData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.ItemData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.LocationData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.CategoryData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.OperationsData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.OpsOnItemsData_TableUpdated -= syncManager_TableUpdated;
-            _syncManager.OpResultsData_TableUpdated -= syncManager_TableUpdated;
-            UpdateManager.SyncUpdateNotification -= UpdateManager_SyncUpdateNotification;
-            UpdateManager.UploadProgress_Updated -= UpdateManager_UploadProgress_Updated;
-            UpdateManager.OnDownloadFileProgressUpdated -= UpdateManager_OnDownloadFileProgressUpdated;
+            unsubscribeFromSync();
             base.OnDestroy();
         }
 
@@ -150,7 +139,7 @@ namespace PribeVio.Screens
             });
         }
 
-        private void syncManager_Sync_Complete(object sender, EventArgs e)
+        private void unsubscribeFromSync()
         {
             _syncManager.Sync_Complete -= syncManager_Sync_Complete;
             _syncManager.FileUploadProgressUpdated -= syncManager_FileUploadProgressUpdated;
@@ -164,6 +153,11 @@ namespace PribeVio.Screens
             UpdateManager.SyncUpdateNotification -= UpdateManager_SyncUpdateNotification;
             UpdateManager.UploadProgress_Updated -= UpdateManager_UploadProgress_Updated;
             UpdateManager.OnDownloadFileProgressUpdated -= UpdateManager_OnDownloadFileProgressUpdated;
+        }
+
+        private void syncManager_Sync_Complete(object sender, EventArgs e)
+        {
+            unsubscribeFromSync();
 
             _syncRunning = false;
             Exception syncException = _syncManager.MySyncExecutionResult == null ? null : _syncManager.MySyncExecutionResult.SyncException;
