@@ -145,5 +145,27 @@ namespace PribeVio.Tests
             Assert.Equal(new DateTime(2024, 1, 1), config.LastSync_ClientData);
             Assert.Equal(1, db.CountTable("Config"));
         }
+
+        // another client's customer on the device is not the logged-on client's: the default search owner stays Acme
+        [Fact]
+        public void DefaultSearchOwnerIgnoresTheCustomersOfAnotherClient()
+        {
+            Database db = Seed(Open());
+            db.SaveRow(new ClientsCustomer { ClientsCustomersID = 1, ClientUID = 30, CustomersClientUID = 20, Status = "A", SelectedForDataSync = true });
+
+            Assert.Equal(10, new SearchFilter(db).OwnerClientUID);
+        }
+
+        // each new asset without a chip gets the history record of its placeholder chip, not only the first one
+        [Fact]
+        public void EachNewAssetWithoutAChipGetsItsOwnChipHistory()
+        {
+            Database db = Seed(Open());
+            int first = SaveAsset(db, "A-1", 2, null);
+            int second = SaveAsset(db, "A-2", 2, null);
+
+            Assert.Single(db.GetChipOnItemHistories(first));
+            Assert.Single(db.GetChipOnItemHistories(second));
+        }
     }
 }

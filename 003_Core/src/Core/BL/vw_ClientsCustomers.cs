@@ -12,6 +12,10 @@ namespace Core.BL
 		public int ClientsCustomersID {get; set;}
 	
 	
+        [XmlElement("ClientUID")]
+		public int ClientUID {get; set;}
+	
+	
         [XmlElement("CustomersClientUID")]
 		public int CustomersClientUID {get; set;}
 	

@@ -165,7 +165,7 @@ namespace Core.DAL
                 Config config = db.GetConfigurationData();
 
                 string currentChipID = String.Empty;
-                ChipsOnItem oldChipOnItem = GetChipsOnItemByChipUID(chipsOnItem.ChipID);
+                ChipsOnItem oldChipOnItem = existChipsOnItem;
                 if (oldChipOnItem != null)
                 {
                     currentChipID = oldChipOnItem.ChipID;

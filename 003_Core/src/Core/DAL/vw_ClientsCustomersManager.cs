@@ -49,7 +49,7 @@ namespace Core.DAL
 		public Task<List<vw_ClientsCustomers>> GetClientsCustomers(int ClientUID)
         {
             return Task.Factory.StartNew(() => db.GetClientsCustomersFromView()
-                .Where(s => (s.ClientsCustomersStatus == "A")).OrderBy(s => s.CustomersName).ToList());
+                .Where(s => (s.ClientUID == ClientUID && s.ClientsCustomersStatus == "A")).OrderBy(s => s.CustomersName).ToList());
 		}
 
         private async Task<List<vw_ClientsCustomers>> GetClientsCustomersRecursive(int ClientUID)
