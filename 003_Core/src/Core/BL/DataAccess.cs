@@ -47,7 +47,7 @@ namespace Core.BL
         public Core.BL.tableDefinitionType_enum tableDefinitionType { get { return Core.BL.tableDefinitionType_enum.StoredProcedure; } }
         public string[] Fields { get { return Convert.ToString("rowNum,OpResultsFilesID,OpResultsGUID,FileGUID,ModifiedDate,Status,TaskID").Split(Convert.ToChar(",")); } }
         public string[] Parameters { get { return Convert.ToString("ClientUID,CustomersUIDs,NumRecordsToGet,StartingIndex,ModifiedSince,SyncStartTime").Split(Convert.ToChar(",")); } }
-        public string[] PrimaryKeys { get { return Convert.ToString("rowNum,OpResultsDetailsID").Split(Convert.ToChar(",")); } }
+        public string[] PrimaryKeys { get { return Convert.ToString("rowNum,OpResultsFilesID").Split(Convert.ToChar(",")); } }
         public string Table { get { return "procMobileSyncOpResultsFiles"; } }
         public bool UseIdentity { get { return false; } }
     }
@@ -67,7 +67,7 @@ namespace Core.BL
         public Core.BL.tableDefinitionType_enum tableDefinitionType { get { return Core.BL.tableDefinitionType_enum.Table; } }
         public string[] Fields { get { return Convert.ToString("ApplicationName,LoweredApplicationName,ApplicationId,Description").Split(Convert.ToChar(",")); } }
         public string[] Parameters { get { return null; } }
-        public string[] PrimaryKeys { get { return Convert.ToString("UserID").Split(Convert.ToChar(",")); } }
+        public string[] PrimaryKeys { get { return Convert.ToString("ApplicationId").Split(Convert.ToChar(",")); } }
         public string Table { get { return "aspnet_Applications"; } }
         public bool UseIdentity { get { return false; } }
     }
@@ -97,7 +97,7 @@ namespace Core.BL
         public Core.BL.tableDefinitionType_enum tableDefinitionType { get { return Core.BL.tableDefinitionType_enum.Table; } }
         public string[] Fields { get { return Convert.ToString("ApplicationId,RoleId,RoleName,LoweredRoleName,Description").Split(Convert.ToChar(",")); } }
         public string[] Parameters { get { return null; } }
-        public string[] PrimaryKeys { get { return Convert.ToString("ApplicationId").Split(Convert.ToChar(",")); } }
+        public string[] PrimaryKeys { get { return Convert.ToString("RoleId").Split(Convert.ToChar(",")); } }
         public string Table { get { return "aspnet_Roles"; } }
         public bool UseIdentity { get { return false; } }
     }
@@ -107,7 +107,7 @@ namespace Core.BL
         public Core.BL.tableDefinitionType_enum tableDefinitionType { get { return Core.BL.tableDefinitionType_enum.Table; } }
         public string[] Fields { get { return Convert.ToString("UserId,RoleId").Split(Convert.ToChar(",")); } }
         public string[] Parameters { get { return null; } }
-        public string[] PrimaryKeys { get { return Convert.ToString("UserId").Split(Convert.ToChar(",")); } }
+        public string[] PrimaryKeys { get { return Convert.ToString("UserId,RoleId").Split(Convert.ToChar(",")); } }
         public string Table { get { return "aspnet_UsersInRoles"; } }
         public bool UseIdentity { get { return false; } }
     }

@@ -50,8 +50,8 @@ namespace Core.DAL
                     if ( ! config.RequiresRefresh)
                     {
                         config.RequiresRefresh = true;
-                        db.SaveRows(ccs);
                     }
+                    db.SaveRows(ccs);
                 }
             }
 
