@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Xml.Linq;
 using Xunit;
 
@@ -131,6 +132,50 @@ wait
                 Assert.Equal(id, db.ExecuteScalar<int>("SELECT LocationID FROM Item WHERE ItemUID = 1004"));
             }
             Assert.DoesNotContain("crash", output);
+        }
+
+        // a report user, where the client has ALLOWREPORTUSERSEDITLOCATION: the long-tap Move opens its screen, the
+        // filter (a technician's screen) does not
+        [Fact]
+        public void AReportUserMayMoveButOpensNoOtherScreenAboveTheirRole()
+        {
+            using (var server = new ReportUserServer())
+            {
+                string output = Host.Run(server, Host.NewDataFolder(), Host.LogOnAndSync.Replace("inspector", "reporter").Replace("inspect123", "report123") + @"item left_drawer 0
+wait input_search
+wait
+menu filter
+wait
+screen
+nfc E0040150A1B2C3D4
+wait NW-1000 |
+longitem lv_foundAssets 0
+click item#2
+wait
+screen");
+
+                Assert.DoesNotContain("activity act_filter", output);
+                Assert.Contains("activity act_change_owner", output);
+            }
+        }
+    }
+
+    /// <summary>The example seed's server with a report user, reporter, and the module that lets report users move assets.</summary>
+    public class ReportUserServer : ServerStandIn
+    {
+        public ReportUserServer() : base(SeedFile())
+        {
+        }
+
+        static string SeedFile()
+        {
+            JsonNode seed = JsonNode.Parse(File.ReadAllText(Host.ExampleSeed));
+            seed["pribevio1_Employees"].AsArray().Add(JsonNode.Parse(@"{ ""EmployeeID"": 11, ""Name"": ""reporter"", ""Password"": ""report123"", ""ClientUID"": 1,
+                ""RoleID"": ""BF759BED-E350-4EF0-891E-0890A92EFAC5"", ""Status"": ""A"" }"));
+            seed["pribevio1_ClientsModules"].AsArray().Add(JsonNode.Parse(@"{ ""ClientsModulesID"": 4, ""ClientUID"": 1, ""ModuleID"": ""ALLOWREPORTUSERSEDITLOCATION"", ""Status"": ""A"" }"));
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, seed.ToJsonString());
+            return file;
         }
     }
 }

@@ -259,7 +259,7 @@ namespace PribeVio.AL
 
         protected bool userMeetsAccessRequirements(PribeVioActivity targetPribeVioActivity)
         {
-            if (IC_HasModule.AllowReportUsersEditLocation)
+            if (IC_HasModule.AllowReportUsersEditLocation && (targetPribeVioActivity.Intent.GetIntExtra("TransferMode", 0) == (int)TransferMode.CHANGE_LOCATION || targetPribeVioActivity.Intent.GetIntExtra("OperationID", 0) == -2))
                 return (IC_Config.LastLoggedUserRole >= EmployeeRoles.Roles.Level_1);
             if (targetPribeVioActivity.ActivityName == "Fill_Form")
             {
