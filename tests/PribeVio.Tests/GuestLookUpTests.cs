@@ -11,7 +11,8 @@ namespace PribeVio.Tests
             _server = server;
         }
 
-        // a guest scans a seeded NFC tag on the first screen: the server names its asset and the basic overview shows it
+        // a guest scans a seeded NFC tag on the first screen: the server names its asset and the basic overview shows it,
+        // each date under its own caption
         [Fact]
         public void ScannedTagOnTheFirstScreenShowsItsAssetsDetails()
         {
@@ -26,6 +27,8 @@ screen");
             Assert.Contains("activity act_asset_overview_basic", output);
             Assert.Contains("txtAssetNumber TextView \"NW-1000\"", output);
             Assert.Contains("txtDescription TextView \"Chain sling 4 leg\"", output);
+            Assert.Contains("textView5 TextView \"Expiry Date\"", output);
+            Assert.Contains("textView21 TextView \"Out-of-Svc Date\"", output);
             Assert.DoesNotContain("crash", output);
         }
     }

@@ -113,7 +113,7 @@ namespace PribeVio.Screens
                 _detailsView.FindViewById<TextView>(Resource.Id.textView18).Text = "Status";
                 _detailsView.FindViewById<TextView>(Resource.Id.textView5).Text = "Expiry Date";
                 _detailsView.FindViewById<TextView>(Resource.Id.textView20).Text = "In-Service Date";
-                _detailsView.FindViewById<TextView>(Resource.Id.textView5).Text = "Out-of-Svc Date";
+                _detailsView.FindViewById<TextView>(Resource.Id.textView21).Text = "Out-of-Svc Date";
                 _detailsView.FindViewById<TextView>(Resource.Id.textView23).Text = "GPS Coordinates";
                 _detailsView.FindViewById<TextView>(Resource.Id.textView6).Text = "Parent Asset";
                 if (!_guestMode)
