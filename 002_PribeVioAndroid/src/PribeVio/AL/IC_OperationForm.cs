@@ -335,6 +335,8 @@ namespace PribeVio.AL
                         {
                             IC_Common_Android.NotifyUserOfException(ex, _activity, "Check Sync ErrorLog: ");
                         });
+                        _progressDialog.Dismiss();
+                        FinishActivity(null, null);
                         return;
                     }
                 }

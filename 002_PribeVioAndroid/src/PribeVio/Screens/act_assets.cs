@@ -1367,7 +1367,7 @@ namespace PribeVio.Screens
             myPageDialog.SetCancelable(false);
             RunOnUiThread(() => myPageDialog.Show());
 
-            PribeVio.AL.IC_Common_Android.MySyncManager.FileUploadProgressUpdated += (sender, e) =>
+            EventHandler<SyncManager.FileUploadProgressUpdateEventArgs> uploadProgressUpdated = (sender, e) =>
             {
                 RunOnUiThread(() =>
                 {
@@ -1388,6 +1388,7 @@ namespace PribeVio.Screens
                     myPageDialog.Progress = e.StreamPercent;
                 });
             };
+            PribeVio.AL.IC_Common_Android.MySyncManager.FileUploadProgressUpdated += uploadProgressUpdated;
             Thread t = new Thread(async () =>
             {
                 this._selectedItemUID = itemUID;
@@ -1400,6 +1401,7 @@ namespace PribeVio.Screens
                     Log.e(TAG, "Getting latest on item " + itemUID.ToString(), ex);
                 }
 
+                PribeVio.AL.IC_Common_Android.MySyncManager.FileUploadProgressUpdated -= uploadProgressUpdated;
                 GetItemDataAdhoc_Complete(null, null);
                 // And want to dismiss progress dialog when done
                 RunOnUiThread(() => myPageDialog.Dismiss());

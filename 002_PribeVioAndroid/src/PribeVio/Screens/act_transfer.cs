@@ -254,8 +254,8 @@ namespace PribeVio.Screens
                         ci.Item.GpsCoordinates = coords;
                     }
                     ci.Item.LocationID = _selectedLocationID;
-                    await im.SaveItem(ci);
                 }
+                await im.SaveItem(ci);
             }
 
             myPageDialog.Dismiss();
@@ -378,9 +378,9 @@ namespace PribeVio.Screens
 
         void tv_locations_TreeView_Closed(object sender, IC_TreeView.TreeViewClosedEventArgs e)
         {
-            _selectedLocationID = e.SelectedViewID;
             if (e != null && (e.SelectedViewID != 0) && (e.SelectedViewID != int.MinValue))
             {
+                _selectedLocationID = e.SelectedViewID;
                 btnLocation.Text = e.LongNodeName;
             }
             else if (e != null && e.SelectedViewID == int.MinValue)
