@@ -132,8 +132,8 @@ namespace Core.SAL
 			{
 				// show progress in terms of upload counts
 				SyncProgressData.TotalUploadRecordCount = SyncProgressData.ProgressUploadRecordCount = 0;
-				IC_Online_Sync.UploadProgress_Upload -= onlineSync_UploadProgress;
-				IC_Online_Sync.UploadProgress_Upload += onlineSync_UploadProgress;
+				IC_Online_Sync.UploadProgress_Upload -= IC_Online_Sync_UploadProgress_Upload;
+				IC_Online_Sync.UploadProgress_Upload += IC_Online_Sync_UploadProgress_Upload;
 				await Task.Factory.StartNew(() => UploadAttachmentFiles(UploadFileToWebServer)).Result;
 				if (await Upload_AllNewDataToWebService(IC_Tools.SyncType.FULLSYNC, SleepBeforeRetry, Key))
 					UploadDataFinishedResult = "Successful";
@@ -766,6 +766,9 @@ namespace Core.SAL
 			return result;
 		}
 
-		private static void onlineSync_UploadProgress(object sender, EventArgs e) { UploadProgress_Updated(null, null); }
+		private static void IC_Online_Sync_UploadProgress_Upload(object sender, EventArgs e)
+		{
+			UploadProgress_Updated(null, null);
+		}
 	}
 }
